@@ -254,7 +254,7 @@ namespace tsf4g_tdr_csharp
             }
             if (count < 0 || count > src.Length)
             {
-                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             if (count > length - position)
             {
