@@ -1,0 +1,177 @@
+// The host side of the Unity stand-in (what the Unity player does around the scripts): a clean world,
+// frames, keys, clicks, typed text, the object tree, finding objects, quitting. Used by
+// examples/Player and by the tests.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine
+{
+    public static partial class Host
+    {
+        static string prefsPath;
+
+        /// <summary>The PlayerPrefs file: env PLAYERPREFS_FILE, else PlayerPrefs.json in the working folder.</summary>
+        public static string PrefsPath
+        {
+            get
+            {
+                if (prefsPath == null)
+                {
+                    string env = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE");
+                    prefsPath = string.IsNullOrEmpty(env) ? Path.Combine(Directory.GetCurrentDirectory(), "PlayerPrefs.json") : env;
+                }
+                return prefsPath;
+            }
+            set { prefsPath = value; }
+        }
+
+        /// <summary>Texts drawn by IMGUI (GUI/GUILayout) in the last frame, in drawing order.</summary>
+        public static readonly List<string> LastGUI = new List<string>();
+        /// <summary>Labels of the IMGUI buttons drawn in the last frame.</summary>
+        public static readonly List<string> LastGUIButtons = new List<string>();
+        /// <summary>Recent Debug.Log/LogWarning/LogError lines.</summary>
+        public static readonly List<string> Logs = new List<string>();
+        /// <summary>Exceptions thrown by scripts (logged and swallowed, as Unity does).</summary>
+        public static readonly List<Exception> Exceptions = new List<Exception>();
+        /// <summary>Whether Debug output also goes to the console.</summary>
+        public static bool LogToConsole = true;
+
+        /// <summary>A clean world: every object gone without callbacks, input and clicks cleared, time at 0,
+        /// timeScale 1, no tweens, the empty scene, PlayerPrefs reloaded from PrefsPath.</summary>
+        public static void Reset()
+        {
+            World.Clear();
+            DG.Tweening.DOTween.Clear();
+            Input.Reset();
+            Time.Reset();
+            GUI.pendingClicks.Clear();
+            GUI.clicksThisFrame.Clear();
+            GUI.pendingText = null;
+            GUI.drawn.Clear();
+            GUI.drawnButtons.Clear();
+            LastGUI.Clear();
+            LastGUIButtons.Clear();
+            Logs.Clear();
+            Exceptions.Clear();
+            Physics.Reset();
+            Resources.Reset();
+            SceneManagement.SceneManager.Reset();
+            Application.quitRequested = false;
+            AudioListener.pause = false;
+            PlayerPrefs.Load();
+        }
+
+        /// <summary>Runs one frame: Start, FixedUpdate (+triggers), Update, coroutines, Invoke, tweens, LateUpdate, OnGUI.</summary>
+        public static void Frame() { World.RunFrame(); }
+
+        public static void RunFrames(int n) { for (int i = 0; i < n; i++) World.RunFrame(); }
+
+        /// <summary>Runs frames until 'seconds' of game time have passed (at most maxFrames).</summary>
+        public static void RunSeconds(float seconds, int maxFrames = 100000)
+        {
+            float end = Time.time + seconds;
+            for (int i = 0; i < maxFrames && Time.time < end - 1e-5f; i++) World.RunFrame();
+        }
+
+        /// <summary>Input.GetKeyDown(k)/GetKey(k) are true during the next frame only.</summary>
+        public static void PressKey(KeyCode k) { Input.pending.Add(k); }
+
+        /// <summary>Input.GetAxis(name) returns this value until changed.</summary>
+        public static void SetAxis(string name, float value) { Input.axes[name] = value; }
+
+        /// <summary>The next GUILayout.TextField / GUI.TextField drawn returns this text (once).</summary>
+        public static void TypeText(string text) { GUI.pendingText = text; }
+
+        /// <summary>
+        /// Clicks an IMGUI button label (it returns true in the next frame) or an object (found by path or
+        /// name, active) whose click handlers run at once: uGUI pointer down/up/click handlers (Button.onClick,
+        /// EventTrigger, IPointer*Handler), then NGUI's messages OnPress(true), OnPress(false), OnClick
+        /// (UIEventListener, UIEventTrigger, UIButton, scripts' OnClick). True when something took it.
+        /// </summary>
+        public static bool Click(string pathOrLabel)
+        {
+            if (pathOrLabel == null) return false;
+            if (LastGUIButtons.Contains(pathOrLabel))
+            {
+                GUI.pendingClicks.Add(pathOrLabel);
+                return true;
+            }
+            GameObject go = World.Find(pathOrLabel, false) ?? World.Find(pathOrLabel, true);
+            if (go != null && go.activeInHierarchy) return Click(go);
+            // no such object: a button of a window that is not drawn yet may take it next frame
+            GUI.pendingClicks.Add(pathOrLabel);
+            return false;
+        }
+
+        /// <summary>Runs the click handlers of go (see Click(string)).</summary>
+        public static bool Click(GameObject go)
+        {
+            if (go == null || !go.activeInHierarchy) return false;
+            var data = new PointerEventData { position = Camera.main != null ? (Vector2)Camera.main.WorldToScreenPoint(go.transform.position) : Vector2.zero, pointerPress = go, clickCount = 1, eligibleForClick = true };
+            bool any = false;
+            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+            any |= World.SendMessage(go, "OnPress", true) > 0;
+            any |= World.SendMessage(go, "OnPress", false) > 0;
+            any |= World.SendMessage(go, "OnClick", null) > 0;
+            return any;
+        }
+
+        /// <summary>Drags go by delta: uGUI drag handlers and NGUI's OnDrag(Vector2).</summary>
+        public static bool Drag(string path, Vector2 delta)
+        {
+            GameObject go = Find(path);
+            if (go == null || !go.activeInHierarchy) return false;
+            var data = new PointerEventData { delta = delta, dragging = true, pointerDrag = go };
+            bool any = ExecuteEvents.Execute(go, data, ExecuteEvents.beginDragHandler);
+            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.dragHandler);
+            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.endDragHandler);
+            any |= World.SendMessage(go, "OnDrag", delta) > 0;
+            return any;
+        }
+
+        /// <summary>An object by path "A/B/C" from a root, or by name anywhere (active ones first).</summary>
+        public static GameObject Find(string path) { return World.Find(path, false) ?? World.Find(path, true); }
+
+        /// <summary>Runs OnApplicationQuit on every live script (the player quitting).</summary>
+        public static void Quit()
+        {
+            foreach (GameObject go in World.objects.ToArray())
+                foreach (Component c in go.components.ToArray())
+                    if (c is MonoBehaviour && !c.destroyed) World.Call(c, "OnApplicationQuit");
+            Application.quitRequested = true;
+        }
+
+        /// <summary>The saved PlayerPrefs, one "key = value" a line.</summary>
+        public static string Prefs() { return PlayerPrefs.Dump(); }
+
+        /// <summary>The live hierarchy, one object a line, indented, with component types and label texts.</summary>
+        public static string Tree()
+        {
+            var sb = new StringBuilder();
+            foreach (GameObject root in World.Roots()) TreeLine(sb, root, 0);
+            if (LastGUI.Count > 0) sb.AppendLine("[GUI] " + string.Join(" | ", LastGUI));
+            return sb.ToString();
+        }
+
+        static void TreeLine(StringBuilder sb, GameObject go, int depth)
+        {
+            sb.Append(new string(' ', depth * 2)).Append(go.name);
+            if (!go.activeSelf) sb.Append(" (inactive)");
+            var comps = go.components.Where(c => !c.destroyed && !(c is Transform)).Select(c => c is Behaviour b && !b.enabled ? c.GetType().Name + "(off)" : c.GetType().Name).ToArray();
+            if (comps.Length > 0) sb.Append(" [").Append(string.Join(", ", comps)).Append(']');
+            foreach (Component c in go.components)
+            {
+                string text = c is UILabel l ? l.text : c is UI.Text t ? t.text : c is TextMesh m ? m.text : null;
+                if (!string.IsNullOrEmpty(text)) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
+            }
+            sb.AppendLine();
+            foreach (Transform ch in go.transform.children) TreeLine(sb, ch.gameObject, depth + 1);
+        }
+    }
+}
