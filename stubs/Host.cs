@@ -40,10 +40,30 @@ namespace UnityEngine
         /// <summary>Whether Debug output also goes to the console.</summary>
         public static bool LogToConsole = true;
 
+        /// <summary>
+        /// Runs first in Reset: a test helper may hook it to clear the game's static state (static events,
+        /// singletons) whose handlers belong to the objects Reset throws away.
+        /// </summary>
+        public static event Action Resetting;
+
+        /// <summary>
+        /// Resources.Load(path) (any type the object is or has as a component) returns obj from now on, as a
+        /// prefab would be: a GameObject is taken out of the scene (no callbacks); Instantiate copies it.
+        /// </summary>
+        public static void SetResource(string path, Object obj)
+        {
+            if (obj is GameObject go && !go.isAsset) World.MakeAsset(go);
+            Resources.registered[path] = obj;
+        }
+
+        /// <summary>A new prefab-like GameObject outside the scene: components added to it don't wake.</summary>
+        public static GameObject NewPrefab(string name) { return new GameObject(name, true); }
+
         /// <summary>A clean world: every object gone without callbacks, input and clicks cleared, time at 0,
         /// timeScale 1, no tweens, the empty scene, PlayerPrefs reloaded from PrefsPath.</summary>
         public static void Reset()
         {
+            if (Resetting != null) Resetting();
             World.Clear();
             DG.Tweening.DOTween.Clear();
             Input.Reset();
@@ -111,15 +131,39 @@ namespace UnityEngine
         public static bool Click(GameObject go)
         {
             if (go == null || !go.activeInHierarchy) return false;
-            var data = new PointerEventData { position = Camera.main != null ? (Vector2)Camera.main.WorldToScreenPoint(go.transform.position) : Vector2.zero, pointerPress = go, clickCount = 1, eligibleForClick = true };
             bool any = false;
-            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
-            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
-            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+            if (RaycastHits(go))
+            {
+                // uGUI: as the event system does for a tap, each event goes to the nearest object up the
+                // hierarchy that handles it
+                var data = new PointerEventData { position = Camera.main != null ? (Vector2)Camera.main.WorldToScreenPoint(go.transform.position) : Vector2.zero, clickCount = 1, eligibleForClick = true };
+                GameObject down = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
+                data.pointerPress = down;
+                GameObject up = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
+                GameObject click = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
+                any = down != null || up != null || click != null;
+            }
             any |= World.SendMessage(go, "OnPress", true) > 0;
             any |= World.SendMessage(go, "OnPress", false) > 0;
             any |= World.SendMessage(go, "OnClick", null) > 0;
             return any;
+        }
+
+        /// <summary>
+        /// Whether a tap on go reaches it: not when its uGUI graphics all have raycastTarget off, nor when a
+        /// CanvasGroup above blocks raycasts.
+        /// </summary>
+        static bool RaycastHits(GameObject go)
+        {
+            UI.Graphic[] graphics = go.GetComponents<UI.Graphic>();
+            if (graphics.Length > 0 && !graphics.Any(g => g.raycastTarget && g.enabled)) return false;
+            for (Transform t = go.transform; t != null; t = t.parent)
+            {
+                CanvasGroup cg = t.GetComponent<CanvasGroup>();
+                if (cg != null && cg.enabled && !cg.blocksRaycasts) return false;
+                if (cg != null && cg.ignoreParentGroups) break;
+            }
+            return true;
         }
 
         /// <summary>Drags go by delta: uGUI drag handlers and NGUI's OnDrag(Vector2).</summary>

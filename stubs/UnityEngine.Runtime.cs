@@ -360,6 +360,7 @@ namespace UnityEngine
     public static partial class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+        internal static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
 
         internal static string Folder { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
 
@@ -378,6 +379,12 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance)
         {
             if (path == null) return null;
+            if (registered.TryGetValue(path, out Object reg) && reg)
+            {
+                if (systemTypeInstance.IsInstanceOfType(reg)) return reg;
+                if (reg is GameObject rg && typeof(Component).IsAssignableFrom(systemTypeInstance)) return rg.GetComponent(systemTypeInstance);
+                return null;
+            }
             string key = systemTypeInstance.FullName + ":" + path;
             if (cache.TryGetValue(key, out Object hit) && hit) return hit;
             Object result;
@@ -408,7 +415,7 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return new ResourceRequest { asset = Load<T>(path) }; }
         public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-        internal static void Reset() { cache.Clear(); }
+        internal static void Reset() { cache.Clear(); registered.Clear(); }
     }
 
     public partial class ResourceRequest : AsyncOperation

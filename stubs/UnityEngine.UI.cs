@@ -272,7 +272,17 @@ namespace UnityEngine.UI
         public Transition transition = Transition.ColorTint;
         public Graphic targetGraphic;
         public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
-        public virtual bool IsInteractable() { return interactable; }
+        public virtual bool IsInteractable()
+        {
+            if (!interactable) return false;
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                CanvasGroup cg = t.GetComponent<CanvasGroup>();
+                if (cg != null && cg.enabled && !cg.interactable) return false;
+                if (cg != null && cg.ignoreParentGroups) break;
+            }
+            return true;
+        }
         public virtual void Select() { }
     }
 

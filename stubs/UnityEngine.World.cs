@@ -249,14 +249,14 @@ namespace UnityEngine
 
         internal static IEnumerable<GameObject> Roots()
         {
-            return objects.Where(g => !g.destroyed && g.transformComp.parentT == null).ToArray();
+            return objects.Where(g => !g.destroyed && g.transformComp.parentT == null && !g.isAsset).ToArray();
         }
 
         /// <summary>By path "a/b" (from a root; a leading '/' too) or by name anywhere.</summary>
         internal static GameObject Find(string path, bool includeInactive)
         {
             if (string.IsNullOrEmpty(path)) return null;
-            Func<GameObject, bool> ok = g => includeInactive || g.activeInHierarchy;
+            Func<GameObject, bool> ok = g => !g.InAsset && (includeInactive || g.activeInHierarchy);
             if (path.Contains("/"))
             {
                 string p = path.TrimStart('/');
@@ -284,6 +284,15 @@ namespace UnityEngine
             foreach (GameObject g in objects.ToArray())
                 if (!g.destroyed && g.name == path && ok(g)) return g;
             return null;
+        }
+
+        /// <summary>Takes go (and what is below it) out of the scene as an asset, without callbacks.</summary>
+        internal static void MakeAsset(GameObject go)
+        {
+            Transform t = go.transformComp;
+            if (t.parentT != null) { t.parentT.children.Remove(t); t.parentT = null; }
+            go.isAsset = true;
+            objects.Remove(go);
         }
 
         // ---- Instantiate ----

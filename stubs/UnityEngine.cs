@@ -153,14 +153,16 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || isAsset) return false;
+                if (destroyed) return false;
                 for (Transform t = transformComp; t != null; t = t.parentT)
-                    if (!t.go.activeSelfFlag) return false;
+                    if (!t.go.activeSelfFlag || t.go.isAsset) return false;
                 return true;
             }
         }
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public bool isStatic;
+        /// <summary>True for an asset (prefab) or anything below one: not in the scene.</summary>
+        internal bool InAsset { get { for (Transform t = transformComp; t != null; t = t.parentT) if (t.go.isAsset) return true; return false; } }
 
         public void SetActive(bool value)
         {
