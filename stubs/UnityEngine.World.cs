@@ -369,13 +369,21 @@ namespace UnityEngine
             return dst;
         }
 
+        /// <summary>
+        /// Copies what Unity serializes: public or [SerializeField] fields of the game's scripts (all fields
+        /// of the stand-in's own components), not delegates. Objects inside the copied tree are replaced by
+        /// their copies; lists and arrays are new containers; UnityEvents start without runtime listeners.
+        /// </summary>
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
+            Assembly stubs = typeof(World).Assembly;
             for (Type t = src.GetType(); t != null && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(Transform); t = t.BaseType)
             {
+                bool own = t.Assembly == stubs;
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
-                    if (f.IsInitOnly || f.IsLiteral) continue;
+                    if (f.IsInitOnly || f.IsLiteral || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    if (!own && !((f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), true))) continue;
                     object v = f.GetValue(src);
                     f.SetValue(dst, Remap(v, map));
                 }
@@ -386,16 +394,17 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out Object m) ? m : v;
-            if (v is Array arr && typeof(Object).IsAssignableFrom(arr.GetType().GetElementType()))
+            if (v is Events.UnityEventBase) return Activator.CreateInstance(v.GetType(), true);
+            if (v is Array arr)
             {
                 var copy = (Array)arr.Clone();
                 for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
                 return copy;
             }
-            if (v is IList list && v.GetType().IsGenericType && typeof(Object).IsAssignableFrom(v.GetType().GetGenericArguments()[0]))
+            if (v is IList list && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
             {
                 var copy = (IList)Activator.CreateInstance(v.GetType());
-                foreach (object e in list) copy.Add(Remap(e, map));
+                foreach (object e in list) copy.Add(e is Object eo && map.TryGetValue(eo, out Object em) ? em : e);
                 return copy;
             }
             return v;
@@ -423,7 +432,7 @@ namespace UnityEngine
         {
             foreach (Behaviour b in LiveBehaviours().ToArray())
             {
-                if (b.destroyed || !b.isActiveAndEnabled) continue;
+                if (b.destroyed || !b.isActiveAndEnabled || !LifeOf(b).started) continue;
                 Call(b, method);
             }
         }
