@@ -18,6 +18,8 @@ namespace UnityEngine
         internal static readonly List<PendingInvoke> invokes = new List<PendingInvoke>();
         internal static readonly List<Action> frameHooks = new List<Action>();
         internal static bool inOnGUI;
+        internal static bool inFrame;
+        internal static readonly List<Object> endOfFrameDestroys = new List<Object>();
 
         internal sealed class PendingInvoke
         {
@@ -439,6 +441,27 @@ namespace UnityEngine
 
         internal static void RunFrame()
         {
+            inFrame = true;
+            try { RunFramePhases(); }
+            finally
+            {
+                inFrame = false;
+                RunEndOfFrameDestroys();
+            }
+        }
+
+        static void RunEndOfFrameDestroys()
+        {
+            while (endOfFrameDestroys.Count > 0)
+            {
+                Object[] list = endOfFrameDestroys.ToArray();
+                endOfFrameDestroys.Clear();
+                foreach (Object o in list) if (o) DestroyNow(o);
+            }
+        }
+
+        static void RunFramePhases()
+        {
             Input.BeginFrame();
             Time.Advance();
             GUI.BeginFrame();
@@ -509,6 +532,7 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             delayedDestroys.Clear();
+            endOfFrameDestroys.Clear();
             invokes.Clear();
         }
     }

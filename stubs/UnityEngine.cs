@@ -47,11 +47,14 @@ namespace UnityEngine
         public static implicit operator bool(Object exists) { return !IsNull(exists); }
 
         // ---- destroying ----
+        /// <summary>Destroys obj at the end of the current frame (at once when called between frames).</summary>
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t)
         {
             if (IsNull(obj)) return;
             if (t > 0f) { World.delayedDestroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); return; }
+            // inside a frame Unity destroys at the end of it; called by the host between frames, at once
+            if (World.inFrame) { if (!World.endOfFrameDestroys.Contains(obj)) World.endOfFrameDestroys.Add(obj); return; }
             World.DestroyNow(obj);
         }
         public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) World.DestroyNow(obj); }
