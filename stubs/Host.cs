@@ -65,6 +65,7 @@ namespace UnityEngine
         {
             if (Resetting != null) Resetting();
             World.Clear();
+            DropStaleHandlers();
             DG.Tweening.DOTween.Clear();
             Input.Reset();
             Time.Reset();
@@ -83,6 +84,51 @@ namespace UnityEngine
             Application.quitRequested = false;
             AudioListener.pause = false;
             PlayerPrefs.Load();
+        }
+
+        static List<System.Reflection.FieldInfo> staticDelegateFields;
+        static readonly HashSet<System.Reflection.Assembly> scanned = new HashSet<System.Reflection.Assembly>();
+
+        /// <summary>
+        /// Removes, from the static delegate fields (static events) of the game's assemblies, the handlers
+        /// of objects that Reset threw away, as their OnDisable would have.
+        /// </summary>
+        static void DropStaleHandlers()
+        {
+            if (staticDelegateFields == null) staticDelegateFields = new List<System.Reflection.FieldInfo>();
+            string stubs = typeof(Host).Assembly.GetName().Name;
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (scanned.Contains(asm) || asm.IsDynamic) continue;
+                scanned.Add(asm);
+                if (asm != typeof(Host).Assembly && !asm.GetReferencedAssemblies().Any(a => a.Name == stubs)) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (Type t in types)
+                {
+                    if (t.ContainsGenericParameters) continue;
+                    foreach (var f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                        if (typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsLiteral && !f.IsInitOnly) staticDelegateFields.Add(f);
+                }
+            }
+            foreach (var f in staticDelegateFields)
+            {
+                var d = f.GetValue(null) as Delegate;
+                if (d == null) continue;
+                Delegate kept = d;
+                foreach (Delegate h in d.GetInvocationList()) if (Stale(h.Target)) kept = Delegate.Remove(kept, h);
+                if (!ReferenceEquals(kept, d)) f.SetValue(null, kept);
+            }
+        }
+
+        static bool Stale(object target)
+        {
+            if (target is Object o) return o.destroyed;
+            if (target == null || !target.GetType().Name.Contains("<")) return false;
+            // a closure: stale when it holds a thrown-away object
+            foreach (var f in target.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (f.GetValue(target) is Object held && held.destroyed) return true;
+            return false;
         }
 
         /// <summary>Runs one frame: Start, FixedUpdate (+triggers), Update, coroutines, Invoke, tweens, LateUpdate, OnGUI.</summary>
