@@ -11,6 +11,12 @@ public class ProtocolTests
 {
     const TdrError.ErrorType OK = TdrError.ErrorType.TDR_NO_ERROR;
 
+    public ProtocolTests()
+    {
+        UnityEngine.Host.PrefsPath = System.IO.Path.GetTempFileName();
+        UnityEngine.Host.Reset();
+    }
+
     static byte[] Pack(Func<byte[], int, (TdrError.ErrorType, int)> pack, int size = 4096)
     {
         byte[] buf = new byte[size];
