@@ -177,29 +177,38 @@ namespace UnityEngine
         public void Stop() { isPlaying = false; }
     }
 
-    /// <summary>Play/Stop/Pause state and a clock; nothing is drawn.</summary>
+    /// <summary>
+    /// Play/Stop/Pause state and a clock (game time); nothing is drawn. Play on an inactive object does
+    /// nothing; Play after Pause continues from where it paused.
+    /// </summary>
     public partial class ParticleSystem : Component
     {
         bool playing, paused;
-        float playedAt;
+        float playedAt, pausedElapsed;
         public float duration = 5f;
         public bool loop = true;
         public bool playOnAwake = true;
         public float playbackSpeed = 1f;
         public float startDelay;
-        public int particleCount { get { return playing ? 1 : 0; } }
+        public int particleCount { get { return isPlaying ? 1 : 0; } }
         public float simulatedTime { get; private set; }
 
-        public bool isPlaying { get { return playing && !paused && (loop || Time.time - playedAt < duration); } }
-        public bool isPaused { get { return paused; } }
+        public bool isPlaying { get { return playing && !paused && gameObject.activeInHierarchy && (loop || time < duration); } }
+        public bool isPaused { get { return playing && paused; } }
         public bool isStopped { get { return !playing; } }
         public bool isEmitting { get { return isPlaying; } }
-        public float time { get { return playing ? Time.time - playedAt : 0f; } set { playedAt = Time.time - value; } }
+        public float time
+        {
+            get { return !playing ? 0f : paused ? pausedElapsed : Time.time - playedAt; }
+            set { if (paused) pausedElapsed = value; else playedAt = Time.time - value; }
+        }
 
         public void Play() { Play(true); }
         public void Play(bool withChildren)
         {
-            playing = true; paused = false; playedAt = Time.time;
+            if (!gameObject.activeInHierarchy) return;
+            if (playing && paused) { paused = false; playedAt = Time.time - pausedElapsed; }
+            else if (!playing) { playing = true; paused = false; playedAt = Time.time; }
             if (withChildren) foreach (ParticleSystem p in Children()) p.Play(false);
         }
         public void Stop() { Stop(true); }
@@ -211,7 +220,7 @@ namespace UnityEngine
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren)
         {
-            paused = true;
+            if (playing && !paused) { pausedElapsed = Time.time - playedAt; paused = true; }
             if (withChildren) foreach (ParticleSystem p in Children()) p.Pause(false);
         }
         public void Clear() { Clear(true); }
@@ -427,6 +436,7 @@ namespace UnityEngine
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 if (c.isTrigger && !queriesHitTriggers) continue;
+                if (c.bounds.Contains(ray.origin)) continue; // as Unity: not a collider the ray starts inside
                 if (c.Raycast(ray, out RaycastHit h, maxDistance)) hits.Add(h);
             }
             return hits.OrderBy(h => h.distance).ToArray();
