@@ -65,10 +65,11 @@ namespace DG.Tweening
             if (!started) { started = true; Startup(); onStart?.Invoke(); }
             float t = elapsed - delay;
             if (duration <= 0f) { Finish(); return; }
-            int loopIndex = (int)(t / duration);
+            // a little slack so that n frames of 1/n s end a 1 s tween despite float sums
+            int loopIndex = (int)((t + 1e-4f) / duration);
             if (loops >= 0 && loopIndex >= loops) { Finish(); return; }
             while (completedLoops < loopIndex) { completedLoops++; onStepComplete?.Invoke(); }
-            float pos = (t - loopIndex * duration) / duration;
+            float pos = Math.Max(0f, t - loopIndex * duration) / duration;
             Apply(Position(pos, loopIndex), loopIndex);
             onUpdate?.Invoke();
         }
