@@ -26,7 +26,7 @@ namespace UnityEngine
                 }
                 return prefsPath;
             }
-            set { prefsPath = value; }
+            set { prefsPath = value; PlayerPrefs.Unload(); }
         }
 
         /// <summary>Texts drawn by IMGUI (GUI/GUILayout) in the last frame, in drawing order.</summary>

@@ -523,12 +523,14 @@ namespace UnityEngine
     }
     public partial class Texture2D : Texture
     {
+        internal Texture2D() { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public bool LoadImage(byte[] data) { return data != null && data.Length > 0; }
         public void Apply() { }
     }
     public partial class RenderTexture : Texture
     {
+        internal RenderTexture() { }
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
     }
 
@@ -536,6 +538,7 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
         public Shader shader;
+        internal Material() { }
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source) { shader = source?.shader; color = source?.color ?? Color.white; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }

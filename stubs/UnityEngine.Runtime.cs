@@ -277,6 +277,7 @@ namespace UnityEngine
         static bool loaded;
 
         static void EnsureLoaded() { if (!loaded) Load(); }
+        internal static void Unload() { loaded = false; }
 
         internal static void Load()
         {
@@ -385,7 +386,15 @@ namespace UnityEngine
                 if (reg is GameObject rg && typeof(Component).IsAssignableFrom(systemTypeInstance)) return rg.GetComponent(systemTypeInstance);
                 return null;
             }
-            string key = systemTypeInstance.FullName + ":" + path;
+            bool goLike = systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject) || typeof(Component).IsAssignableFrom(systemTypeInstance);
+            string key = (goLike ? "GameObject" : systemTypeInstance.FullName) + ":" + path;
+            if (goLike && cache.TryGetValue(key, out Object prefab) && prefab)
+            {
+                if (systemTypeInstance == typeof(Object)) return prefab;
+                if (!(prefab is GameObject pg)) return null;
+                if (systemTypeInstance == typeof(GameObject)) return pg;
+                return pg.GetComponent(systemTypeInstance) ?? pg.AddComponent(systemTypeInstance);
+            }
             if (cache.TryGetValue(key, out Object hit) && hit) return hit;
             Object result;
             if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(TextAsset))
@@ -398,7 +407,8 @@ namespace UnityEngine
             else if (typeof(Component).IsAssignableFrom(systemTypeInstance))
             {
                 var go = new GameObject(Path.GetFileName(path), true);
-                result = go.GetComponent(systemTypeInstance) ?? go.AddComponent(systemTypeInstance);
+                cache[key] = go;
+                return go.GetComponent(systemTypeInstance) ?? go.AddComponent(systemTypeInstance);
             }
             else
             {
