@@ -119,9 +119,32 @@ namespace UnityEngine
             if (typeof(RectTransform).IsAssignableFrom(type)) return go.transformComp;
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
+            SerializedDefaults(c);
             go.components.Add(c);
             if (go.activeInHierarchy) Activate(c);
             return c;
+        }
+
+        /// <summary>
+        /// As a scene or prefab would: fields Unity serializes (public or [SerializeField]) of the game's
+        /// scripts are never null arrays, lists or strings.
+        /// </summary>
+        static void SerializedDefaults(Component c)
+        {
+            Assembly stubs = typeof(World).Assembly;
+            for (Type t = c.GetType(); t != null && t.Assembly != stubs; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(Flags))
+                {
+                    if (f.IsInitOnly || f.IsLiteral || f.IsStatic) continue;
+                    if (!((f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), true))) continue;
+                    if (f.GetValue(c) != null) continue;
+                    Type ft = f.FieldType;
+                    if (ft == typeof(string)) f.SetValue(c, "");
+                    else if (ft.IsArray && ft.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                }
+            }
         }
 
         static void EnsureRectTransform(GameObject go)
