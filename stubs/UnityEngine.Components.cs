@@ -496,10 +496,11 @@ namespace UnityEngine
         {
             if (self.destroyed || other.destroyed && msg != "OnTriggerExit") return;
             GameObject go = self.gameObject;
-            if (go == null || go.destroyed) return;
+            if (go == null || go.destroyed || !go.activeInHierarchy) return;
             foreach (Component c in go.components.ToArray())
             {
-                if (!(c is MonoBehaviour mb) || mb.destroyed || !mb.enabled) continue;
+                // as Unity, disabled scripts get trigger messages too
+                if (!(c is MonoBehaviour mb) || mb.destroyed) continue;
                 var m = World.FindMethod(c.GetType(), msg, 1);
                 if (m == null || !m.GetParameters()[0].ParameterType.IsAssignableFrom(typeof(Collider))) continue;
                 World.Invoke(m, c, new object[] { other });
