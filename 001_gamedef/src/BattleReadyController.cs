@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using DG.Tweening;
+using gamedef;
 
 /// <summary>
 /// Pre-battle screen: shows the shop grid, the hero arrows and the start button, then launches the

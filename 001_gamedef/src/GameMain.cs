@@ -180,6 +180,12 @@ public class GameMain : BaseSingleton<GameMain>
         }
     }
 
+    void OnGUI()
+    {
+        if (isShowDebug)
+            windowRect = GUI.Window(windowID, windowRect, id => BaseInfoDebugWindow(), "调试窗口");
+    }
+
     void OnApplicationQuit()
     {
         // "LoadAll" is removed on every quit, so it does not carry over to the next launch.

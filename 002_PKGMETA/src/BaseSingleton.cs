@@ -13,7 +13,7 @@ public class BaseSingleton<T> : MonoBehaviour where T : Component
 			return instance;
 		}
 	}
- 	public void Awake ()
+ 	protected virtual void Awake ()
 	{
 		instance = this as T;
 	}
