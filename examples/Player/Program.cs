@@ -9,7 +9,9 @@ using gamedef;
 ///   frames N              run N frames
 ///   key NAME              press a key (KeyCode name, e.g. Escape, S) and run a frame
 ///   click PATH-or-LABEL   click an object's handlers, or the IMGUI button with that label; run a frame
-///   add PATH TYPE...      a new object at PATH (parents made as needed) with those components
+///   type TEXT             the next IMGUI text field drawn takes TEXT; run a frame
+///   add PATH TYPE...      a new object at PATH (parents made as needed) with those components;
+///                         "!" before the last name makes it inactive (add BattleUI/!Mask UIPanel)
 ///   tree                  the live objects with their labels' text
 ///   prefs                 the saved data
 ///   quit                  OnApplicationQuit on every object, then exit (end of input does the same)
@@ -46,6 +48,9 @@ public static class Program
                 case "click":
                     Run(() => { Host.Click(rest); Host.Frame(); });
                     break;
+                case "type":
+                    Run(() => { Host.TypeText(rest); Host.Frame(); });
+                    break;
                 case "add":
                     Run(() => Add(words));
                     break;
@@ -69,7 +74,11 @@ public static class Program
 
     static void Add(string[] words)
     {
-        GameObject go = MakePath(words[1]);
+        // "!" before the last name makes that object inactive (as a scene may hold it)
+        string path = words[1];
+        int last = path.LastIndexOf('/') + 1;
+        bool inactive = path.Length > last && path[last] == '!';
+        GameObject go = MakePath(inactive ? path.Remove(last, 1) : path);
         for (int i = 2; i < words.Length; i++)
         {
             Type type = typeof(GameMain).Assembly.GetType(words[i]) ?? typeof(GameObject).Assembly.GetType(words[i])
@@ -79,6 +88,8 @@ public static class Program
             else
                 go.AddComponent(type);
         }
+        if (inactive)
+            go.SetActive(false);
     }
 
     // 按路径找物体，没有的一级一级建出来
