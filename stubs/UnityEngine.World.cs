@@ -18,6 +18,8 @@ namespace UnityEngine
         internal static readonly List<PendingInvoke> invokes = new List<PendingInvoke>();
         internal static readonly List<Action> frameHooks = new List<Action>();
         internal static bool inOnGUI;
+        internal static bool inFrame;
+        internal static readonly List<Object> endOfFrameDestroys = new List<Object>();
 
         internal sealed class PendingInvoke
         {
@@ -249,14 +251,14 @@ namespace UnityEngine
 
         internal static IEnumerable<GameObject> Roots()
         {
-            return objects.Where(g => !g.destroyed && g.transformComp.parentT == null).ToArray();
+            return objects.Where(g => !g.destroyed && g.transformComp.parentT == null && !g.isAsset).ToArray();
         }
 
         /// <summary>By path "a/b" (from a root; a leading '/' too) or by name anywhere.</summary>
         internal static GameObject Find(string path, bool includeInactive)
         {
             if (string.IsNullOrEmpty(path)) return null;
-            Func<GameObject, bool> ok = g => includeInactive || g.activeInHierarchy;
+            Func<GameObject, bool> ok = g => !g.InAsset && (includeInactive || g.activeInHierarchy);
             if (path.Contains("/"))
             {
                 string p = path.TrimStart('/');
@@ -284,6 +286,15 @@ namespace UnityEngine
             foreach (GameObject g in objects.ToArray())
                 if (!g.destroyed && g.name == path && ok(g)) return g;
             return null;
+        }
+
+        /// <summary>Takes go (and what is below it) out of the scene as an asset, without callbacks.</summary>
+        internal static void MakeAsset(GameObject go)
+        {
+            Transform t = go.transformComp;
+            if (t.parentT != null) { t.parentT.children.Remove(t); t.parentT = null; }
+            go.isAsset = true;
+            objects.Remove(go);
         }
 
         // ---- Instantiate ----
@@ -360,13 +371,21 @@ namespace UnityEngine
             return dst;
         }
 
+        /// <summary>
+        /// Copies what Unity serializes: public or [SerializeField] fields of the game's scripts (all fields
+        /// of the stand-in's own components), not delegates. Objects inside the copied tree are replaced by
+        /// their copies; lists and arrays are new containers; UnityEvents start without runtime listeners.
+        /// </summary>
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
+            Assembly stubs = typeof(World).Assembly;
             for (Type t = src.GetType(); t != null && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(Transform); t = t.BaseType)
             {
+                bool own = t.Assembly == stubs;
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
-                    if (f.IsInitOnly || f.IsLiteral) continue;
+                    if (f.IsInitOnly || f.IsLiteral || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    if (!own && !((f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), true))) continue;
                     object v = f.GetValue(src);
                     f.SetValue(dst, Remap(v, map));
                 }
@@ -377,16 +396,17 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out Object m) ? m : v;
-            if (v is Array arr && typeof(Object).IsAssignableFrom(arr.GetType().GetElementType()))
+            if (v is Events.UnityEventBase) return Activator.CreateInstance(v.GetType(), true);
+            if (v is Array arr)
             {
                 var copy = (Array)arr.Clone();
                 for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
                 return copy;
             }
-            if (v is IList list && v.GetType().IsGenericType && typeof(Object).IsAssignableFrom(v.GetType().GetGenericArguments()[0]))
+            if (v is IList list && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
             {
                 var copy = (IList)Activator.CreateInstance(v.GetType());
-                foreach (object e in list) copy.Add(Remap(e, map));
+                foreach (object e in list) copy.Add(e is Object eo && map.TryGetValue(eo, out Object em) ? em : e);
                 return copy;
             }
             return v;
@@ -414,12 +434,33 @@ namespace UnityEngine
         {
             foreach (Behaviour b in LiveBehaviours().ToArray())
             {
-                if (b.destroyed || !b.isActiveAndEnabled) continue;
+                if (b.destroyed || !b.isActiveAndEnabled || !LifeOf(b).started) continue;
                 Call(b, method);
             }
         }
 
         internal static void RunFrame()
+        {
+            inFrame = true;
+            try { RunFramePhases(); }
+            finally
+            {
+                inFrame = false;
+                RunEndOfFrameDestroys();
+            }
+        }
+
+        static void RunEndOfFrameDestroys()
+        {
+            while (endOfFrameDestroys.Count > 0)
+            {
+                Object[] list = endOfFrameDestroys.ToArray();
+                endOfFrameDestroys.Clear();
+                foreach (Object o in list) if (o) DestroyNow(o);
+            }
+        }
+
+        static void RunFramePhases()
         {
             Input.BeginFrame();
             Time.Advance();
@@ -491,6 +532,7 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             delayedDestroys.Clear();
+            endOfFrameDestroys.Clear();
             invokes.Clear();
         }
     }

@@ -47,11 +47,14 @@ namespace UnityEngine
         public static implicit operator bool(Object exists) { return !IsNull(exists); }
 
         // ---- destroying ----
+        /// <summary>Destroys obj at the end of the current frame (at once when called between frames).</summary>
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t)
         {
             if (IsNull(obj)) return;
             if (t > 0f) { World.delayedDestroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); return; }
+            // inside a frame Unity destroys at the end of it; called by the host between frames, at once
+            if (World.inFrame) { if (!World.endOfFrameDestroys.Contains(obj)) World.endOfFrameDestroys.Add(obj); return; }
             World.DestroyNow(obj);
         }
         public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) World.DestroyNow(obj); }
@@ -153,14 +156,16 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || isAsset) return false;
+                if (destroyed) return false;
                 for (Transform t = transformComp; t != null; t = t.parentT)
-                    if (!t.go.activeSelfFlag) return false;
+                    if (!t.go.activeSelfFlag || t.go.isAsset) return false;
                 return true;
             }
         }
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public bool isStatic;
+        /// <summary>True for an asset (prefab) or anything below one: not in the scene.</summary>
+        internal bool InAsset { get { for (Transform t = transformComp; t != null; t = t.parentT) if (t.go.isAsset) return true; return false; } }
 
         public void SetActive(bool value)
         {
