@@ -8,6 +8,7 @@ using gamedef;
 /// CurrentActor、Bag、Equip、Task、Date、IsOut、NewGuide、Level、RoleLvl、FirstRecharge、LevelSan、
 /// LvlCount、BuyCount、IsReceive、DayReward）。
 /// 记录类的数据（关卡、任务、装备、背包、角色等级）每条写成 "ID:值:值"，条与条之间用 '/' 隔开。
+/// 角色等级记录靠角色等级表找到所属角色，装备记录靠装备等级表的 WepId（角色ID*10+武器序号）。
 /// </summary>
 public class SaveDataManager : BaseSingleton<SaveDataManager>
 {
@@ -250,20 +251,12 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
 
     #region 装备
     /// <summary>
-    /// 装备等级ID对应的存档键：角色ID*10+武器序号（WeaponController 用同样的键取数据）。
-    /// 武器ID = |角色ID%1000-5|*5 + 武器序号 + 3000（WeaponController.GetEquipId 的反算）。
+    /// 装备等级ID对应的存档键：角色ID*10+武器序号，就是装备等级表的 WepId（WeaponController 用同样的键取数据）
     /// </summary>
     private string GetEquipKey(int equipLvlID)
     {
         EquipLevelDefine level = EquipLevelConfigHelper.Instance.Get(equipLvlID.ToString());
-        if (level == null)
-            return equipLvlID.ToString();
-        int wepId = int.Parse(level.WepId);
-        EquipDefine equip = EquipConfigHelper.Instance.Get((uint)wepId);
-        if (equip == null)
-            return equipLvlID.ToString();
-        int wpId = wepId - 3000 - Mathf.Abs(equip.roleID % 1000 - 5) * 5;
-        return (equip.roleID * 10 + wpId).ToString();
+        return level == null ? equipLvlID.ToString() : level.WepId;
     }
 
     private List<EquipData> GetAllEquipData()
@@ -298,7 +291,7 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
     }
 
     /// <summary>
-    /// 角色正在使用的武器；没有穿戴记录时是该角色最先存下的武器，一把都没有时为 null
+    /// 角色正在使用的武器；没有穿戴记录时是该角色最先存下的武器，一把都没存过时是他的初始武器（1号武器的最低等级）
     /// </summary>
     public EquipData GetUsedEquipData(int roleId)
     {
@@ -306,14 +299,22 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
         foreach (EquipData data in GetAllEquipData())
         {
             string key = GetEquipKey(data.ID);
-            if (key.Length < 2 || key.Substring(0, key.Length - 1) != roleId.ToString())
+            if (key.Substring(0, key.Length - 1) != roleId.ToString())
                 continue;
             if (data.isUsed == 1)
                 return data;
             if (first == null)
                 first = data;
         }
-        return first;
+        if (first != null)
+            return first;
+        EquipLevelDefine baseLevel = null;
+        foreach (EquipLevelDefine def in ConfigLoader.Config.EquipLevel.Property)
+        {
+            if (def.WepId == (roleId * 10 + 1).ToString() && (baseLevel == null || def.Level < baseLevel.Level))
+                baseLevel = def;
+        }
+        return baseLevel == null ? null : new EquipData(int.Parse(baseLevel.ID), 1);
     }
     #endregion
 
@@ -382,23 +383,28 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
     }
 
     /// <summary>
-    /// 是否拥有这个角色（"Actor" 存拥有的角色ID，用 '/' 隔开）
+    /// 拥有的角色ID（"Actor"，用 '/' 隔开）。还没有这个键时只有默认角色（GameConfig 的 DefaultActor）。
+    /// </summary>
+    private List<string[]> GetPlayerActors()
+    {
+        if (!PlayerPrefs.HasKey("Actor"))
+            return new List<string[]> { new string[] { ConfigLoader.Config.GameConfig.Property[0].DefaultActor.ToString() } };
+        return ReadRecords("Actor");
+    }
+
+    /// <summary>
+    /// 是否拥有这个角色
     /// </summary>
     public bool HasPlayerActor(uint id)
     {
-        foreach (string[] r in ReadRecords("Actor"))
-        {
-            if (r[0] == id.ToString())
-                return true;
-        }
-        return false;
+        return GetPlayerActors().Exists(r => r[0] == id.ToString());
     }
 
     public void SavePlayerActor(uint id)
     {
         if (HasPlayerActor(id))
             return;
-        List<string[]> records = ReadRecords("Actor");
+        List<string[]> records = GetPlayerActors();
         records.Add(new string[] { id.ToString() });
         WriteRecords("Actor", records);
     }

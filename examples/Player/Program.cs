@@ -12,6 +12,8 @@ using gamedef;
 ///   type TEXT             the next IMGUI text field drawn takes TEXT; run a frame
 ///   add PATH TYPE...      a new object at PATH (parents made as needed) with those components;
 ///                         "!" before the last name makes it inactive (add BattleUI/!Mask UIPanel)
+///   prefab RES[:CHILD/..] TYPE...  components on the prefab Resources.Load gives for RES (e.g. UI/Dialog,
+///                         the screen UIManager.OpenUI("Dialog") copies), or on a child made under it
 ///   tree                  the live objects with their labels' text
 ///   prefs                 the saved data
 ///   quit                  OnApplicationQuit on every object, then exit (end of input does the same)
@@ -20,6 +22,7 @@ public static class Program
 {
     public static int Main(string[] args)
     {
+        GameServerStandIn.StartIfEnabled();
         Host.Reset();
         // 启动场景：GameMain、SDK 设置、配置加载；音频预制体由 GameMain 复制到自己下面
         GameObject audio = new GameObject("Audio");
@@ -28,6 +31,8 @@ public static class Program
         main.AddComponent<GameMain>().audioObj = audio;
         main.AddComponent<SDKManager>();
         main.AddComponent<ConfigLoader>();
+        main.AddComponent<NetworkManager>();
+        main.AddComponent<DataStatistics>();
         Run(() => Host.Frame());
 
         string line;
@@ -53,6 +58,9 @@ public static class Program
                     break;
                 case "add":
                     Run(() => Add(words));
+                    break;
+                case "prefab":
+                    Run(() => Prefab(words));
                     break;
                 case "tree":
                     Console.Write(Host.Tree());
@@ -81,8 +89,7 @@ public static class Program
         GameObject go = MakePath(inactive ? path.Remove(last, 1) : path);
         for (int i = 2; i < words.Length; i++)
         {
-            Type type = typeof(GameMain).Assembly.GetType(words[i]) ?? typeof(GameObject).Assembly.GetType(words[i])
-                ?? typeof(GameObject).Assembly.GetType("UnityEngine." + words[i]) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + words[i]);
+            Type type = FindType(words[i]);
             if (type == null)
                 Console.WriteLine("no type " + words[i]);
             else
@@ -90,6 +97,40 @@ public static class Program
         }
         if (inactive)
             go.SetActive(false);
+    }
+
+    // 预制体（Resources 路径）或它下面的子物体，没有的子物体建出来；加上的组件不会唤醒，复制出来的才会
+    static void Prefab(string[] words)
+    {
+        string[] parts = words[1].Split(':');
+        GameObject go = Resources.Load<GameObject>(parts[0]);
+        if (parts.Length > 1)
+        {
+            foreach (string name in parts[1].Split('/'))
+            {
+                Transform child = go.transform.FindChild(name);
+                if (child == null)
+                {
+                    child = Host.NewPrefab(name).transform;
+                    child.SetParent(go.transform);
+                }
+                go = child.gameObject;
+            }
+        }
+        for (int i = 2; i < words.Length; i++)
+        {
+            Type type = FindType(words[i]);
+            if (type == null)
+                Console.WriteLine("no type " + words[i]);
+            else
+                go.AddComponent(type);
+        }
+    }
+
+    static Type FindType(string name)
+    {
+        return typeof(GameMain).Assembly.GetType(name) ?? typeof(GameObject).Assembly.GetType(name)
+            ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + name);
     }
 
     // 按路径找物体，没有的一级一级建出来

@@ -290,6 +290,9 @@ public class StartTests
         Assert.Null(Save.GetCurrentLevelData());
         Assert.Null(Save.GetActorData("1001"));
         Assert.False(Save.HasPlayerActor(1001));
+        // with no "Actor" key yet only GameConfig's DefaultActor is owned, with its base weapon in hand
+        Assert.True(Save.HasPlayerActor(ConfigLoader.Config.GameConfig.Property[0].DefaultActor));
+        Assert.Equal(3001001, Save.GetUsedEquipData(1005).ID);
     }
 
     [Fact]
@@ -314,7 +317,7 @@ public class StartTests
 
         Save.SavePlayerActor(1003);
         Save.SavePlayerActor(1003);
-        Assert.Equal("1003", Save.Get<string>("Actor"));
+        Assert.Equal("1005/1003", Save.Get<string>("Actor"));
     }
 
     [Fact]
@@ -337,6 +340,25 @@ public class StartTests
         package.CloseUI();
         Assert.False(package.HasPackage());
         Assert.True(called);
+    }
+
+    [Fact]
+    public void PackageScreen_CloseButtonClosesItAndRunsCloseCall()
+    {
+        Boot();
+        GameObject prefab = Resources.Load<GameObject>("UI/Package");
+        prefab.AddComponent<UIPackageManager>();
+        foreach (string child in new[] { "Buy", "Close" })
+            Host.NewPrefab(child).transform.SetParent(prefab.transform);
+        bool closed = false;
+        UIManager.Instance.OpenUI("Package", 10006).GetComponent<UIPackageManager>().closeCall = () => closed = true;
+        Host.Frame();
+
+        Host.Click("Canvas/Package/Close");
+        Host.Frame();
+
+        Assert.True(closed);
+        Assert.Equal("MainUI", UIManager.Instance.CurrentUIName);
     }
 
     [Fact]
