@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using gamedef;
 using Xunit;
@@ -23,11 +22,6 @@ public class StartTests
     {
         Host.PrefsPath = prefsPath ?? NewPrefsPath();
         Host.Reset();
-        // Host.Reset destroys objects without OnDisable, so their handlers stay on the static events.
-        foreach (Type t in new[] { typeof(ConfigLoader), typeof(GlobalEvent) })
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-                if (typeof(Delegate).IsAssignableFrom(f.FieldType))
-                    f.SetValue(null, null);
         LocalMode.Instance.IsGuide = false;
         GameObject audio = new GameObject("Audio");
         audio.AddComponent<AudioController>();
