@@ -383,28 +383,18 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
     }
 
     /// <summary>
-    /// 拥有的角色ID（"Actor"，用 '/' 隔开）。还没有这个键时只有默认角色（GameConfig 的 DefaultActor）。
-    /// </summary>
-    private List<string[]> GetPlayerActors()
-    {
-        if (!PlayerPrefs.HasKey("Actor"))
-            return new List<string[]> { new string[] { ConfigLoader.Config.GameConfig.Property[0].DefaultActor.ToString() } };
-        return ReadRecords("Actor");
-    }
-
-    /// <summary>
-    /// 是否拥有这个角色
+    /// 是否拥有这个角色（"Actor" 存拥有的角色ID，用 '/' 隔开）
     /// </summary>
     public bool HasPlayerActor(uint id)
     {
-        return GetPlayerActors().Exists(r => r[0] == id.ToString());
+        return ReadRecords("Actor").Exists(r => r[0] == id.ToString());
     }
 
     public void SavePlayerActor(uint id)
     {
         if (HasPlayerActor(id))
             return;
-        List<string[]> records = GetPlayerActors();
+        List<string[]> records = ReadRecords("Actor");
         records.Add(new string[] { id.ToString() });
         WriteRecords("Actor", records);
     }

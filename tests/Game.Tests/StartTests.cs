@@ -284,8 +284,7 @@ public class StartTests
         Assert.Null(Save.GetCurrentLevelData());
         Assert.Null(Save.GetActorData("1001"));
         Assert.False(Save.HasPlayerActor(1001));
-        // with no "Actor" key yet only GameConfig's DefaultActor is owned, with its base weapon in hand
-        Assert.True(Save.HasPlayerActor(ConfigLoader.Config.GameConfig.Property[0].DefaultActor));
+        // a role with no saved weapon holds its weapon 1 at the lowest level
         Assert.Equal(3001001, Save.GetUsedEquipData(1005).ID);
     }
 
@@ -311,7 +310,7 @@ public class StartTests
 
         Save.SavePlayerActor(1003);
         Save.SavePlayerActor(1003);
-        Assert.Equal("1005/1003", Save.Get<string>("Actor"));
+        Assert.Equal("1003", Save.Get<string>("Actor"));
     }
 
     [Fact]
