@@ -322,20 +322,6 @@ public class StartTests
     }
 
     [Fact]
-    public void BattleUIPackage_CloseRunsBuyCall()
-    {
-        Boot();
-        BattleUIPackage package = MakeBattle();
-        bool called = false;
-        package.OpenUI(10010, BattleUIPackage.Type.Small);
-        package.buyCall = () => called = true;
-        Assert.True(package.HasPackage());
-        package.CloseUI();
-        Assert.False(package.HasPackage());
-        Assert.True(called);
-    }
-
-    [Fact]
     public void PackageScreen_CloseButtonClosesItAndRunsCloseCall()
     {
         Boot();
@@ -352,6 +338,20 @@ public class StartTests
 
         Assert.True(closed);
         Assert.Equal("MainUI", UIManager.Instance.CurrentUIName);
+    }
+
+    [Fact]
+    public void BattleUIPackage_CloseButtonClosesThePackageAndRunsBuyCall()
+    {
+        Boot();
+        BattleUIPackage package = MakeBattle();
+        Host.NewPrefab("Close").transform.SetParent(Resources.Load<GameObject>("UI/BattlePackageSmall").transform);
+        bool called = false;
+        package.OpenUI(10010, BattleUIPackage.Type.Small);
+        package.buyCall = () => called = true;
+        Host.Click("BattleUI/BattlePackageSmall/Close");
+        Assert.False(package.HasPackage());
+        Assert.True(called);
     }
 
     [Fact]
