@@ -233,6 +233,33 @@ public class StartTests
         Assert.Null(ActorConfigHelper.Instance.Get(9999));
     }
 
+    [Fact]
+    public void Player_RunsTypedCommandsOverTheStartupScene()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        Host.Reset();
+        PlayerPrefs.SetInt("LoadAll", 1);
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntree\nprefs\nquit\nframes 1\n"));
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new string[0]));
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        string text = output.ToString();
+        Assert.Contains("PropSystem [PropSystem]", text);
+        Assert.Contains("QuitGame [UIContext]", text);
+        Assert.Contains("IsOut = 1", text);
+        Assert.False(PlayerPrefs.HasKey("LoadAll"));
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
