@@ -119,12 +119,31 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
     {
         object value;
         if (typeof(T) == typeof(int))
-            value = PlayerPrefs.GetInt(key);
+            value = PlayerPrefs.HasKey(key) ? PlayerPrefs.GetInt(key) : GetStartValue(key);
         else if (typeof(T) == typeof(float))
             value = PlayerPrefs.GetFloat(key);
         else
             value = PlayerPrefs.GetString(key, string.Empty);
         return (T)value;
+    }
+
+    /// <summary>
+    /// 还没存过的铜钱、元宝、体力是 GameConfig 里的初始值，其他的是 0
+    /// </summary>
+    private int GetStartValue(string key)
+    {
+        GameConfigDefine config = ConfigLoader.Config.GameConfig.Property[0];
+        switch (key)
+        {
+            case "Gold":
+                return config.Gold;
+            case "Diamond":
+                return config.Diamond;
+            case "Energy":
+                return config.Energy;
+            default:
+                return 0;
+        }
     }
 
     public void Save<T>(T value, string key)

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
 using UnityEngine;
 using gamedef;
 
 /// <summary>
 /// The start: does what the Unity player does and no more. Builds the startup scene (GameMain with
 /// the SDK settings and the config loader, and the audio prefab GameMain copies under itself), runs
-/// frames, and reads typed commands from standard input, one a line:
+/// frames, and reads typed commands from standard input, one a line ("..." quotes a word with spaces,
+/// # starts a comment):
 ///   frames N              run N frames
 ///   key NAME              press a key (KeyCode name, e.g. Escape, S) and run a frame
 ///   click PATH-or-LABEL   click an object's handlers, or the IMGUI button with that label; run a frame
@@ -14,6 +18,10 @@ using gamedef;
 ///                         "!" before the last name makes it inactive (add BattleUI/!Mask UIPanel)
 ///   prefab RES[:CHILD/..] TYPE...  components on the prefab Resources.Load gives for RES (e.g. UI/Dialog,
 ///                         the screen UIManager.OpenUI("Dialog") copies), or on a child made under it
+///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer):
+///                         number, true/false, enum name, text, @PATH for an object (or its component of
+///                         the field's type), commas for an array/list, +VALUE/+ to append to a list;
+///                         FIELD may go deeper: data.0.count
 ///   tree                  the live objects with their labels' text
 ///   prefs                 the saved data
 ///   quit                  OnApplicationQuit on every object, then exit (end of input does the same)
@@ -38,10 +46,10 @@ public static class Program
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 0 || words[0].StartsWith("#"))
+            string[] words = Words(line);
+            if (words.Length == 0)
                 continue;
-            string rest = line.Trim().Substring(words[0].Length).Trim();
+            string rest = string.Join(" ", words, 1, words.Length - 1);
             switch (words[0])
             {
                 case "frames":
@@ -61,6 +69,9 @@ public static class Program
                     break;
                 case "prefab":
                     Run(() => Prefab(words));
+                    break;
+                case "set":
+                    Run(() => Set(words));
                     break;
                 case "tree":
                     Console.Write(Host.Tree());
@@ -125,6 +136,127 @@ public static class Program
             else
                 go.AddComponent(type);
         }
+    }
+
+    // 一行拆成词：双引号里的算一个词（可以有空格），# 开头的词到行尾是注释
+    static string[] Words(string line)
+    {
+        List<string> words = new List<string>();
+        int i = 0;
+        while (i < line.Length)
+        {
+            if (char.IsWhiteSpace(line[i])) { i++; continue; }
+            if (line[i] == '#') break;
+            if (line[i] == '"')
+            {
+                int end = line.IndexOf('"', i + 1);
+                if (end < 0) end = line.Length;
+                words.Add(line.Substring(i + 1, end - i - 1));
+                i = end + 1;
+                continue;
+            }
+            int start = i;
+            while (i < line.Length && !char.IsWhiteSpace(line[i])) i++;
+            words.Add(line.Substring(start, i - start));
+        }
+        return words.ToArray();
+    }
+
+    // set PATH TYPE FIELD VALUE: 场景里设置好的值（Inspector 里的字段）。FIELD 可以是 a.b 或 list.0.b；
+    // VALUE 按字段类型读：数字、true/false、枚举名、文字（其余的词）、@PATH（物体，或它上面该类型的组件），
+    // 数组/列表用逗号隔开；列表的 +VALUE 在末尾加一个，单独的 + 加一个默认值
+    static void Set(string[] words)
+    {
+        GameObject go = Host.Find(words[1]);
+        if (go == null)
+        {
+            Console.WriteLine("no object " + words[1]);
+            return;
+        }
+        object target = words[2] == "GameObject" ? (object)go : go.GetComponent(FindType(words[2]));
+        if (target == null)
+        {
+            Console.WriteLine("no component " + words[2] + " on " + words[1]);
+            return;
+        }
+        SetPath(target, words[3].Split('.'), 0, string.Join(" ", words, 4, words.Length - 4));
+    }
+
+    // 沿 FIELD 的路径往下设置；结构体改完后写回上一层
+    static object SetPath(object target, string[] path, int index, string value)
+    {
+        Type type = target.GetType();
+        int item;
+        if (target is System.Collections.IList && int.TryParse(path[index], out item))
+        {
+            System.Collections.IList list = (System.Collections.IList)target;
+            Type elementType = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+            list[item] = index == path.Length - 1 ? Parse(elementType, value) : SetPath(list[item], path, index + 1, value);
+            return target;
+        }
+        const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        FieldInfo field = null;
+        PropertyInfo property = null;
+        for (Type t = type; t != null && field == null && property == null; t = t.BaseType)
+        {
+            field = t.GetField(path[index], flags | BindingFlags.DeclaredOnly);
+            if (field == null)
+                property = t.GetProperty(path[index], flags | BindingFlags.DeclaredOnly);
+        }
+        if (field == null && property == null)
+            throw new ArgumentException("no field " + path[index] + " on " + type.Name);
+        Type valueType = field != null ? field.FieldType : property.PropertyType;
+        object current = field != null ? field.GetValue(target) : property.GetValue(target);
+        object next;
+        if (index < path.Length - 1)
+            next = SetPath(current, path, index + 1, value);
+        else if (value.StartsWith("+") && current is System.Collections.IList && !valueType.IsArray)
+        {
+            Type elementType = valueType.GetGenericArguments()[0];
+            ((System.Collections.IList)current).Add(value == "+" ? Activator.CreateInstance(elementType) : Parse(elementType, value.Substring(1)));
+            next = current;
+        }
+        else
+            next = Parse(valueType, value);
+        if (field != null)
+            field.SetValue(target, next);
+        else
+            property.SetValue(target, next);
+        return target;
+    }
+
+    static object Parse(Type type, string value)
+    {
+        if (type == typeof(string))
+            return value;
+        if (type.IsEnum)
+            return Enum.Parse(type, value, true);
+        if (type == typeof(Vector3) || type == typeof(Vector2))
+        {
+            float[] v = Array.ConvertAll(value.Split(','), x => float.Parse(x, CultureInfo.InvariantCulture));
+            return type == typeof(Vector3) ? (object)new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0) : new Vector2(v[0], v[1]);
+        }
+        if (typeof(UnityEngine.Object).IsAssignableFrom(type))
+        {
+            GameObject go = Host.Find(value.TrimStart('@'));
+            if (go == null || type == typeof(GameObject))
+                return go;
+            return type == typeof(Transform) ? go.transform : (object)go.GetComponent(type);
+        }
+        if (type.IsArray || (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)))
+        {
+            Type elementType = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+            string[] parts = value == string.Empty ? new string[0] : value.Split(',');
+            System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(elementType));
+            foreach (string part in parts)
+                list.Add(Parse(elementType, part.Trim()));
+            if (!type.IsArray)
+                return list;
+            Array array = Array.CreateInstance(elementType, list.Count);
+            list.CopyTo(array, 0);
+            return array;
+        }
+        return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
     static Type FindType(string name)

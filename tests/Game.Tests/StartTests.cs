@@ -260,6 +260,34 @@ public class StartTests
         Assert.False(PlayerPrefs.HasKey("LoadAll"));
     }
 
+    [Fact]
+    public void Player_SetGivesTheValuesASceneWouldHold()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        Console.SetIn(new StringReader(string.Join("\n",
+            "add \"Level Mode/Scroll View\" InGameMenu  # a name with a space",
+            "set GameMain SDKManager PackageType MoreDialog",
+            "set GameMain SDKManager WinLeftGiftID 10010",
+            "set GameMain GameObject tag Player",
+            "set GameMain GameMain audioObj \"@Level Mode/Scroll View\"")));
+        Console.SetOut(new StringWriter());
+        try
+        {
+            Program.Main(new string[0]);
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        Assert.Equal(SDKManager.PackageTypeEnum.MoreDialog, SDKManager.Instance.PackageType);
+        Assert.Equal(10010u, SDKManager.Instance.WinLeftGiftID);
+        Assert.Equal("Player", GameMain.Instance.tag);
+        Assert.Same(Host.Find("Level Mode/Scroll View"), GameMain.Instance.audioObj);
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
@@ -305,7 +333,10 @@ public class StartTests
     {
         Boot();
         Assert.Equal(string.Empty, Save.Get<string>("Bag"));
-        Assert.Equal(0, Save.Get<int>("Gold"));
+        Assert.Equal(0, Save.Get<int>("IsOut"));
+        // balances not saved yet start at GameConfig's values
+        Assert.Equal(ConfigLoader.Config.GameConfig.Property[0].Gold, Save.Get<int>("Gold"));
+        Assert.Equal(30, Save.Get<int>("Energy"));
         Assert.Null(Save.GetLevelData(10001));
         Assert.Null(Save.GetTaskData(2002));
         Assert.Null(Save.GetCurrentLevelData());
