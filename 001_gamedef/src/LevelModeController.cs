@@ -265,6 +265,12 @@ public class LevelModeController : MonoBehaviour
         }
     }
 
+    void OnGUI()
+    {
+        if (isShowDebug)
+            windowRect = GUI.Window(windowID, windowRect, WindowFunc, "关卡调试");
+    }
+
     /// <summary>
     /// Window callback for the IMGUI debug panel. DragWindow comes last so the buttons above
     /// receive clicks before the drag handle does.

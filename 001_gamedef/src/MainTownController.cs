@@ -472,10 +472,10 @@ public class MainTownController : BaseSingleton<MainTownController>
         string[] skillArr = roleLevelData.Skills.Split('|');
         string[] num = skillArr[0].Split(':');    //金币加成
         SkillLevelDefine coinAddDef = SkillLevelConfigHelper.Instance.Get(int.Parse(num[0]), int.Parse(num[1]));
-        LocalMode.Instance.playerInfo.ScoreAdd = coinAddDef.Property;
+        LocalMode.Instance.playerInfo.CoinAdd = coinAddDef.Property;
         num = skillArr[1].Split(':');    //积分加成
         SkillLevelDefine scoreAddDef = SkillLevelConfigHelper.Instance.Get(int.Parse(num[0]), int.Parse(num[1]));
-        LocalMode.Instance.playerInfo.CoinAdd = scoreAddDef.Property;
+        LocalMode.Instance.playerInfo.ScoreAdd = scoreAddDef.Property;
         num = skillArr[3].Split(':');    //道具加成
         UseOtherSkill(num);
 
