@@ -82,15 +82,16 @@ public class TownTests : IDisposable
         return town;
     }
 
-    /// <summary>The "Dialog" screen's prefab: OpenUI instantiates the Resources placeholder, so it gets AllDialog.</summary>
+    /// <summary>The "Dialog" screen's prefab (AllDialog and its children), which UIManager.OpenUI instantiates.</summary>
     static void DialogPrefab()
     {
-        GameObject prefab = Resources.Load<GameObject>("UI/Dialog");
+        GameObject prefab = Host.NewPrefab("Dialog");
         Add(prefab, "Title", typeof(Text));
         Add(prefab, "Content", typeof(Text));
         Add(Add(prefab, "Sure", typeof(Image)), "Text", typeof(Text));
         Add(prefab, "Cancel", typeof(Image));
         prefab.AddComponent<AllDialog>();
+        Host.SetResource("UI/Dialog", prefab);
     }
 
     void OwnWithWeapon(uint actor, int equipLevelId)
@@ -250,6 +251,9 @@ public class TownTests : IDisposable
         Assert.False(Host.Find("LevelMode/Chapter1/Point/Slot2/10003").GetComponent<Image>().raycastTarget);
         Assert.Equal(Color.black, Host.Find("LevelMode/Chapter1/Point/Slot2/10003/LevelText").GetComponent<Text>().color);
 
+        string before = BaseSingleton<UIManager>.Instance.CurrentUIName;
+        Host.Click("LevelMode/Chapter1/Point/Slot2/10003");
+        Assert.Equal(before, BaseSingleton<UIManager>.Instance.CurrentUIName);
         Host.Click("LevelMode/Chapter1/Point/Slot1/10002");
         Assert.Equal("BattleReady", BaseSingleton<UIManager>.Instance.CurrentUIName);
         object[] args = Host.Find("Canvas/BattleReady").GetComponent<UIContext>().Args;
