@@ -438,10 +438,11 @@ public class TownTests : IDisposable
     public void ModesUnlockAtGameConfigsLevelsAndMaxButtonsHideForActorsNotOwned()
     {
         Save.SaveLevelData(new SaveDataManager.LevelData(10003, SaveDataManager.LevelType.Unlock, 0));
+        Save.Save(1004, "CurrentActor");
         Town();
         Assert.Equal(Color.white, Host.Find("MainUI/Endless").GetComponent<Image>().color);   // 3 >= EndlessUnlock
         Assert.Equal(Color.black, Host.Find("MainUI/FlyMode").GetComponent<Image>().color);   // 3 < FlyModeUnlock (5)
-        Assert.False(Host.Find("MainUI/BuyRoleMax").activeSelf);                             // actor 1005 not owned
+        Assert.False(Host.Find("MainUI/BuyRoleMax").activeSelf);                             // actor 1004 not owned
         Assert.False(Host.Find("MainUI/BuyWeaponMax").activeSelf);
 
         Host.Click("MainUI/Endless");                                                         // unlocked, hero not owned
