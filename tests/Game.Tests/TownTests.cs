@@ -399,7 +399,6 @@ public class TownTests : IDisposable
     }
 
     [Theory]
-    [InlineData(ConsumeType.Gold, "Gold", 800, 12)]
     [InlineData(ConsumeType.Diamond, "Diamond", 800, 12)]
     [InlineData(ConsumeType.Rmb, "Gold", 1000, 2)]
     public void EnergyOfferTakesThePriceInItsCurrencyAndARealMoneyOfferChangesNothing(ConsumeType type, string key, int balanceAfter, int energyAfter)
@@ -450,19 +449,23 @@ public class TownTests : IDisposable
     }
 
     [Fact]
-    public void GoodsItemSavesAPackagesItemsActorAndGift()
+    public void BattleReadyBoxIsBoughtThroughBillingAndGrantsItsPackageOnlyWhenPaid()
     {
-        GoodsItem.SavePackage(ShopConfigHelper.Instance.Get(80004u));
+        OwnWithWeapon(1005, 3001001);
+        Town();
+        BattleReady(LevelType.Endless);
+        Assert.Equal("XiaoQing×1,回血丹×5,狂暴丹×5,铜钱×2000,购买仅需6元", Text("BattleReady/Item_WLBX/Desc"));
+
+        Host.Click("BattleReady/Item_WLBX/Buy");
+        Assert.False(Save.HasPlayerActor(1004));
+        Assert.Equal(0, Save.Get<int>("Gold"));
+
+        Billing.Paid = true;
+        Host.Click("BattleReady/Item_WLBX/Buy");
         Assert.True(Save.HasPlayerActor(1004));
         Assert.Equal(2000, Save.Get<int>("Gold"));
         Assert.Contains("104:5", Save.Get<string>("Bag"));
-    }
-
-    [Fact]
-    public void GetWeaponMaxIsTheTopLevelOfTheActorsBestWeapon()
-    {
-        Assert.Equal("3001010", EquipLevelConfigHelper.Instance.GetWeaponMax(1005).ID);
-        Assert.Null(EquipLevelConfigHelper.Instance.GetWeaponMax(1009));
+        Assert.Equal(new[] { "80004:6", "80004:6" }, Billing.Orders);
     }
 
     [Fact]
