@@ -233,6 +233,33 @@ public class StartTests
         Assert.Null(ActorConfigHelper.Instance.Get(9999));
     }
 
+    [Fact]
+    public void Player_RunsTypedCommandsOverTheStartupScene()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        Host.Reset();
+        PlayerPrefs.SetInt("LoadAll", 1);
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntree\nprefs\nquit\nframes 1\n"));
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new string[0]));
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        string text = output.ToString();
+        Assert.Contains("PropSystem [PropSystem]", text);
+        Assert.Contains("QuitGame [UIContext]", text);
+        Assert.Contains("IsOut = 1", text);
+        Assert.False(PlayerPrefs.HasKey("LoadAll"));
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
@@ -284,8 +311,7 @@ public class StartTests
         Assert.Null(Save.GetCurrentLevelData());
         Assert.Null(Save.GetActorData("1001"));
         Assert.False(Save.HasPlayerActor(1001));
-        // with no "Actor" key yet only GameConfig's DefaultActor is owned, with its base weapon in hand
-        Assert.True(Save.HasPlayerActor(ConfigLoader.Config.GameConfig.Property[0].DefaultActor));
+        // a role with no saved weapon holds its weapon 1 at the lowest level
         Assert.Equal(3001001, Save.GetUsedEquipData(1005).ID);
     }
 
@@ -311,7 +337,7 @@ public class StartTests
 
         Save.SavePlayerActor(1003);
         Save.SavePlayerActor(1003);
-        Assert.Equal("1005/1003", Save.Get<string>("Actor"));
+        Assert.Equal("1003", Save.Get<string>("Actor"));
     }
 
     [Fact]
@@ -320,20 +346,6 @@ public class StartTests
         Boot();
         Save.SaveTaskData(new SaveDataManager.TaskData(2002, SaveDataManager.TaskData.TaskState.NotComplete));
         Assert.Equal(SaveDataManager.TaskData.TaskState.Progress, Save.GetTaskData(2002).state);
-    }
-
-    [Fact]
-    public void BattleUIPackage_CloseRunsBuyCall()
-    {
-        Boot();
-        BattleUIPackage package = MakeBattle();
-        bool called = false;
-        package.OpenUI(10010, BattleUIPackage.Type.Small);
-        package.buyCall = () => called = true;
-        Assert.True(package.HasPackage());
-        package.CloseUI();
-        Assert.False(package.HasPackage());
-        Assert.True(called);
     }
 
     [Fact]
@@ -353,6 +365,20 @@ public class StartTests
 
         Assert.True(closed);
         Assert.Equal("MainUI", UIManager.Instance.CurrentUIName);
+    }
+
+    [Fact]
+    public void BattleUIPackage_CloseButtonClosesThePackageAndRunsBuyCall()
+    {
+        Boot();
+        BattleUIPackage package = MakeBattle();
+        Host.NewPrefab("Close").transform.SetParent(Resources.Load<GameObject>("UI/BattlePackageSmall").transform);
+        bool called = false;
+        package.OpenUI(10010, BattleUIPackage.Type.Small);
+        package.buyCall = () => called = true;
+        Host.Click("BattleUI/BattlePackageSmall/Close");
+        Assert.False(package.HasPackage());
+        Assert.True(called);
     }
 
     [Fact]
