@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// 结算界面：关卡结束时打开对应的结算面板（关卡结算、无尽结算），之后进入抽卡
+/// </summary>
+public class SettlementController : BaseSingleton<SettlementController>
+{
+    /// <summary>
+    /// 抽卡面板，结算面板点确定后打开
+    /// </summary>
+    public LuckDrawController luckDraw;
+    private WinLevelController winLevel;
+    private EndlessWinController endlessWin;
+
+    void Awake()
+    {
+        base.Awake();
+        winLevel = transform.FindChild("WinLevel").GetComponent<WinLevelController>();
+        endlessWin = transform.FindChild("EndlessWin").GetComponent<EndlessWinController>();
+        luckDraw = transform.FindChild("LuckDraw").GetComponent<LuckDrawController>();
+    }
+
+    void OnEnable()
+    {
+        GlobalEvent.GameOver += GameOver;
+    }
+
+    void OnDisable()
+    {
+        GlobalEvent.GameOver -= GameOver;
+    }
+
+    /// <summary>
+    /// 游戏结束：无尽模式显示无尽结算，其余显示关卡结算
+    /// </summary>
+    private void GameOver(LevelType type, GameResult result)
+    {
+        if (type == LevelType.Endless)
+        {
+            endlessWin.gameObject.SetActive(true);
+            endlessWin.Show();
+        }
+        else
+        {
+            winLevel.gameObject.SetActive(true);
+            winLevel.Show(result);
+        }
+    }
+}
