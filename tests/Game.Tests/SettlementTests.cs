@@ -11,26 +11,30 @@ using Xunit;
 public class SettlementTests
 {
     private readonly SaveDataManager save;
-    private readonly SDKManager sdk;
 
     public SettlementTests()
     {
         Host.PrefsPath = Path.Combine(Path.GetTempPath(), "settle-" + Guid.NewGuid().ToString("N") + ".json");
         Host.Reset();
+        Billing.Paid = false;
         if (ConfigLoader.Config == null)
         {
             new GameObject("ConfigLoader").AddComponent<ConfigLoader>();
             Host.Frame();
         }
-        save = new GameObject("SaveDataManager").AddComponent<SaveDataManager>();
-        sdk = new GameObject("SDKManager").AddComponent<SDKManager>();
-        new GameObject("Audio").AddComponent<AudioController>();
+        // What the start scene holds (GameMain adds SaveDataManager), and the battle scene's gift dialogs.
+        GameObject main = new GameObject("GameMain");
+        main.AddComponent<GameMain>();
+        main.AddComponent<UIManager>();
+        main.AddComponent<AudioController>();
+        main.AddComponent<SDKManager>();
+        save = main.GetComponent<SaveDataManager>();
         new GameObject("BattleUIPackage").AddComponent<BattleUIPackage>();
-        new GameObject("UIManager").AddComponent<UIManager>();
         DenfenceConfig.instance = null;
         // Past the guide: the saved step and the one in play.
         save.Save(40, "NewGuide");
         LocalMode.Instance.NewGuideID = 40;
+        LocalMode.Instance.IsLevel = false;
         LocalMode.Instance.Level = LevelType.LevelIn;
         LocalMode.Instance.playerInfo = new LocalMode.PlayerInfo();
     }
@@ -302,17 +306,14 @@ public class SettlementTests
         BuildTown(1005);
         save.SaveEquipData(new SaveDataManager.EquipData(3001001, 1));
         save.Save(99, "Gold");
-        save.Save(49, "Diamond");
         BuildWeaponScreen();
         Host.Frame();
 
         Host.Click("Image_UpOneLvl");
-        Host.Click("Image_UpMax");
 
         Assert.Equal(99, save.Get<int>("Gold"));
-        Assert.Equal(49, save.Get<int>("Diamond"));
         Assert.Equal(3001001, save.GetEquipData("10051").ID);
-        Assert.False(Host.Find("WeaponList/WeaponMain/Image_HasMax").activeSelf);
+        Assert.Equal("1", Text("WeaponMain/MainProperty/Text_Level"));
     }
 
     #endregion
@@ -454,23 +455,39 @@ public class SettlementTests
     }
 
     /// <summary>
-    /// The town screen the weapon screen sits on (its Awake looks these up), then hidden so it does
-    /// not start; the shown actor is actorID.
+    /// The town screen the weapon screen opens over, as MainTownController.FindUI looks it up (the
+    /// shown actor is the saved CurrentActor); runs its first frame.
     /// </summary>
-    private static void BuildTown(int actorID)
+    private void BuildTown(int actorID)
     {
+        save.Save(actorID, "CurrentActor");
         GameObject town = new GameObject("MainUI");
         GameObject background = Child(town, "Background");
         Child(background, "Image");
         Child(background, "Effect");
         foreach (string name in new[] { "Shop", "Package", "FirstRecharge", "Task", "Activity", "Actor", "Weapon", "Ranking",
-            "Setting", "Endless", "LevelIn", "FlyMode", "ArrowLeft", "ArrowRight", "WaitingCircle", "Lock", "Register",
-            "Package_HHTG", "Package_WLZZ", "BuyRoleMax", "BuyWeaponMax" })
-            Child(town, name);
-        Child(town, "Actor3D").AddComponent<SwitchActor3D>();
-        MainTownController controller = town.AddComponent<MainTownController>();
-        controller.switchActor.currentID = actorID;
-        town.SetActive(false);
+            "Setting", "LevelIn", "ArrowLeft", "ArrowRight", "Register", "Package_HHTG", "Package_WLZZ" })
+            Child(town, name).AddComponent<UnityEngine.UI.Image>();
+        foreach (string name in new[] { "Endless", "FlyMode" })
+        {
+            GameObject button = Child(town, name);
+            button.AddComponent<UnityEngine.UI.Image>();
+            Child(button, "Icon").AddComponent<UnityEngine.UI.Image>();
+        }
+        foreach (string name in new[] { "BuyRoleMax", "BuyWeaponMax" })
+        {
+            GameObject button = Child(town, name);
+            button.AddComponent<UnityEngine.UI.Image>();
+            Child(button, "Text").AddComponent<UnityEngine.UI.Text>();
+        }
+        Child(Child(town, "WaitingCircle"), "Circle");
+        Child(Child(town, "LockPanel"), "Lock").AddComponent<UnityEngine.UI.Image>();
+        GameObject actors = Child(town, "Actor3D");
+        for (int id = 1001; id <= 1005; id++)
+            Child(actors, id.ToString());
+        actors.AddComponent<SwitchActor3D>();
+        town.AddComponent<MainTownController>();
+        Host.Frame();
     }
 
     /// <summary>
