@@ -190,7 +190,7 @@ public class SettlementTests
         if (next != 0)
             Assert.Equal(SaveDataManager.LevelType.Unlock, save.GetLevelData(next).type);
         else
-            Assert.Equal(1, save.GetUnlockAllLevelData().Count);
+            Assert.Single(save.GetUnlockAllLevelData());
     }
 
     [Theory]
@@ -364,9 +364,7 @@ public class SettlementTests
         CountdownController countdown = Child(player, "Countdown").AddComponent<CountdownController>();
         countdown.countdown = hp;
         countdown.maxTime = 100;
-        MainCharacter character = player.AddComponent<MainCharacter>();
-        character.CountdownController = countdown;
-        character.counterTimeController = countdown;
+        player.AddComponent<MainCharacter>();
         return countdown;
     }
 
