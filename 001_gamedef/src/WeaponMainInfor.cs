@@ -14,6 +14,9 @@ public class WeaponMainInfor : MonoBehaviour
     private NextWeaponProperty next;
     private GameObject equip;
     private GameObject hasEquip;
+    private GameObject upOne;
+    private GameObject upMax;
+    private GameObject hasMax;
 
     void Awake()
     {
@@ -24,6 +27,9 @@ public class WeaponMainInfor : MonoBehaviour
         next = UITools.RecursiveSearch(transform, "NextProperty").GetComponent<NextWeaponProperty>();
         equip = UITools.RecursiveSearch(transform, "Image_Equip").gameObject;
         hasEquip = UITools.RecursiveSearch(transform, "Image_HasEquip").gameObject;
+        upOne = UITools.RecursiveSearch(transform, "Image_UpOneLvl").parent.gameObject;
+        upMax = UITools.RecursiveSearch(transform, "Image_UpMax").parent.gameObject;
+        hasMax = UITools.RecursiveSearch(transform, "Image_HasMax").gameObject;
     }
 
     void Start()
@@ -52,7 +58,7 @@ public class WeaponMainInfor : MonoBehaviour
     }
 
     /// <summary>
-    /// 显示武器当前等级的属性与穿戴状态
+    /// 显示武器当前等级的属性、穿戴状态和能否升级
     /// </summary>
     public void ShowMainPro(int wpId)
     {
@@ -63,10 +69,14 @@ public class WeaponMainInfor : MonoBehaviour
         def.text = cur.Def.ToString();
         next.UpdateNextPro(wpId);
 
-        // 已有的武器才能穿戴；已穿戴的显示已装备
+        // 已有的武器才能穿戴、升级；已穿戴的显示已装备，满级的显示已满级
         int roleId = BaseSingleton<WeaponController>.Instance.GetRoleId();
         SaveDataManager.EquipData data = BaseSingleton<SaveDataManager>.Instance.GetEquipData((roleId * 10 + wpId).ToString());
+        bool isMax = BaseSingleton<WeaponController>.Instance.IsEquipMaxLvl(wpId, cur.Level);
         equip.SetActive(data != null && data.isUsed == 0);
         hasEquip.SetActive(data != null && data.isUsed == 1);
+        upOne.SetActive(data != null && !isMax);
+        upMax.SetActive(data != null && !isMax);
+        hasMax.SetActive(isMax);
     }
 }

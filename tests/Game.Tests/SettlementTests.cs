@@ -169,6 +169,11 @@ public class SettlementTests
         Assert.Equal(50, save.Get<int>("Diamond"));
         Assert.Equal(3001010, save.GetEquipData("10051").ID);
         Assert.True(Host.Find("WeaponList/WeaponMain/Image_HasMax").activeSelf);
+        Assert.False(Host.Find("WeaponList/WeaponMain/Buttons/LevelUp/UpOne").activeSelf);
+        // A weapon of the role not owned yet can be neither put on nor upgraded.
+        Host.Click("Weapon_3");
+        Assert.False(Host.Find("WeaponList/WeaponMain/Buttons/LevelUp/Image_Equip").activeSelf);
+        Assert.False(Host.Find("WeaponList/WeaponMain/Buttons/LevelUp/UpOne").activeSelf);
         Assert.Empty(Host.Exceptions);
     }
 
