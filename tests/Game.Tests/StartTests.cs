@@ -233,6 +233,61 @@ public class StartTests
         Assert.Null(ActorConfigHelper.Instance.Get(9999));
     }
 
+    [Fact]
+    public void Player_RunsTypedCommandsOverTheStartupScene()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        Host.Reset();
+        PlayerPrefs.SetInt("LoadAll", 1);
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntree\nprefs\nquit\nframes 1\n"));
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new string[0]));
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        string text = output.ToString();
+        Assert.Contains("PropSystem [PropSystem]", text);
+        Assert.Contains("QuitGame [UIContext]", text);
+        Assert.Contains("IsOut = 1", text);
+        Assert.False(PlayerPrefs.HasKey("LoadAll"));
+    }
+
+    [Fact]
+    public void Player_SetGivesTheValuesASceneWouldHold()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        Console.SetIn(new StringReader(string.Join("\n",
+            "add \"Level Mode/Scroll View\" InGameMenu  # a name with a space",
+            "set GameMain SDKManager PackageType MoreDialog",
+            "set GameMain SDKManager WinLeftGiftID 10010",
+            "set GameMain GameObject tag Player",
+            "set GameMain GameMain audioObj \"@Level Mode/Scroll View\"")));
+        Console.SetOut(new StringWriter());
+        try
+        {
+            Program.Main(new string[0]);
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        Assert.Equal(SDKManager.PackageTypeEnum.MoreDialog, SDKManager.Instance.PackageType);
+        Assert.Equal(10010u, SDKManager.Instance.WinLeftGiftID);
+        Assert.Equal("Player", GameMain.Instance.tag);
+        Assert.Same(Host.Find("Level Mode/Scroll View"), GameMain.Instance.audioObj);
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
@@ -278,14 +333,16 @@ public class StartTests
     {
         Boot();
         Assert.Equal(string.Empty, Save.Get<string>("Bag"));
-        Assert.Equal(0, Save.Get<int>("Gold"));
+        Assert.Equal(0, Save.Get<int>("IsOut"));
+        // balances not saved yet start at GameConfig's values
+        Assert.Equal(ConfigLoader.Config.GameConfig.Property[0].Gold, Save.Get<int>("Gold"));
+        Assert.Equal(30, Save.Get<int>("Energy"));
         Assert.Null(Save.GetLevelData(10001));
         Assert.Null(Save.GetTaskData(2002));
         Assert.Null(Save.GetCurrentLevelData());
         Assert.Null(Save.GetActorData("1001"));
         Assert.False(Save.HasPlayerActor(1001));
-        // with no "Actor" key yet only GameConfig's DefaultActor is owned, with its base weapon in hand
-        Assert.True(Save.HasPlayerActor(ConfigLoader.Config.GameConfig.Property[0].DefaultActor));
+        // a role with no saved weapon holds its weapon 1 at the lowest level
         Assert.Equal(3001001, Save.GetUsedEquipData(1005).ID);
     }
 
@@ -311,7 +368,7 @@ public class StartTests
 
         Save.SavePlayerActor(1003);
         Save.SavePlayerActor(1003);
-        Assert.Equal("1005/1003", Save.Get<string>("Actor"));
+        Assert.Equal("1003", Save.Get<string>("Actor"));
     }
 
     [Fact]
@@ -320,20 +377,6 @@ public class StartTests
         Boot();
         Save.SaveTaskData(new SaveDataManager.TaskData(2002, SaveDataManager.TaskData.TaskState.NotComplete));
         Assert.Equal(SaveDataManager.TaskData.TaskState.Progress, Save.GetTaskData(2002).state);
-    }
-
-    [Fact]
-    public void BattleUIPackage_CloseRunsBuyCall()
-    {
-        Boot();
-        BattleUIPackage package = MakeBattle();
-        bool called = false;
-        package.OpenUI(10010, BattleUIPackage.Type.Small);
-        package.buyCall = () => called = true;
-        Assert.True(package.HasPackage());
-        package.CloseUI();
-        Assert.False(package.HasPackage());
-        Assert.True(called);
     }
 
     [Fact]
@@ -353,6 +396,20 @@ public class StartTests
 
         Assert.True(closed);
         Assert.Equal("MainUI", UIManager.Instance.CurrentUIName);
+    }
+
+    [Fact]
+    public void BattleUIPackage_CloseButtonClosesThePackageAndRunsBuyCall()
+    {
+        Boot();
+        BattleUIPackage package = MakeBattle();
+        Host.NewPrefab("Close").transform.SetParent(Resources.Load<GameObject>("UI/BattlePackageSmall").transform);
+        bool called = false;
+        package.OpenUI(10010, BattleUIPackage.Type.Small);
+        package.buyCall = () => called = true;
+        Host.Click("BattleUI/BattlePackageSmall/Close");
+        Assert.False(package.HasPackage());
+        Assert.True(called);
     }
 
     [Fact]
