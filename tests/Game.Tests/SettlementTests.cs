@@ -31,7 +31,10 @@ public class SettlementTests
         save = main.GetComponent<SaveDataManager>();
         new GameObject("BattleUIPackage").AddComponent<BattleUIPackage>();
         DenfenceConfig.instance = null;
-        // Past the guide: the saved step and the one in play.
+        // Empty purses (a new player starts with GameConfig's), past the guide.
+        save.Save(0, "Gold");
+        save.Save(0, "Diamond");
+        save.Save(0, "Energy");
         save.Save(40, "NewGuide");
         LocalMode.Instance.NewGuideID = 40;
         LocalMode.Instance.IsLevel = false;
