@@ -427,11 +427,13 @@ public class BattleTests
     }
 
     [Fact]
-    public void Hud_ShowsTheFriendsHeadFromTheActorTableAndTheHpAndWaves()
+    public void Hud_ShowsTheActorsHeadsFromTheActorTableAndTheHpAndWaves()
     {
         Gui("GameGUI02");
+        HeadPanel();
         GameUIController hud = GameUIController.Instance;
         Host.Frame();
+        Assert.Equal("head_1003", CharacterInfoEffect.GetInstance().sprites[13].spriteName);
 
         hud.Init(DenfenceConfig.DefenceLevelType.WaveType, DenfenceConfig.StoryType.SelfDefence);
         hud.ShowHPInfor(DenfenceConfig.StoryType.SelfDefence, 5, 10);
