@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 玩家的操作输入：按攻击键（J 或界面上的攻击按钮）时主角出招，并广播 IsAttack（飞行模式据此发射子弹）。
+/// 玩家的操作输入：攻击键 J（或调试窗口的“开启攻击”）让主角出招，并广播 IsAttack（飞行模式据此发射子弹）。
 /// </summary>
 public class GameInput : MonoBehaviour
 {
