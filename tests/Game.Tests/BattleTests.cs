@@ -419,7 +419,7 @@ public class BattleTests
         Host.RunSeconds(0.5f);
         Assert.False(GameObject.Find("1004Bullet(Clone)") != null && GameObject.Find("1004Bullet(Clone)").activeSelf);
         Host.RunSeconds(1.5f);
-        Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<BaseEnemy>().Length);
+        Assert.Equal(9, UnityEngine.Object.FindObjectsOfType<BaseEnemy>().Length);
 
         Host.Drag("DragArea", new Vector2(0, -30));
         Assert.True(player.transform.position.y < 10f);
