@@ -25,11 +25,12 @@ public class GameDebugView : MonoBehaviour
     }
 
 	/// <summary>
-	/// OnGUI is empty, so nothing in this file draws windowRect or calls WindowFunc. The panel
-	/// stays hidden even though Start sets isShowDebug.
+	/// Draws windowRect with WindowFunc while isShowDebug is set (Start sets it).
 	/// </summary>
 	void OnGUI()
 	{
+		if (isShowDebug)
+			windowRect = GUI.Window(windowID, windowRect, WindowFunc, "GameDebugView");
 	}
 
     void WindowFunc(int id)

@@ -60,6 +60,12 @@ public class ScreenEffectManager : MonoBehaviour {
         }
 	}
 
+    void OnGUI()
+    {
+        if (showDebugGUI)
+            windowRect = GUI.Window(windowID, windowRect, DebugWindow, "ScreenEffectManager");
+    }
+
     /// <summary>
     /// Draws four rows of buttons, one button per object, for play and stop of particles and
     /// effects. GUI.DragWindow at the end lets the whole window be dragged.

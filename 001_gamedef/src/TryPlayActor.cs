@@ -1,4 +1,5 @@
 using UnityEngine;
+using gamedef;
 
 /// <summary>
 /// Offers the trial hero and pauses the game until the offer is taken.
