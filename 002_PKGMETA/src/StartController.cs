@@ -51,6 +51,7 @@ public class StartController : MonoBehaviour {
 
 	void ShowError(string message) {
 		NGUITools.SetActive(errorMessageBox, true);
+		errorMessage.text = message;
 	}
 
 	void OnUpdateFinished() {

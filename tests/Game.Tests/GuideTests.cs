@@ -1,0 +1,649 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using gamedef;
+using Xunit;
+
+/// <summary>
+/// Guide, effects, debug views and the start screen (issue 7): one test per job through the real
+/// controllers over stand-in frames, then the rules they rest on.
+/// </summary>
+public class GuideTests
+{
+    // ---- the world ----
+
+    /// <summary>A clean world with fresh saved data and the config loaded, as the start scene has it.</summary>
+    static void Fresh()
+    {
+        Host.PrefsPath = Path.Combine(Path.GetTempPath(), "guide-" + Guid.NewGuid().ToString("N") + ".json");
+        Host.Reset();
+        // Host.Reset destroys objects without OnDisable, so their handlers stay on the static events.
+        foreach (Type t in new[] { typeof(ConfigLoader), typeof(GlobalEvent) })
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+                if (typeof(Delegate).IsAssignableFrom(f.FieldType))
+                    f.SetValue(null, null);
+        // PatchManager.GetInstance keeps its lookup until OnDisable, which Host.Reset skips
+        typeof(PatchManager).GetField("instanceInitialized", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        new GameObject("ConfigLoader").AddComponent<ConfigLoader>();
+        new GameObject("SaveData").AddComponent<SaveDataManager>();
+        Host.Frame();
+        LocalMode.Instance.IsGuide = false;
+        LocalMode.Instance.Init();
+    }
+
+    /// <summary>The guide step as the game keeps it: the saved one read back (MainTownController.cs:98).</summary>
+    static void GuideStep(int saved)
+    {
+        LocalMode.Instance.NewGuideID = 0;
+        PlayerPrefs.DeleteAll();
+        if (saved > 0)
+            SaveDataManager.Instance.Save<int>(saved, "NewGuide");
+        LocalMode.Instance.NewGuideID = (uint)SaveDataManager.Instance.Get<int>("NewGuide");
+    }
+
+    static GameObject Obj(string name, Transform parent, params Type[] components)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null)
+            go.transform.SetParent(parent);
+        foreach (Type t in components)
+            go.AddComponent(t);
+        return go;
+    }
+
+    static void NoErrors()
+    {
+        Assert.Empty(Host.Exceptions);
+    }
+
+    /// <summary>The battle HUD GameGUI02 (buttons with sprite and collider) and the NGUI guide panel.</summary>
+    sealed class GuideScene
+    {
+        public Transform buttons, attack, jump, skill, moveLeft, moveRight;
+        public NewGuideControllerNGUI guide;
+        public GameObject hand;
+        public int leftClicks;
+
+        public GuideScene()
+        {
+            GameObject gui = Obj("GameGUI02", null);
+            buttons = Obj("Buttons", gui.transform).transform;
+            Obj("halfScreen", buttons);
+            attack = Button("AttackButton");
+            jump = Button("JumpButton");
+            skill = Button("SkillButton");
+            moveLeft = Button("MoveLeft");
+            moveRight = Button("MoveRight");
+            UIEventListener.Get(moveLeft.gameObject).onClick = go => leftClicks++;
+
+            GameObject panel = new GameObject("NewGuide");
+            panel.SetActive(false);
+            Obj("Bg", panel.transform);
+            Obj("BgTransport", panel.transform);
+            // the scene wakes the hand before the guide hides it (NewGuideHandle.Awake finds its Hand)
+            hand = Obj("Handle", null);
+            Obj("Hand", hand.transform, typeof(UISprite));
+            hand.AddComponent<NewGuideHandle>();
+            hand.transform.SetParent(panel.transform);
+            GameObject active = Obj("Active", panel.transform);
+            Obj("Icon", active.transform, typeof(UISprite));
+            Obj("Text", active.transform, typeof(UILabel));
+            foreach (string n in new[] { "ActiveLeft", "ActiveRight", "ActiveLeftDown", "ActiveRightDown" })
+                Obj("Label", Obj(n, panel.transform).transform, typeof(UILabel));
+            Obj("MengBan", panel.transform);
+            guide = panel.AddComponent<NewGuideControllerNGUI>();
+            guide.attack = attack;
+            guide.jump = jump;
+            guide.skill = skill;
+            guide.moveLeft = moveLeft;
+            guide.moveRight = moveRight;
+            guide.screenMid = Obj("ScreenMid", null).transform;
+            panel.SetActive(true);
+        }
+
+        Transform Button(string name)
+        {
+            return Obj(name, buttons, typeof(UISprite), typeof(BoxCollider)).transform;
+        }
+
+        public string BubbleText { get { return guide.transform.FindChild("ActiveLeft").GetComponentInChildren<UILabel>().text; } }
+    }
+
+    /// <summary>The player's box with the "Player" tag, where physics finds it overlapping a trigger.</summary>
+    static GameObject PlayerAt(Vector3 position)
+    {
+        GameObject player = Obj("Player", null, typeof(BoxCollider));
+        player.tag = "Player";
+        player.transform.position = position;
+        return player;
+    }
+
+    static GameObject TriggerZone(string name, Vector3 position, Type script)
+    {
+        GameObject zone = new GameObject(name);
+        zone.SetActive(false);
+        zone.transform.position = position;
+        zone.AddComponent<BoxCollider>().isTrigger = true;
+        zone.AddComponent(script);
+        return zone;
+    }
+
+    /// <summary>The hero as the battle scene holds it: MainCharacter with its boost and countdown, the
+    /// customization controller, the head sprites and the skill resource switcher.</summary>
+    static MainCharacter Hero()
+    {
+        GameObject go = new GameObject("MainCharacter");
+        go.SetActive(false);
+        MainCharacter hero = go.AddComponent<MainCharacter>();
+        hero.BoostController = go.AddComponent<BoostController>();
+        hero.CountdownController = go.AddComponent<CountdownController>();
+        hero.CountdownController.maxTime = 240;
+        hero.CountdownController.countdown = 240;
+        GameObject custom = Obj("CustomizationController", null, typeof(CustomizationController));
+        hero.customizationController = custom.GetComponent<CustomizationController>();
+        go.SetActive(true);
+        GameObject info = new GameObject("CharacterInfo");
+        info.SetActive(false);
+        CharacterInfoEffect effect = info.AddComponent<CharacterInfoEffect>();
+        effect.sprites = new UISprite[14];
+        for (int i = 0; i < effect.sprites.Length; i++)
+            effect.sprites[i] = Obj("Sprite" + i, info.transform, typeof(UISprite)).GetComponent<UISprite>();
+        info.SetActive(true);
+        SkillResourceSwitcher.instance = Obj("SkillResource", null, typeof(SkillResourceSwitcher)).GetComponent<SkillResourceSwitcher>();
+        return hero;
+    }
+
+    // ---- jobs ----
+
+    [Fact]
+    public void Guide_SavedStepShowsHandOnItsButtonPausesAndClickMovesOn()
+    {
+        Fresh();
+        GuideStep(25);
+        GuideScene scene = new GuideScene();
+        Host.Frame();
+        GameObject player = PlayerAt(Vector3.zero);
+        TriggerZone("GuideZone", Vector3.zero, typeof(NewGuideTrigger)).SetActive(true);
+
+        Host.Frame();
+
+        NewGuideDefine step = NewGuideConfigHelper.Instance.Get(26);
+        Assert.Equal(26u, LocalMode.Instance.NewGuideID);
+        Assert.True(LocalMode.Instance.IsGuide);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(scene.hand.activeInHierarchy);
+        Assert.Same(scene.moveLeft, scene.hand.transform.parent);
+        Assert.Equal(step.Desc, scene.BubbleText);
+
+        Assert.True(Host.Click("MoveLeft"));
+
+        Assert.Equal(1, scene.leftClicks);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(scene.hand.activeInHierarchy);
+        Assert.Same(scene.buttons, scene.moveLeft.parent);
+        Assert.False(LocalMode.Instance.IsGuide);
+
+        // the battle raises the next step (TownController after its pan): step 26 is saved on leaving it
+        GlobalEvent.DispatchNewGuideCallback(NewGuideTrigger.NewGuideType.Attack);
+        Assert.Equal(27u, LocalMode.Instance.NewGuideID);
+        Assert.Equal(26, SaveDataManager.Instance.Get<int>("NewGuide"));
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(NewGuideConfigHelper.Instance.Get(27).Desc, scene.BubbleText);
+        NoErrors();
+    }
+
+    [Fact]
+    public void TryPlay_OffersConfiguredActorAndLendsItForTheTrial()
+    {
+        Fresh();
+        MainCharacter hero = Hero();
+        GameObject panel = new GameObject("TryPlayActor");
+        panel.SetActive(false);
+        Obj("Icon", panel.transform, typeof(UISprite));
+        foreach (string n in new[] { "ActorName", "WeaponName", "SkillName", "Style" })
+            Obj(n, panel.transform, typeof(UILabel));
+        Obj("TryPlay", panel.transform);
+        panel.AddComponent<TryPlayActor>();
+        panel.SetActive(true);
+        LocalMode.Instance.playerInfo.ATK = 6;
+        LocalMode.Instance.playerInfo.Def = 0;
+
+        Host.Frame();
+
+        uint actorId = ConfigLoader.Config.GameConfig.Property[0].TryPlayActor;
+        ActorDefine actor = ActorConfigHelper.Instance.Get(actorId);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(actor.HeadIcon, Host.Find("TryPlayActor/Icon").GetComponent<UISprite>().spriteName);
+        Assert.Equal(EquipLevelConfigHelper.Instance.GetWeaponMax(actorId).Name, Host.Find("TryPlayActor/WeaponName").GetComponent<UILabel>().text);
+        Assert.Equal(SkillConfigHelper.Instance.Get(2003).Name, Host.Find("TryPlayActor/SkillName").GetComponent<UILabel>().text);
+        Assert.Equal(actor.Comment, Host.Find("TryPlayActor/Style").GetComponent<UILabel>().text);
+
+        Assert.True(Host.Click("TryPlayActor/TryPlay"));
+
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(panel.activeSelf);
+        Assert.Equal(240f + 10000f, hero.CountdownController.countdown);
+        Assert.Equal(1000f, LocalMode.Instance.playerInfo.Def);
+        Assert.Equal(2006f, LocalMode.Instance.playerInfo.ATK);
+        Assert.Equal(Knight.KnightType.Lvbu, hero.customizationController.CurrentKnightCustomization.knightType);
+        Assert.Equal(actor.HeadIcon, CharacterInfoEffect.GetInstance().sprites[13].spriteName);
+        NoErrors();
+    }
+
+    [Fact]
+    public void Quality_SavedLevelIsAppliedAndParticlesPlayOnlyWhereAllowed()
+    {
+        Fresh();
+        PlayerPrefs.SetInt("Quality", (int)QualityLevel.High);
+        GameObject go = new GameObject("Quality");
+        go.SetActive(false);
+        QualityManager qm = go.AddComponent<QualityManager>();
+        qm.configs = new[]
+        {
+            new QualityManager.QualityConfig { gameQuality = QualityLevel.Low, unityQualityLevel = 0, frameRate = 30 },
+            new QualityManager.QualityConfig { gameQuality = QualityLevel.Normal, unityQualityLevel = 1, frameRate = 45 },
+            new QualityManager.QualityConfig { gameQuality = QualityLevel.High, unityQualityLevel = 2, frameRate = 60 },
+        };
+        ParticleManager pm = go.AddComponent<ParticleManager>();
+        pm.pool = go.AddComponent<GenericObjectPool>();
+        pm.profiles = new[]
+        {
+            new ParticleManager.Profile
+            {
+                name = "Boss", defaultQuality = QualityLevel.Normal,
+                configs = new[] { new ParticleManager.QualityConfig { name = "BossFx", minQuality = QualityLevel.High } },
+            },
+        };
+        go.SetActive(true);
+        GameObject bossFx = Host.NewPrefab("BossFx");
+        bossFx.AddComponent<ParticleSystem>();
+        GameObject hitFx = Host.NewPrefab("HitFx");
+        hitFx.AddComponent<ParticleSystem>();
+
+        Assert.Same(qm, QualityManager.GetInstance());
+        Assert.Equal(QualityLevel.High, QualityManager.CurrentQuality);
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
+        Assert.Equal(60, Application.targetFrameRate);
+        GameObject fx = ParticleManager.GetInstance().CreateFx(bossFx, "Boss");
+        Assert.True(fx.GetComponent<ParticleSystem>().isPlaying);
+
+        qm.SetQuality(QualityLevel.Normal);
+
+        Assert.Equal((int)QualityLevel.Normal, PlayerPrefs.GetInt("Quality", -1));
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Assert.Equal(45, Application.targetFrameRate);
+        Assert.Null(pm.CreateFx(bossFx, "Boss"));
+        Assert.NotNull(pm.CreateFx(hitFx, "Boss"));
+        NoErrors();
+    }
+
+    [Fact]
+    public void ScreenEffects_PlayAndEnd_DebugWindowShowsAndPlays()
+    {
+        Fresh();
+        GameObject go = new GameObject("ScreenEffect");
+        go.SetActive(false);
+        GameObject dust = Obj("Dust", go.transform, typeof(ParticleSystem));
+        dust.SetActive(false);
+        // no controller assets here: the effect's closing state is the one its Stop cross-fades to
+        GameObject flash = new GameObject("Flash");
+        flash.SetActive(false);
+        flash.transform.SetParent(go.transform);
+        flash.AddComponent<Animator>();
+        flash.AddComponent<ScreenEffectController>().endTagName = "New State";
+        ScreenEffectManager sem = go.AddComponent<ScreenEffectManager>();
+        sem.particles = new[] { dust };
+        sem.effects = new[] { flash };
+        go.SetActive(true);
+        ScreenEffectManager manager = ScreenEffectManager.GetInstance();
+
+        manager.StartParticleEffect("Dust");
+        manager.StartEffect("Flash");
+        Host.Frame();
+        Assert.True(dust.GetComponent<ParticleSystem>().isPlaying);
+        Assert.True(flash.activeSelf);
+
+        manager.StopParticleEffect("Dust");
+        manager.StopEffect("Flash");
+        Host.Frame();
+        Assert.False(dust.GetComponent<ParticleSystem>().isPlaying);
+        Assert.False(flash.activeSelf);
+
+        sem.showDebugGUI = true;
+        Host.Frame();
+        Assert.Contains("ScreenEffectManager", Host.LastGUI);
+        Assert.Contains("Play Particle Effect", Host.LastGUI);
+        Host.Click("Dust");
+        Host.Frame();
+        Assert.True(dust.GetComponent<ParticleSystem>().isPlaying);
+        NoErrors();
+    }
+
+    [Fact]
+    public void DebugView_WindowShowsAndItsButtonsAct()
+    {
+        Fresh();
+        MainCharacter hero = Hero();
+        GameInput input = Obj("GameInput", null, typeof(GameInput)).GetComponent<GameInput>();
+        Obj("Debug", null, typeof(GameDebugView));
+        Host.Frame();
+        Host.Frame();
+        Assert.Contains("GameDebugView", Host.LastGUI);
+        Assert.Contains("关闭角色移动", Host.LastGUIButtons);
+
+        Host.Click("关闭角色移动");
+        Host.RunFrames(2);
+        Assert.False(hero.enableMove);
+        Assert.Contains("开启角色移动", Host.LastGUIButtons);
+
+        Host.TypeText("500");
+        Host.Frame();
+        Host.Click("确定");
+        Host.Frame();
+        Assert.Equal(500f, LocalMode.Instance.playerInfo.HP);
+        Assert.Equal(500f, hero.CountdownController.countdown);
+
+        Host.Click("杀死这个孩子");
+        Host.Frame();
+        Assert.Equal(0f, hero.CountdownController.countdown);
+
+        Time.timeScale = 0;
+        Host.Click("复活");
+        Host.Frame();
+        Assert.Equal(1f, Time.timeScale);
+
+        Host.Click("试玩土豆");
+        Host.Frame();
+        Assert.Equal(10000f, hero.CountdownController.countdown);
+        Assert.Equal(Knight.KnightType.Lvbu, hero.customizationController.CurrentKnightCustomization.knightType);
+
+        Host.Click("开启攻击");
+        Host.Frame();
+        NoErrors();
+    }
+
+    // ---- start screen and patches ----
+
+    /// <summary>A loopback http server started by the test: path -> body; other paths 404.</summary>
+    sealed class PatchServer : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        public readonly Dictionary<string, string> files = new Dictionary<string, string>();
+        /// <summary>Milliseconds a file takes to come.</summary>
+        public readonly Dictionary<string, int> delays = new Dictionary<string, int>();
+        public readonly string root;
+
+        public PatchServer()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            root = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(root);
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        void Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = listener.GetContext(); }
+                catch (Exception) { return; }
+                ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+            }
+        }
+
+        void Answer(HttpListenerContext ctx)
+        {
+            string path = ctx.Request.Url.AbsolutePath.TrimStart('/');
+            string body;
+            int delay;
+            lock (files)
+            {
+                files.TryGetValue(path, out body);
+                delays.TryGetValue(path, out delay);
+            }
+            Thread.Sleep(delay);
+            ctx.Response.StatusCode = body == null ? 404 : 200;
+            byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.Close();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+
+    sealed class StartScreen
+    {
+        public StartController start;
+        public PatchManager patch;
+        public GameObject[] nodes;
+        public GameObject updateNode, errorBox;
+        public UIProgressBar bar;
+        public UILabel errorText;
+        public int ready;
+
+        public StartScreen(string url, bool enableGameUpdate)
+        {
+            // the patch manager sits before the start screen in the scene, so its Update runs first
+            GameObject pm = new GameObject("PatchManager");
+            pm.SetActive(false);
+            patch = pm.AddComponent<PatchManager>();
+            patch.url = url;
+            pm.SetActive(true);
+            GameObject go = new GameObject("Start");
+            go.SetActive(false);
+            nodes = new[] { Obj("Logo", go.transform), Obj("Notice", go.transform) };
+            updateNode = Obj("Update", go.transform);
+            bar = Obj("Bar", updateNode.transform, typeof(UIProgressBar)).GetComponent<UIProgressBar>();
+            errorBox = Obj("ErrorBox", go.transform);
+            errorBox.SetActive(false);
+            errorText = Obj("Message", errorBox.transform, typeof(UILabel)).GetComponent<UILabel>();
+            start = go.AddComponent<StartController>();
+            start.displayNodes = nodes;
+            start.gameUpdateNode = updateNode;
+            start.updateProgressBar = bar;
+            start.errorMessageBox = errorBox;
+            start.errorMessage = errorText;
+            start.enableGameUpdate = enableGameUpdate;
+            go.SetActive(true);
+        }
+
+        /// <summary>Each intro panel calls PlayNodes when it is done; one more call ends the startup.</summary>
+        public void PlayAllNodes()
+        {
+            Host.Frame();
+            for (int i = 1; i <= nodes.Length; i++)
+                start.PlayNodes();
+            patch.DataReady += () => ready++;
+            Host.RunFrames(5);
+        }
+    }
+
+    [Fact]
+    public void StartScreen_PanelsOneByOne_ThenPatchesForThisPlatformAndReady()
+    {
+        Fresh();
+        using (PatchServer server = new PatchServer())
+        {
+            server.files["patches.txt"] =
+                "Android,ui," + server.root + "ui.unity3d,2,0\n" +
+                "IPhonePlayer,ui_ios," + server.root + "ui_ios.unity3d,2,0\n" +
+                "Android,level," + server.root + "level.unity3d,3,0\n";
+            server.files["ui.unity3d"] = "bundle-ui";
+            server.files["level.unity3d"] = "bundle-level";
+            server.delays["level.unity3d"] = 600;
+            StartScreen s = new StartScreen(server.root + "patches.txt", true);
+            s.patch.DataReady += () => s.ready++;
+            Host.Frame();
+            Assert.True(s.nodes[0].activeSelf);
+            Assert.False(s.nodes[1].activeSelf);
+            s.start.PlayNodes();
+            Assert.True(s.nodes[1].activeSelf);
+            Assert.False(s.updateNode.activeSelf);
+
+            s.start.PlayNodes();
+            Assert.True(s.updateNode.activeSelf);
+            Host.Frame();
+            Assert.Equal(0, s.ready);
+            // the small file is in, the level file still coming: the bar shows half, then both are ready
+            Thread.Sleep(200);
+            Host.Frame();
+            Assert.Equal(0.5f, s.bar.value);
+            Assert.Equal(1, s.ready);
+            Assert.NotNull(s.patch.GetPatch("ui").assetBundle);
+            Assert.NotNull(s.patch.GetPatch("level").assetBundle);
+            Assert.Null(s.patch.GetPatch("ui_ios"));
+            Assert.False(s.errorBox.activeSelf);
+        }
+        NoErrors();
+    }
+
+    [Theory]
+    [InlineData("Android,ui,http://127.0.0.1:1/ui.unity3d,two,0\n", "Failed to parse server config file.")]
+    [InlineData("Android,ui\n", "Failed to parse server config file.")]
+    [InlineData(null, "404")]
+    public void Patch_BadListShowsErrorBoxAndRetryFetchesAgain(string list, string error)
+    {
+        Fresh();
+        using (PatchServer server = new PatchServer())
+        {
+            if (list != null)
+                server.files["patches.txt"] = list;
+            StartScreen s = new StartScreen(server.root + "patches.txt", true);
+            s.PlayAllNodes();
+            Assert.True(s.errorBox.activeSelf);
+            Assert.Contains(error, s.errorText.text);
+            Assert.Equal(0, s.ready);
+
+            server.files["patches.txt"] = "Android,ui," + server.root + "ui.unity3d,1,0\n";
+            server.files["ui.unity3d"] = "bundle-ui";
+            s.start.OnRetryButtonClicked();
+            Assert.False(s.errorBox.activeSelf);
+            Host.RunFrames(5);
+
+            Assert.Equal(1, s.ready);
+            Assert.NotNull(s.patch.GetPatch("ui").assetBundle);
+        }
+    }
+
+    [Fact]
+    public void Patch_UnreachableUrlShowsErrorBox_AFailedDownloadKeepsTheGameWaiting()
+    {
+        Fresh();
+        string missing = "http://127.0.0.1:1/patches.txt";
+        StartScreen s = new StartScreen(missing, true);
+        s.PlayAllNodes();
+        Assert.True(s.errorBox.activeSelf);
+        Assert.False(string.IsNullOrEmpty(s.errorText.text));
+
+        using (PatchServer server = new PatchServer())
+        {
+            server.files["patches.txt"] = "Android,ui," + server.root + "gone.unity3d,1,0\n";
+            s.patch.url = server.root + "patches.txt";
+            s.start.OnRetryButtonClicked();
+            Host.RunFrames(5);
+            Assert.True(s.errorBox.activeSelf);
+            Assert.Equal(0, s.ready);
+            Assert.Null(s.patch.GetPatch("ui").assetBundle);
+        }
+    }
+
+    [Fact]
+    public void StartScreen_WithoutGameUpdate_FetchesNothing()
+    {
+        Fresh();
+        StartScreen s = new StartScreen("http://127.0.0.1:1/patches.txt", false);
+        s.PlayAllNodes();
+        Assert.False(s.updateNode.activeSelf);
+        Assert.False(s.errorBox.activeSelf);
+        Assert.Equal(0, s.ready);
+    }
+
+    // ---- guide rules ----
+
+    [Fact]
+    public void GuideTrigger_FirstBattleStartsStepOne_ASavedGuideOnlyAtSteps25And27()
+    {
+        Fresh();
+        GuideStep(0);
+        Hero();
+        GuideScene scene = new GuideScene();
+        PlayerAt(Vector3.zero);
+        GameObject zone = TriggerZone("GuideZone", Vector3.zero, typeof(NewGuideTrigger));
+        zone.SetActive(true);
+        Host.Frame();
+        Assert.Equal(1u, LocalMode.Instance.NewGuideID);
+        Assert.Same(scene.moveRight, scene.hand.transform.parent);
+        Assert.Equal(0f, Time.timeScale);
+        Host.Click("MoveRight");
+
+        // later battles: a saved guide at another step passes the trigger by
+        GuideStep(24);
+        GameObject again = TriggerZone("GuideZone2", new Vector3(10, 0, 0), typeof(NewGuideTrigger));
+        again.SetActive(true);
+        PlayerAt(new Vector3(10, 0, 0));
+        Host.Frame();
+        Assert.Equal(24u, LocalMode.Instance.NewGuideID);
+        Assert.True(again.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        NoErrors();
+    }
+
+    [Fact]
+    public void DefenceTrigger_AtStep23MovesToTheLeftMarkerAndStartsStep24()
+    {
+        Fresh();
+        GuideStep(23);
+        GuideScene scene = new GuideScene();
+        GameObject zone = TriggerZone("DefenceZone", Vector3.zero, typeof(NewGuideDefenceTrigger));
+        Obj("Marker", zone.transform);
+        NewGuideDefenceTrigger trigger = zone.GetComponent<NewGuideDefenceTrigger>();
+        trigger.left = Obj("Left", null).transform;
+        trigger.left.position = new Vector3(-30, 5, 0);
+        trigger.right = Obj("Right", null).transform;
+        zone.SetActive(true);
+        Host.Frame();
+        PlayerAt(Vector3.zero);
+        Host.Frame();
+
+        Assert.Equal(24u, LocalMode.Instance.NewGuideID);
+        Assert.Same(scene.moveRight, scene.hand.transform.parent);
+        Assert.Equal(-30f, zone.transform.position.x);
+        Assert.Equal(0f, zone.transform.position.y);
+        Assert.False(zone.GetComponent<BoxCollider>().enabled);
+        Host.Click("MoveRight");
+        Host.RunSeconds(0.6f);
+        Assert.True(zone.GetComponent<BoxCollider>().enabled);
+        Assert.True(zone.transform.GetChild(0).gameObject.activeSelf);
+        NoErrors();
+    }
+
+    [Theory]
+    [InlineData(16, 60f)]
+    [InlineData(17, 240f)]
+    public void HPTrigger_BeforeStep17SetsTheCountdownToAQuarter(int step, float countdown)
+    {
+        Fresh();
+        GuideStep(0);
+        LocalMode.Instance.NewGuideID = (uint)step;
+        MainCharacter hero = Hero();
+        TriggerZone("HPZone", Vector3.zero, typeof(NewGuideHPTrigger)).SetActive(true);
+        PlayerAt(Vector3.zero);
+        Host.Frame();
+        Assert.Equal(countdown, hero.CountdownController.countdown);
+        NoErrors();
+    }
+}
