@@ -126,10 +126,10 @@ public class GameDebugView : MonoBehaviour
         GUILayout.Box("Switch Weapon");
         if (GUILayout.Button(">"))
         {
-            index = (int)LocalMode.Instance.playerInfo.Actor;
+            index = Array.IndexOf(Enum.GetValues(typeof(LocalMode.ActorType)), LocalMode.Instance.playerInfo.Actor);
             var length = LocalMode.Instance.playerInfo.WeaponID.ToString().ToCharArray().Length;
-            // Steps the weapon up, capped at base + 5. E.g. Actor 1 with a 5-digit id: the limit
-            // is 20005.
+            // Steps the weapon up, capped at base + 5. E.g. actor index 1 with a 5-digit id: the
+            // limit is 20005.
             LocalMode.Instance.playerInfo.WeaponID = LocalMode.Instance.playerInfo.WeaponID + 1 > (Mathf.Pow(10, (length - 1)) * (index + 1)) + 5 ? LocalMode.Instance.playerInfo.WeaponID : LocalMode.Instance.playerInfo.WeaponID + 1;
             BaseSingleton<CustomizationController>.Instance.ChangeWeapon(LocalMode.Instance.playerInfo.WeaponID.ToString());            
         }

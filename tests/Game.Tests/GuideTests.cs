@@ -134,28 +134,26 @@ public class GuideTests
         return zone;
     }
 
-    /// <summary>The hero as the battle scene holds it: MainCharacter with its boost and countdown, the
-    /// customization controller, the head sprites and the skill resource switcher.</summary>
+    /// <summary>The hero as the battle scene holds it: MainCharacter with its timer (paused, so values
+    /// stay put between frames), boost and wardrobe of knight models (TianShanXueLian worn); the head
+    /// sprites and the skill resource switcher.</summary>
     static MainCharacter Hero()
     {
-        GameObject go = new GameObject("MainCharacter");
-        go.SetActive(false);
-        MainCharacter hero = go.AddComponent<MainCharacter>();
-        hero.BoostController = go.AddComponent<BoostController>();
-        hero.CountdownController = go.AddComponent<CountdownController>();
-        hero.CountdownController.maxTime = 240;
-        hero.CountdownController.countdown = 240;
-        GameObject custom = Obj("CustomizationController", null, typeof(CustomizationController));
-        hero.customizationController = custom.GetComponent<CustomizationController>();
-        go.SetActive(true);
+        GameObject player = new GameObject("MainCharacter");
+        Obj("Timer", player.transform, typeof(CountdownController));
+        Transform wardrobe = Obj("CustomizationController", player.transform).transform;
+        foreach (string n in Enum.GetNames(typeof(LocalMode.ActorType)))
+            Obj(n, wardrobe, typeof(Knight), typeof(KnightCustomization)).SetActive(n == "TianShanXueLian");
+        wardrobe.gameObject.AddComponent<CustomizationController>();
+        player.AddComponent<BoostController>();
+        MainCharacter hero = player.AddComponent<MainCharacter>();
+        hero.CountdownController.PauseTimer(true);
         GameObject info = new GameObject("CharacterInfo");
-        info.SetActive(false);
-        CharacterInfoEffect effect = info.AddComponent<CharacterInfoEffect>();
-        effect.sprites = new UISprite[14];
-        for (int i = 0; i < effect.sprites.Length; i++)
-            effect.sprites[i] = Obj("Sprite" + i, info.transform, typeof(UISprite)).GetComponent<UISprite>();
-        info.SetActive(true);
-        SkillResourceSwitcher.instance = Obj("SkillResource", null, typeof(SkillResourceSwitcher)).GetComponent<SkillResourceSwitcher>();
+        for (int i = 0; i < 14; i++)
+            Obj("Sprite" + i, info.transform, typeof(UISprite));
+        info.AddComponent<CharacterInfoEffect>();
+        Obj("SkillResource", null, typeof(SkillResourceSwitcher));
+        Host.Frame();
         return hero;
     }
 
@@ -228,7 +226,8 @@ public class GuideTests
 
         Assert.Equal(1f, Time.timeScale);
         Assert.False(panel.activeSelf);
-        Assert.Equal(240f + 10000f, hero.CountdownController.countdown);
+        Assert.Equal(2000f + 10000f, hero.CountdownController.countdown);
+        Assert.Equal("TuDou", hero.knight.name);
         Assert.Equal(1000f, LocalMode.Instance.playerInfo.Def);
         Assert.Equal(2006f, LocalMode.Instance.playerInfo.ATK);
         Assert.Equal(Knight.KnightType.Lvbu, hero.customizationController.CurrentKnightCustomization.knightType);
@@ -330,41 +329,61 @@ public class GuideTests
     {
         Fresh();
         MainCharacter hero = Hero();
-        GameInput input = Obj("GameInput", null, typeof(GameInput)).GetComponent<GameInput>();
+        int attacks = 0;
+        GlobalEvent.IsAttack += on => attacks++;
         Obj("Debug", null, typeof(GameDebugView));
-        Host.Frame();
-        Host.Frame();
+        Host.RunFrames(2);
         Assert.Contains("GameDebugView", Host.LastGUI);
         Assert.Contains("关闭角色移动", Host.LastGUIButtons);
 
+        Host.Click("开启攻击");
         Host.Click("关闭角色移动");
         Host.RunFrames(2);
+        Assert.Equal(1, attacks);
         Assert.False(hero.enableMove);
         Assert.Contains("开启角色移动", Host.LastGUIButtons);
 
+        // HP: the first text field and the first 确定
         Host.TypeText("500");
-        Host.Frame();
         Host.Click("确定");
         Host.Frame();
         Assert.Equal(500f, LocalMode.Instance.playerInfo.HP);
         Assert.Equal(500f, hero.CountdownController.countdown);
 
+        Host.Click("一键满能量");
         Host.Click("杀死这个孩子");
         Host.Frame();
+        Assert.Equal(hero.BoostController.maxEnergy, hero.BoostController.energy);
         Assert.Equal(0f, hero.CountdownController.countdown);
 
         Time.timeScale = 0;
         Host.Click("复活");
         Host.Frame();
         Assert.Equal(1f, Time.timeScale);
+        Assert.True(hero.CountdownController.countdown > 0);
 
+        // the weapon arrows step within the worn actor's line (TianShanXueLian: 30001..30005); a
+        // second ">" the same frame is the actor arrow: the next actor with its first weapon
+        Host.Click(">");
+        Host.Frame();
+        Assert.Equal(30002, LocalMode.Instance.playerInfo.WeaponID);
+        Host.Click("<");
+        Host.Frame();
+        Host.Click("<");
+        Host.Frame();
+        Assert.Equal(30001, LocalMode.Instance.playerInfo.WeaponID);
+        Host.Click(">");
+        Host.Click(">");
+        Host.Frame();
+        Assert.Equal(40001, LocalMode.Instance.playerInfo.WeaponID);
+        Assert.Equal("XiaoQing", hero.knight.name);
+
+        float before = hero.CountdownController.countdown;
         Host.Click("试玩土豆");
         Host.Frame();
-        Assert.Equal(10000f, hero.CountdownController.countdown);
+        Assert.True(hero.CountdownController.countdown > before + 9999);
+        Assert.Equal("TuDou", hero.knight.name);
         Assert.Equal(Knight.KnightType.Lvbu, hero.customizationController.CurrentKnightCustomization.knightType);
-
-        Host.Click("开启攻击");
-        Host.Frame();
         NoErrors();
     }
 
@@ -632,8 +651,8 @@ public class GuideTests
     }
 
     [Theory]
-    [InlineData(16, 60f)]
-    [InlineData(17, 240f)]
+    [InlineData(16, 500f)]
+    [InlineData(17, 2000f)]
     public void HPTrigger_BeforeStep17SetsTheCountdownToAQuarter(int step, float countdown)
     {
         Fresh();
