@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using gamedef;
 using Xunit;
@@ -23,11 +22,6 @@ public class StartTests
     {
         Host.PrefsPath = prefsPath ?? NewPrefsPath();
         Host.Reset();
-        // Host.Reset destroys objects without OnDisable, so their handlers stay on the static events.
-        foreach (Type t in new[] { typeof(ConfigLoader), typeof(GlobalEvent) })
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-                if (typeof(Delegate).IsAssignableFrom(f.FieldType))
-                    f.SetValue(null, null);
         LocalMode.Instance.IsGuide = false;
         GameObject audio = new GameObject("Audio");
         audio.AddComponent<AudioController>();
@@ -239,6 +233,33 @@ public class StartTests
         Assert.Null(ActorConfigHelper.Instance.Get(9999));
     }
 
+    [Fact]
+    public void Player_RunsTypedCommandsOverTheStartupScene()
+    {
+        Host.PrefsPath = NewPrefsPath();
+        Host.Reset();
+        PlayerPrefs.SetInt("LoadAll", 1);
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntree\nprefs\nquit\nframes 1\n"));
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new string[0]));
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+        string text = output.ToString();
+        Assert.Contains("PropSystem [PropSystem]", text);
+        Assert.Contains("QuitGame [UIContext]", text);
+        Assert.Contains("IsOut = 1", text);
+        Assert.False(PlayerPrefs.HasKey("LoadAll"));
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
@@ -290,6 +311,8 @@ public class StartTests
         Assert.Null(Save.GetCurrentLevelData());
         Assert.Null(Save.GetActorData("1001"));
         Assert.False(Save.HasPlayerActor(1001));
+        // a role with no saved weapon holds its weapon 1 at the lowest level
+        Assert.Equal(3001001, Save.GetUsedEquipData(1005).ID);
     }
 
     [Fact]
@@ -326,15 +349,34 @@ public class StartTests
     }
 
     [Fact]
-    public void BattleUIPackage_CloseRunsBuyCall()
+    public void PackageScreen_CloseButtonClosesItAndRunsCloseCall()
+    {
+        Boot();
+        GameObject prefab = Resources.Load<GameObject>("UI/Package");
+        prefab.AddComponent<UIPackageManager>();
+        foreach (string child in new[] { "Buy", "Close" })
+            Host.NewPrefab(child).transform.SetParent(prefab.transform);
+        bool closed = false;
+        UIManager.Instance.OpenUI("Package", 10006).GetComponent<UIPackageManager>().closeCall = () => closed = true;
+        Host.Frame();
+
+        Host.Click("Canvas/Package/Close");
+        Host.Frame();
+
+        Assert.True(closed);
+        Assert.Equal("MainUI", UIManager.Instance.CurrentUIName);
+    }
+
+    [Fact]
+    public void BattleUIPackage_CloseButtonClosesThePackageAndRunsBuyCall()
     {
         Boot();
         BattleUIPackage package = MakeBattle();
+        Host.NewPrefab("Close").transform.SetParent(Resources.Load<GameObject>("UI/BattlePackageSmall").transform);
         bool called = false;
         package.OpenUI(10010, BattleUIPackage.Type.Small);
         package.buyCall = () => called = true;
-        Assert.True(package.HasPackage());
-        package.CloseUI();
+        Host.Click("BattleUI/BattlePackageSmall/Close");
         Assert.False(package.HasPackage());
         Assert.True(called);
     }
