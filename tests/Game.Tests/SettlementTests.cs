@@ -8,7 +8,7 @@ using Xunit;
 /// Settlement, luck draw and weapons (issue 5): the end-of-level screens, the card draw and the
 /// weapon screen, through their real controllers over the stand-in world.
 /// </summary>
-public class SettlementTests
+public class SettlementTests : IDisposable
 {
     private readonly SaveDataManager save;
 
@@ -40,6 +40,11 @@ public class SettlementTests
         LocalMode.Instance.IsLevel = false;
         LocalMode.Instance.Level = LevelType.LevelIn;
         LocalMode.Instance.playerInfo = new LocalMode.PlayerInfo();
+    }
+
+    public void Dispose()
+    {
+        File.Delete(Host.PrefsPath);
     }
 
     #region jobs
