@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -18,14 +17,6 @@ public class BattleTests
     {
         Host.PrefsPath = Path.Combine(Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N") + ".json");
         Host.Reset();
-        // Host.Reset destroys objects without OnDisable: drop handlers left on the static events.
-        foreach (FieldInfo f in typeof(GlobalEvent).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-        {
-            if (typeof(Delegate).IsAssignableFrom(f.FieldType))
-            {
-                f.SetValue(null, null);
-            }
-        }
         new GameObject("Config").AddComponent<gamedef.ConfigLoader>();
         new GameObject("SaveData").AddComponent<SaveDataManager>();
         Host.Frame();
