@@ -9,9 +9,10 @@ using Xunit;
 /// real controllers over stand-in frames; then the end rules, spawn sides and pools they rest on.
 /// Each test builds the few objects the controllers look up (what the scene would hold).
 /// </summary>
-public class BattleTests
+public class BattleTests : IDisposable
 {
     readonly List<(LevelType, GameResult)> results = new List<(LevelType, GameResult)>();
+    readonly Action<LevelType, GameResult> onGameOver;
 
     public BattleTests()
     {
@@ -24,7 +25,13 @@ public class BattleTests
         LocalMode.Instance.Level = LevelType.LevelIn;
         LocalMode.Instance.playerInfo.Actor = LocalMode.ActorType.TianShanXueLian;
         LocalMode.Instance.playerInfo.HP = 100;
-        GlobalEvent.GameOver += (type, result) => results.Add((type, result));
+        onGameOver = (type, result) => results.Add((type, result));
+        GlobalEvent.GameOver += onGameOver;
+    }
+
+    public void Dispose()
+    {
+        GlobalEvent.GameOver -= onGameOver;
     }
 
     // ---- scene pieces ----
