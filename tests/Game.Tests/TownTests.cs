@@ -452,6 +452,7 @@ public class TownTests : IDisposable
     public void BattleReadyBoxIsBoughtThroughBillingAndGrantsItsPackageOnlyWhenPaid()
     {
         OwnWithWeapon(1005, 3001001);
+        Save.Save(0, "Gold");
         Town();
         BattleReady(LevelType.Endless);
         Assert.Equal("XiaoQing×1,回血丹×5,狂暴丹×5,铜钱×2000,购买仅需6元", Text("BattleReady/Item_WLBX/Desc"));
