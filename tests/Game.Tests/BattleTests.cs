@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,22 +9,15 @@ using Xunit;
 /// real controllers over stand-in frames; then the end rules, spawn sides and pools they rest on.
 /// Each test builds the few objects the controllers look up (what the scene would hold).
 /// </summary>
-public class BattleTests
+public class BattleTests : IDisposable
 {
     readonly List<(LevelType, GameResult)> results = new List<(LevelType, GameResult)>();
+    readonly Action<LevelType, GameResult> onGameOver;
 
     public BattleTests()
     {
         Host.PrefsPath = Path.Combine(Path.GetTempPath(), "battle-" + Guid.NewGuid().ToString("N") + ".json");
         Host.Reset();
-        // Host.Reset destroys objects without OnDisable: drop handlers left on the static events.
-        foreach (FieldInfo f in typeof(GlobalEvent).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-        {
-            if (typeof(Delegate).IsAssignableFrom(f.FieldType))
-            {
-                f.SetValue(null, null);
-            }
-        }
         new GameObject("Config").AddComponent<gamedef.ConfigLoader>();
         new GameObject("SaveData").AddComponent<SaveDataManager>();
         Host.Frame();
@@ -33,7 +25,13 @@ public class BattleTests
         LocalMode.Instance.Level = LevelType.LevelIn;
         LocalMode.Instance.playerInfo.Actor = LocalMode.ActorType.TianShanXueLian;
         LocalMode.Instance.playerInfo.HP = 100;
-        GlobalEvent.GameOver += (type, result) => results.Add((type, result));
+        onGameOver = (type, result) => results.Add((type, result));
+        GlobalEvent.GameOver += onGameOver;
+    }
+
+    public void Dispose()
+    {
+        GlobalEvent.GameOver -= onGameOver;
     }
 
     // ---- scene pieces ----
