@@ -496,10 +496,11 @@ namespace UnityEngine
         {
             if (self.destroyed || other.destroyed && msg != "OnTriggerExit") return;
             GameObject go = self.gameObject;
-            if (go == null || go.destroyed) return;
+            if (go == null || go.destroyed || !go.activeInHierarchy) return;
             foreach (Component c in go.components.ToArray())
             {
-                if (!(c is MonoBehaviour mb) || mb.destroyed || !mb.enabled) continue;
+                // as Unity, disabled scripts get trigger messages too
+                if (!(c is MonoBehaviour mb) || mb.destroyed) continue;
                 var m = World.FindMethod(c.GetType(), msg, 1);
                 if (m == null || !m.GetParameters()[0].ParameterType.IsAssignableFrom(typeof(Collider))) continue;
                 World.Invoke(m, c, new object[] { other });
@@ -523,12 +524,14 @@ namespace UnityEngine
     }
     public partial class Texture2D : Texture
     {
+        internal Texture2D() { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public bool LoadImage(byte[] data) { return data != null && data.Length > 0; }
         public void Apply() { }
     }
     public partial class RenderTexture : Texture
     {
+        internal RenderTexture() { }
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
     }
 
@@ -536,6 +539,7 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
         public Shader shader;
+        internal Material() { }
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source) { shader = source?.shader; color = source?.color ?? Color.white; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
