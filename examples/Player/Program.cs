@@ -21,7 +21,7 @@ using gamedef;
 ///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer):
 ///                         number, true/false, enum name, text, @PATH for an object (or its component of
 ///                         the field's type), commas for an array/list, +VALUE/+ to append to a list;
-///                         FIELD may go deeper: data.0.count
+///                         FIELD may go deeper: data.0.count; an EventDelegate is "@PATH TYPE.Method"
 ///   tree                  the live objects with their labels' text
 ///   prefs                 the saved data
 ///   quit                  OnApplicationQuit on every object, then exit (end of input does the same)
@@ -235,6 +235,14 @@ public static class Program
         {
             float[] v = Array.ConvertAll(value.Split(','), x => float.Parse(x, CultureInfo.InvariantCulture));
             return type == typeof(Vector3) ? (object)new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0) : new Vector2(v[0], v[1]);
+        }
+        if (type == typeof(EventDelegate))
+        {
+            // @PATH TYPE.Method: that component's method (NGUI's event lists)
+            int space = value.LastIndexOf(' ');
+            string[] method = value.Substring(space + 1).Split('.');
+            GameObject target = Host.Find(value.Substring(0, space).TrimStart('@'));
+            return new EventDelegate((MonoBehaviour)target.GetComponent(FindType(method[0])), method[1]);
         }
         if (typeof(UnityEngine.Object).IsAssignableFrom(type))
         {

@@ -271,7 +271,9 @@ public class StartTests
             "set GameMain SDKManager PackageType MoreDialog",
             "set GameMain SDKManager WinLeftGiftID 10010",
             "set GameMain GameObject tag Player",
-            "set GameMain GameMain audioObj \"@Level Mode/Scroll View\"")));
+            "set GameMain GameMain audioObj \"@Level Mode/Scroll View\"",
+            "add Button UIEventTrigger",
+            "set Button UIEventTrigger onPress \"+@Level Mode/Scroll View InGameMenu.ClickButton\"")));
         Console.SetOut(new StringWriter());
         try
         {
@@ -286,6 +288,8 @@ public class StartTests
         Assert.Equal(10010u, SDKManager.Instance.WinLeftGiftID);
         Assert.Equal("Player", GameMain.Instance.tag);
         Assert.Same(Host.Find("Level Mode/Scroll View"), GameMain.Instance.audioObj);
+        EventDelegate.Execute(Host.Find("Button").GetComponent<UIEventTrigger>().onPress);
+        Assert.Equal(0f, Time.timeScale);
     }
 
     // ---- rules the jobs rest on ----
