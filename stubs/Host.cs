@@ -79,6 +79,7 @@ namespace UnityEngine
             Logs.Clear();
             Exceptions.Clear();
             Physics.Reset();
+            QualitySettings.Reset();
             Resources.Reset();
             SceneManagement.SceneManager.Reset();
             Application.quitRequested = false;
@@ -131,7 +132,7 @@ namespace UnityEngine
             return false;
         }
 
-        /// <summary>Runs one frame: Start, FixedUpdate (+triggers), Update, coroutines, Invoke, tweens, LateUpdate, OnGUI.</summary>
+        /// <summary>Runs one frame: Start, FixedUpdate (+triggers), Update, coroutines, tweens, LateUpdate, OnGUI.</summary>
         public static void Frame() { World.RunFrame(); }
 
         public static void RunFrames(int n) { for (int i = 0; i < n; i++) World.RunFrame(); }
@@ -143,20 +144,17 @@ namespace UnityEngine
             for (int i = 0; i < maxFrames && Time.time < end - 1e-5f; i++) World.RunFrame();
         }
 
-        /// <summary>Input.GetKeyDown(k)/GetKey(k) are true during the next frame only.</summary>
+        /// <summary>Input.GetKeyDown(k) is true during the next frame only.</summary>
         public static void PressKey(KeyCode k) { Input.pending.Add(k); }
 
-        /// <summary>Input.GetAxis(name) returns this value until changed.</summary>
-        public static void SetAxis(string name, float value) { Input.axes[name] = value; }
-
-        /// <summary>The next GUILayout.TextField / GUI.TextField drawn returns this text (once).</summary>
+        /// <summary>The next GUILayout.TextField drawn returns this text (once).</summary>
         public static void TypeText(string text) { GUI.pendingText = text; }
 
         /// <summary>
         /// Clicks an IMGUI button label (it returns true in the next frame) or an object (found by path or
         /// name, active) whose click handlers run at once: uGUI pointer down/up/click handlers (Button.onClick,
-        /// EventTrigger, IPointer*Handler), then NGUI's messages OnPress(true), OnPress(false), OnClick
-        /// (UIEventListener, UIEventTrigger, UIButton, scripts' OnClick). True when something took it.
+        /// IPointer*Handler), then NGUI's messages OnPress(true), OnPress(false), OnClick
+        /// (UIEventListener, UIEventTrigger, scripts' OnClick). True when something took it.
         /// </summary>
         public static bool Click(string pathOrLabel)
         {
@@ -182,12 +180,10 @@ namespace UnityEngine
             {
                 // uGUI: as the event system does for a tap, each event goes to the nearest object up the
                 // hierarchy that handles it
-                var data = new PointerEventData { position = Camera.main != null ? (Vector2)Camera.main.WorldToScreenPoint(go.transform.position) : Vector2.zero, clickCount = 1, eligibleForClick = true };
-                GameObject down = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
-                data.pointerPress = down;
-                GameObject up = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
-                GameObject click = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
-                any = down != null || up != null || click != null;
+                var data = new PointerEventData();
+                any |= ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler) != null;
+                any |= ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler) != null;
+                any |= ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler) != null;
             }
             any |= World.SendMessage(go, "OnPress", true) > 0;
             any |= World.SendMessage(go, "OnPress", false) > 0;
@@ -195,21 +191,11 @@ namespace UnityEngine
             return any;
         }
 
-        /// <summary>
-        /// Whether a tap on go reaches it: not when its uGUI graphics all have raycastTarget off, nor when a
-        /// CanvasGroup above blocks raycasts.
-        /// </summary>
+        /// <summary>Whether a tap on go reaches it: not when its uGUI graphics all have raycastTarget off.</summary>
         static bool RaycastHits(GameObject go)
         {
             UI.Graphic[] graphics = go.GetComponents<UI.Graphic>();
-            if (graphics.Length > 0 && !graphics.Any(g => g.raycastTarget && g.enabled)) return false;
-            for (Transform t = go.transform; t != null; t = t.parent)
-            {
-                CanvasGroup cg = t.GetComponent<CanvasGroup>();
-                if (cg != null && cg.enabled && !cg.blocksRaycasts) return false;
-                if (cg != null && cg.ignoreParentGroups) break;
-            }
-            return true;
+            return graphics.Length == 0 || graphics.Any(g => g.raycastTarget && g.enabled);
         }
 
         /// <summary>Drags go by delta: uGUI drag handlers and NGUI's OnDrag(Vector2).</summary>
@@ -217,10 +203,8 @@ namespace UnityEngine
         {
             GameObject go = Find(path);
             if (go == null || !go.activeInHierarchy) return false;
-            var data = new PointerEventData { delta = delta, dragging = true, pointerDrag = go };
-            bool any = ExecuteEvents.Execute(go, data, ExecuteEvents.beginDragHandler);
-            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.dragHandler);
-            any |= ExecuteEvents.Execute(go, data, ExecuteEvents.endDragHandler);
+            var data = new PointerEventData { delta = delta };
+            bool any = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.dragHandler) != null;
             any |= World.SendMessage(go, "OnDrag", delta) > 0;
             return any;
         }

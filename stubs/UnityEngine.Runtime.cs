@@ -25,18 +25,9 @@ namespace UnityEngine
         }
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float fixedDeltaTime { get { return frameStep; } set { } }
-        public static float fixedUnscaledDeltaTime { get { return frameStep; } }
-        public static float maximumDeltaTime = 0.3333333f;
         public static float time { get; private set; }
-        public static float fixedTime { get { return time; } }
-        public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
         public static int frameCount { get; private set; }
-        public static int captureFramerate;
-        static float levelLoadTime;
 
         internal static void Advance()
         {
@@ -44,14 +35,11 @@ namespace UnityEngine
             unscaledDeltaTime = frameStep;
             deltaTime = frameStep * scale;
             time += deltaTime;
-            unscaledTime += frameStep;
             realtimeSinceStartup += frameStep;
         }
-        internal static void SceneLoaded() { levelLoadTime = time; }
         internal static void Reset()
         {
-            scale = 1f; deltaTime = 0f; unscaledDeltaTime = 0f; time = 0f; unscaledTime = 0f;
-            realtimeSinceStartup = 0f; frameCount = 0; levelLoadTime = 0f;
+            scale = 1f; deltaTime = 0f; unscaledDeltaTime = 0f; time = 0f; realtimeSinceStartup = 0f; frameCount = 0;
         }
     }
 
@@ -78,31 +66,14 @@ namespace UnityEngine
 
     public partial struct Touch
     {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 
-    /// <summary>Keys, mouse buttons and axes come from the host (Host.PressKey, Host.SetAxis); there are no touches.</summary>
+    /// <summary>Keys come from the host (Host.PressKey); there are no touches.</summary>
     public static partial class Input
     {
         internal static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
-        internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-
-        public static Vector3 mousePosition { get; set; }
-        public static Vector2 mouseScrollDelta { get { return Vector2.zero; } }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool touchSupported { get { return false; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static bool anyKey { get { return down.Count > 0; } }
-        public static bool anyKeyDown { get { return down.Count > 0; } }
-        public static string inputString { get { return ""; } }
 
         /// <summary>Unity throws when the index is not a current touch; there are none here.</summary>
         public static Touch GetTouch(int index)
@@ -110,132 +81,55 @@ namespace UnityEngine
             throw new ArgumentException("Index out of bounds.");
         }
 
+        /// <summary>True during the frame after the host pressed the key.</summary>
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-        public static bool GetKey(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetKeyDown(string name) { return ParseKey(name, out KeyCode k) && GetKeyDown(k); }
-        public static bool GetKey(string name) { return ParseKey(name, out KeyCode k) && GetKey(k); }
-        public static bool GetKeyUp(string name) { return ParseKey(name, out KeyCode k) && GetKeyUp(k); }
-        public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButton(int button) { return down.Contains(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return up.Contains(KeyCode.Mouse0 + button); }
-        public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0f; }
-        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
-        public static bool GetButton(string buttonName) { return GetAxis(buttonName) != 0f; }
-        public static bool GetButtonDown(string buttonName) { return GetAxis(buttonName) != 0f; }
-        public static bool GetButtonUp(string buttonName) { return false; }
-
-        static bool ParseKey(string name, out KeyCode k)
-        {
-            k = KeyCode.None;
-            if (string.IsNullOrEmpty(name)) return false;
-            string n = name.Trim();
-            if (n == "escape") { k = KeyCode.Escape; return true; }
-            if (n == "space") { k = KeyCode.Space; return true; }
-            if (n == "return" || n == "enter") { k = KeyCode.Return; return true; }
-            if (n.Length == 1 && char.IsDigit(n[0])) { k = KeyCode.Alpha0 + (n[0] - '0'); return true; }
-            return Enum.TryParse(n, true, out k);
-        }
 
         internal static void BeginFrame()
         {
-            up.Clear();
-            up.UnionWith(down);
             down.Clear();
             down.UnionWith(pending);
-            up.ExceptWith(down);
             pending.Clear();
         }
-        internal static void EndFrame() { }
-        internal static void Reset() { pending.Clear(); down.Clear(); up.Clear(); axes.Clear(); mousePosition = Vector3.zero; }
-    }
-
-    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
-
-    public static partial class SleepTimeout
-    {
-        public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
+        internal static void Reset() { pending.Clear(); down.Clear(); }
     }
 
     public static partial class Screen
     {
         public static int width = 1280;
         public static int height = 720;
-        public static float dpi = 96f;
-        public static bool fullScreen = true;
-        public static int sleepTimeout = SleepTimeout.SystemSetting;
-        public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-        public static bool autorotateToPortrait, autorotateToPortraitUpsideDown, autorotateToLandscapeLeft = true, autorotateToLandscapeRight = true;
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17,
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16,
     }
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
 
     public static partial class Application
     {
         /// <summary>The player's platform; the host may change it (Unity's is read-only).</summary>
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isEditor { get { return false; } }
-        public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static string version { get { return "1.0"; } }
-        public static string identifier { get { return "game"; } }
-        public static string bundleIdentifier { get { return identifier; } }
-        public static string productName { get { return "Game"; } }
-        public static SystemLanguage systemLanguage { get { return SystemLanguage.ChineseSimplified; } }
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
-        public static string persistentDataPath
-        {
-            get { string p = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(Host.PrefsPath)) ?? ".", "PersistentData"); Directory.CreateDirectory(p); return p; }
-        }
-        public static string temporaryCachePath { get { return Path.GetTempPath(); } }
-        public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 
         /// <summary>Set when the game asked to quit (the player stops then).</summary>
-        public static bool quitRequested { get; internal set; }
+        internal static bool quitRequested;
         public static void Quit() { quitRequested = true; Debug.Log("Application.Quit"); }
-        public static readonly List<string> openedURLs = new List<string>();
-        public static void OpenURL(string url) { openedURLs.Add(url); }
-        public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
-        public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
     }
 
     public static partial class QualitySettings
     {
         static int level = 2;
-        public static string[] names { get { return new[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
         public static int GetQualityLevel() { return level; }
-        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = Mathf.Clamp(index, 0, names.Length - 1); }
-        public static int vSyncCount;
-        public static int antiAliasing;
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = Math.Max(0, Math.Min(index, 5)); }
+        internal static void Reset() { level = 2; }
     }
 
-    public static partial class SystemInfo
-    {
-        public static string deviceUniqueIdentifier { get { return "stand-in-device"; } }
-        public static string deviceModel { get { return "PC"; } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-        public static int systemMemorySize { get { return 4096; } }
-    }
-
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+    internal enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
     /// <summary>Writes to the console (stderr for warnings and errors) and keeps the lines in Host.Logs.</summary>
     public static partial class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
-
         static void Write(LogType type, object message, Object context)
         {
             string line = (type == LogType.Log ? "" : type + ": ") + (message ?? "Null");
@@ -248,24 +142,11 @@ namespace UnityEngine
 
         public static void Log(object message) { Write(LogType.Log, message, null); }
         public static void Log(object message, Object context) { Write(LogType.Log, message, context); }
-        public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args), null); }
         public static void LogWarning(object message) { Write(LogType.Warning, message, null); }
         public static void LogWarning(object message, Object context) { Write(LogType.Warning, message, context); }
-        public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args), null); }
         public static void LogError(object message) { Write(LogType.Error, message, null); }
         public static void LogError(object message, Object context) { Write(LogType.Error, message, context); }
-        public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args), null); }
-        public static void LogException(Exception exception) { Host.Exceptions.Add(exception); Write(LogType.Exception, exception, null); }
-        public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", null); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message, null); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-        public static void Break() { }
+        internal static void LogException(Exception exception) { Host.Exceptions.Add(exception); Write(LogType.Exception, exception, null); }
     }
 
     /// <summary>Saved to one JSON file (Host.PrefsPath) on every change, so saved data lasts across runs.</summary>
@@ -338,8 +219,6 @@ namespace UnityEngine
     public partial class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(string name, byte[] bytes) { this.name = name; data = bytes; }
         public string text
         {
@@ -350,20 +229,20 @@ namespace UnityEngine
             }
         }
         public byte[] bytes { get { return data; } }
-        public override string ToString() { return text; }
     }
 
     /// <summary>
     /// Resources/&lt;path&gt;.bytes|.txt|.json next to the running assembly gives a TextAsset; anything else
-    /// (art, prefabs) a blank placeholder: a GameObject asset named after the path, or an empty object
-    /// of the asked type.
+    /// (art, prefabs) a blank placeholder: one GameObject asset per path, named after it (out of the
+    /// scene; Instantiate copies it), or an empty object of the asked type. Host.SetResource registers
+    /// an object for a path.
     /// </summary>
     public static partial class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
         internal static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
 
-        internal static string Folder { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
+        static string Folder { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
 
         static TextAsset LoadText(string path)
         {
@@ -377,67 +256,55 @@ namespace UnityEngine
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path, Type systemTypeInstance)
+
+        static Object Load(string path, Type type)
         {
             if (path == null) return null;
             if (registered.TryGetValue(path, out Object reg) && reg)
             {
-                if (systemTypeInstance.IsInstanceOfType(reg)) return reg;
-                if (reg is GameObject rg && typeof(Component).IsAssignableFrom(systemTypeInstance)) return rg.GetComponent(systemTypeInstance);
+                if (type.IsInstanceOfType(reg)) return reg;
+                if (reg is GameObject rg && typeof(Component).IsAssignableFrom(type)) return rg.GetComponent(type);
                 return null;
             }
-            bool goLike = systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject) || typeof(Component).IsAssignableFrom(systemTypeInstance);
-            string key = (goLike ? "GameObject" : systemTypeInstance.FullName) + ":" + path;
-            if (goLike && cache.TryGetValue(key, out Object prefab) && prefab)
+            bool goLike = type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
+            string key = (goLike ? "GameObject" : type.FullName) + ":" + path;
+            if (cache.TryGetValue(key, out Object hit) && hit)
             {
-                if (systemTypeInstance == typeof(Object)) return prefab;
-                if (!(prefab is GameObject pg)) return null;
-                if (systemTypeInstance == typeof(GameObject)) return pg;
-                return pg.GetComponent(systemTypeInstance) ?? pg.AddComponent(systemTypeInstance);
+                if (type == typeof(Object) || type.IsInstanceOfType(hit)) return hit;
+                if (!(hit is GameObject hg)) return null;
+                return hg.GetComponent(type) ?? hg.AddComponent(type);
             }
-            if (cache.TryGetValue(key, out Object hit) && hit) return hit;
             Object result;
-            if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(TextAsset))
+            if (type == typeof(Object) || type == typeof(TextAsset))
             {
                 result = LoadText(path);
-                if (result == null && systemTypeInstance == typeof(TextAsset)) return null;
+                if (result == null && type == typeof(TextAsset)) return null;
                 if (result == null) result = new GameObject(Path.GetFileName(path), true);
             }
-            else if (systemTypeInstance == typeof(GameObject)) result = new GameObject(Path.GetFileName(path), true);
-            else if (typeof(Component).IsAssignableFrom(systemTypeInstance))
+            else if (goLike)
             {
                 var go = new GameObject(Path.GetFileName(path), true);
                 cache[key] = go;
-                return go.GetComponent(systemTypeInstance) ?? go.AddComponent(systemTypeInstance);
+                return type == typeof(GameObject) ? (Object)go : go.AddComponent(type);
             }
             else
             {
-                try { result = (Object)Activator.CreateInstance(systemTypeInstance, true); }
+                try { result = (Object)Activator.CreateInstance(type, true); }
                 catch (Exception) { return null; }
                 result.name = Path.GetFileName(path);
             }
             cache[key] = result;
             return result;
         }
-        public static Object[] LoadAll(string path) { return new Object[0]; }
-        public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
-        public static ResourceRequest LoadAsync(string path) { return new ResourceRequest { asset = Load(path) }; }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return new ResourceRequest { asset = Load<T>(path) }; }
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-        internal static void Reset() { cache.Clear(); registered.Clear(); }
-    }
 
-    public partial class ResourceRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
+        internal static void Reset() { cache.Clear(); registered.Clear(); }
     }
 
     /// <summary>
     /// Fetches file:// and loopback http(s):// addresses for real (any other address gives an error);
     /// assetBundle is a blank placeholder. A coroutine yielding it waits until the fetch ends.
     /// </summary>
-    public partial class WWW : IDisposable
+    public partial class WWW
     {
         static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         readonly Task<byte[]> task;
@@ -445,17 +312,8 @@ namespace UnityEngine
         byte[] data;
         AssetBundle bundle;
 
-        public string url { get; private set; }
+        public WWW(string url) { task = Fetch(url); }
 
-        public WWW(string url)
-        {
-            this.url = url;
-            task = Fetch(url);
-        }
-        public WWW(string url, byte[] postData) : this(url) { }
-        public WWW(string url, WWWForm form) : this(url) { }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
         public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
 
         static Task<byte[]> Fetch(string url)
@@ -484,50 +342,25 @@ namespace UnityEngine
             else errorText = (task.Exception?.InnerException ?? task.Exception)?.Message ?? "error";
         }
 
-        public bool isDone { get { return task.IsCompleted; } }
+        internal bool isDone { get { return task.IsCompleted; } }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public float uploadProgress { get { return 1f; } }
         public string error { get { Settle(); return errorText; } }
         public byte[] bytes { get { Settle(); return data ?? new byte[0]; } }
-        public int bytesDownloaded { get { return bytes.Length; } }
-        public string text { get { byte[] b = bytes; return Encoding.UTF8.GetString(b); } }
-        public Dictionary<string, string> responseHeaders { get { return new Dictionary<string, string>(); } }
         public AssetBundle assetBundle
         {
             get
             {
                 Settle();
                 if (data == null) return null;
-                if (bundle == null) bundle = new AssetBundle { name = url };
+                if (bundle == null) bundle = new AssetBundle();
                 return bundle;
             }
         }
-        public Texture2D texture { get { return new Texture2D(2, 2); } }
-        public void Dispose() { }
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
     }
 
-    public sealed partial class WWWForm
-    {
-        public readonly Dictionary<string, string> fields = new Dictionary<string, string>();
-        public void AddField(string fieldName, string value) { fields[fieldName] = value; }
-        public void AddField(string fieldName, int i) { fields[fieldName] = i.ToString(); }
-    }
-
-    /// <summary>A blank placeholder: its assets are empty placeholder objects.</summary>
+    /// <summary>A blank placeholder.</summary>
     public partial class AssetBundle : Object
     {
-        public bool unloaded { get; private set; }
-        public Object mainAsset { get { return new GameObject(name, true); } }
-        public void Unload(bool unloadAllLoadedObjects) { unloaded = true; }
-        public bool Contains(string name) { return false; }
-        public string[] GetAllAssetNames() { return new string[0]; }
-        public Object LoadAsset(string name) { return new GameObject(name, true); }
-        public Object LoadAsset(string name, Type type) { return typeof(GameObject).IsAssignableFrom(type) ? new GameObject(name, true) : null; }
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-        public Object Load(string name) { return LoadAsset(name); }
-        public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? new AssetBundle { name = path } : null; }
-        public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle(); }
+        public void Unload(bool unloadAllLoadedObjects) { }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's engine side: the object registry, component lifecycle (Awake, OnEnable, Start,
 // OnDisable, OnDestroy found by reflection, most-derived declaration first), SendMessage,
 // Instantiate's copy and the frame loop (Update, FixedUpdate + trigger callbacks, coroutines,
-// Invoke, LateUpdate, DOTween, OnGUI). Internal; the host drives it through Host.cs.
+// LateUpdate, DOTween, OnGUI). Internal; the host drives it through Host.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,19 +15,10 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<KeyValuePair<Object, float>> delayedDestroys = new List<KeyValuePair<Object, float>>();
-        internal static readonly List<PendingInvoke> invokes = new List<PendingInvoke>();
         internal static readonly List<Action> frameHooks = new List<Action>();
         internal static bool inOnGUI;
         internal static bool inFrame;
         internal static readonly List<Object> endOfFrameDestroys = new List<Object>();
-
-        internal sealed class PendingInvoke
-        {
-            public MonoBehaviour owner;
-            public string method;
-            public float at;
-            public float rate;
-        }
 
         /// <summary>Per-component lifecycle state.</summary>
         internal sealed class Life
@@ -229,7 +220,7 @@ namespace UnityEngine
                 if (life.awoken) Call(c, "OnDestroy");
                 c.destroyed = true;
                 c.go?.components.Remove(c);
-                if (c is MonoBehaviour mb) { foreach (Coroutine co in coroutines) if (co.owner == mb) co.done = true; invokes.RemoveAll(i => i.owner == mb); }
+                if (c is MonoBehaviour mb) foreach (Coroutine co in coroutines) if (co.owner == mb) co.done = true;
                 return;
             }
             obj.destroyed = true;
@@ -250,7 +241,6 @@ namespace UnityEngine
             {
                 if (callbacks && LifeOf(c).awoken && !(c is Transform)) Call(c, "OnDestroy");
                 c.destroyed = true;
-                if (c is MonoBehaviour mb) invokes.RemoveAll(i => i.owner == mb);
             }
             StopCoroutinesOf(go);
             go.destroyed = true;
@@ -419,7 +409,7 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out Object m) ? m : v;
-            if (v is Events.UnityEventBase) return Activator.CreateInstance(v.GetType(), true);
+            if (v != null && IsUnityEvent(v.GetType())) return Activator.CreateInstance(v.GetType(), true);
             if (v is Array arr)
             {
                 var copy = (Array)arr.Clone();
@@ -433,6 +423,13 @@ namespace UnityEngine
                 return copy;
             }
             return v;
+        }
+
+        static bool IsUnityEvent(Type t)
+        {
+            for (; t != null; t = t.BaseType)
+                if (t == typeof(Events.UnityEvent) || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Events.UnityEvent<>))) return true;
+            return false;
         }
 
         sealed class ReferenceComparer : IEqualityComparer<Object>
@@ -504,7 +501,6 @@ namespace UnityEngine
             }
             CallAll("Update");
             RunCoroutines();
-            RunInvokes();
             foreach (Action a in frameHooks.ToArray()) a();
             CallAll("LateUpdate");
             World.inOnGUI = true;
@@ -512,7 +508,6 @@ namespace UnityEngine
             finally { World.inOnGUI = false; }
             RunDelayedDestroys();
             GUI.EndFrame();
-            Input.EndFrame();
         }
 
         static void RunCoroutines()
@@ -520,18 +515,6 @@ namespace UnityEngine
             foreach (Coroutine co in coroutines.ToArray())
                 if (co.Ready()) co.Step();
             coroutines.RemoveAll(c => c.done);
-        }
-
-        static void RunInvokes()
-        {
-            foreach (PendingInvoke inv in invokes.ToArray())
-            {
-                if (!invokes.Contains(inv) || Time.time < inv.at - 1e-5f) continue;
-                if (inv.owner.destroyed) { invokes.Remove(inv); continue; }
-                if (inv.rate > 0f) inv.at += inv.rate; else invokes.Remove(inv);
-                if (inv.owner.go != null && inv.owner.go.activeInHierarchy && !Call(inv.owner, inv.method))
-                    Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.method + " couldn't be called.");
-            }
         }
 
         static void RunDelayedDestroys()
@@ -556,7 +539,6 @@ namespace UnityEngine
             coroutines.Clear();
             delayedDestroys.Clear();
             endOfFrameDestroys.Clear();
-            invokes.Clear();
         }
     }
 
