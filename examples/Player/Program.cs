@@ -18,7 +18,7 @@ using gamedef;
 ///                         "!" before the last name makes it inactive (add BattleUI/!Mask UIPanel)
 ///   prefab RES[:CHILD/..] TYPE...  components on the prefab Resources.Load gives for RES (e.g. UI/Dialog,
 ///                         the screen UIManager.OpenUI("Dialog") copies), or on a child made under it
-///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer):
+///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer/active):
 ///                         number, true/false, enum name, text, @PATH for an object (or its component of
 ///                         the field's type), commas for an array/list, +VALUE/+ to append to a list;
 ///                         FIELD may go deeper: data.0.count; an EventDelegate is "@PATH TYPE.Method"
@@ -171,6 +171,12 @@ public static class Program
         if (go == null)
         {
             Console.WriteLine("no object " + words[1]);
+            return;
+        }
+        if (words[2] == "GameObject" && words[3] == "active")
+        {
+            // 激活物体（场景加载时一起唤醒）
+            go.SetActive(bool.Parse(words[4]));
             return;
         }
         object target = words[2] == "GameObject" ? (object)go : go.GetComponent(FindType(words[2]));

@@ -267,7 +267,8 @@ public class StartTests
         TextReader stdin = Console.In;
         TextWriter stdout = Console.Out;
         Console.SetIn(new StringReader(string.Join("\n",
-            "add \"Level Mode/Scroll View\" InGameMenu  # a name with a space",
+            "add \"Level Mode/!Scroll View\" InGameMenu  # a name with a space, made inactive",
+            "set \"Level Mode/Scroll View\" GameObject active true",
             "set GameMain SDKManager PackageType MoreDialog",
             "set GameMain SDKManager WinLeftGiftID 10010",
             "set GameMain GameObject tag Player",
@@ -288,6 +289,7 @@ public class StartTests
         Assert.Equal(10010u, SDKManager.Instance.WinLeftGiftID);
         Assert.Equal("Player", GameMain.Instance.tag);
         Assert.Same(Host.Find("Level Mode/Scroll View"), GameMain.Instance.audioObj);
+        Assert.True(GameMain.Instance.audioObj.activeSelf);
         EventDelegate.Execute(Host.Find("Button").GetComponent<UIEventTrigger>().onPress);
         Assert.Equal(0f, Time.timeScale);
     }
