@@ -89,12 +89,13 @@ public partial class UIEventListener : MonoBehaviour
     }
 }
 
-/// <summary>NGUI's UIEventTrigger: onPress runs on NGUI's OnPress(true) message.</summary>
+/// <summary>NGUI's UIEventTrigger: onPress / onRelease run on NGUI's OnPress(true) / OnPress(false) messages.</summary>
 public partial class UIEventTrigger : MonoBehaviour
 {
     public List<EventDelegate> onPress = new List<EventDelegate>();
+    public List<EventDelegate> onRelease = new List<EventDelegate>();
 
-    void OnPress(bool pressed) { if (pressed) EventDelegate.Execute(onPress); }
+    void OnPress(bool pressed) { EventDelegate.Execute(pressed ? onPress : onRelease); }
 }
 
 /// <summary>NGUI's EventDelegate: a callback (or a script's method by name).</summary>
