@@ -14,21 +14,8 @@ public class SettlementTests : IDisposable
 
     public SettlementTests()
     {
-        Host.PrefsPath = Path.Combine(Path.GetTempPath(), "settle-" + Guid.NewGuid().ToString("N") + ".json");
-        Host.Reset();
-        Billing.Paid = false;
-        if (ConfigLoader.Config == null)
-        {
-            new GameObject("ConfigLoader").AddComponent<ConfigLoader>();
-            Host.Frame();
-        }
-        // What the start scene holds (GameMain adds SaveDataManager), and the battle scene's gift dialogs.
-        GameObject main = new GameObject("GameMain");
-        main.AddComponent<GameMain>();
-        main.AddComponent<UIManager>();
-        main.AddComponent<AudioController>();
-        main.AddComponent<SDKManager>();
-        save = main.GetComponent<SaveDataManager>();
+        save = StartScene.Build("settle");
+        // The battle scene's gift dialogs.
         new GameObject("BattleUIPackage").AddComponent<BattleUIPackage>();
         DenfenceConfig.instance = null;
         // Empty purses (a new player starts with GameConfig's), past the guide.

@@ -15,21 +15,7 @@ public class TownTests : IDisposable
 
     public TownTests()
     {
-        Host.PrefsPath = Path.Combine(Path.GetTempPath(), "town-" + Guid.NewGuid().ToString("N") + ".json");
-        Host.Reset();
-        Billing.Paid = false;
-        Billing.Orders.Clear();
-        if (ConfigLoader.Config == null)
-        {
-            new GameObject("ConfigLoader").AddComponent<ConfigLoader>();
-            Host.Frame();
-        }
-        // What the start scene holds: GameMain (adds SaveDataManager), the UI manager, audio, SDK settings.
-        GameObject main = new GameObject("GameMain");
-        main.AddComponent<GameMain>();
-        main.AddComponent<UIManager>();
-        main.AddComponent<AudioController>();
-        main.AddComponent<SDKManager>();
+        StartScene.Build("town");
         // The guide is over (no step of it is pending).
         Save.Save(40, "NewGuide");
         LocalMode.Instance.NewGuideID = 40;
