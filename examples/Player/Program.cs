@@ -98,6 +98,14 @@ public static class Program
         int last = path.LastIndexOf('/') + 1;
         bool inactive = path.Length > last && path[last] == '!';
         GameObject go = MakePath(inactive ? path.Remove(last, 1) : path);
+        if (inactive)
+            go.SetActive(false);
+        AddComponents(go, words);
+    }
+
+    // words[2..] are the components' type names
+    static void AddComponents(GameObject go, string[] words)
+    {
         for (int i = 2; i < words.Length; i++)
         {
             Type type = FindType(words[i]);
@@ -106,8 +114,6 @@ public static class Program
             else
                 go.AddComponent(type);
         }
-        if (inactive)
-            go.SetActive(false);
     }
 
     // 预制体（Resources 路径）或它下面的子物体，没有的子物体建出来；加上的组件不会唤醒，复制出来的才会
@@ -128,14 +134,7 @@ public static class Program
                 go = child.gameObject;
             }
         }
-        for (int i = 2; i < words.Length; i++)
-        {
-            Type type = FindType(words[i]);
-            if (type == null)
-                Console.WriteLine("no type " + words[i]);
-            else
-                go.AddComponent(type);
-        }
+        AddComponents(go, words);
     }
 
     // 一行拆成词：双引号里的算一个词（可以有空格），# 开头的词到行尾是注释
