@@ -175,6 +175,9 @@ namespace UnityEngine
         public static bool Click(GameObject go)
         {
             if (go == null || !go.activeInHierarchy) return false;
+            // a tap never reaches an object whose colliders are all off (objects with none still take it)
+            Collider[] colliders = go.GetComponents<Collider>();
+            if (colliders.Length > 0 && !colliders.Any(c => c.enabled)) return false;
             bool any = false;
             if (RaycastHits(go))
             {

@@ -310,7 +310,7 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
     }
 
     /// <summary>
-    /// 角色正在使用的武器；没有穿戴记录时是该角色最先存下的武器，一把都没存过时是他的初始武器（1号武器的最低等级）
+    /// 角色正在使用的武器；没有穿戴记录时是他的1号武器（存下的记录，没存过时是1号武器的最低等级）
     /// </summary>
     public EquipData GetUsedEquipData(int roleId)
     {
@@ -322,7 +322,7 @@ public class SaveDataManager : BaseSingleton<SaveDataManager>
                 continue;
             if (data.isUsed == 1)
                 return data;
-            if (first == null)
+            if (key == (roleId * 10 + 1).ToString())
                 first = data;
         }
         if (first != null)

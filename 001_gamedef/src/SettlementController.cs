@@ -11,6 +11,7 @@ public class SettlementController : BaseSingleton<SettlementController>
     public LuckDrawController luckDraw;
     private WinLevelController winLevel;
     private EndlessWinController endlessWin;
+    private bool isOver;
 
     void Awake()
     {
@@ -31,10 +32,13 @@ public class SettlementController : BaseSingleton<SettlementController>
     }
 
     /// <summary>
-    /// 游戏结束：无尽模式显示无尽结算，其余显示关卡结算
+    /// 游戏结束：无尽模式显示无尽结算，其余显示关卡结算；一场战斗只显示第一个结果
     /// </summary>
     private void GameOver(LevelType type, GameResult result)
     {
+        if (isOver)
+            return;
+        isOver = true;
         if (type == LevelType.Endless)
         {
             endlessWin.gameObject.SetActive(true);

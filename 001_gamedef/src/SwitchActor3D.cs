@@ -32,6 +32,8 @@ public class SwitchActor3D : MonoBehaviour
     void Start()
     {
         BaseSingleton<MainTownController>.Instance.OnClickArrow += OnClickArrow;
+        // Awake 发出时主城还没订阅（它在 OnEnable 里订阅），这里再发一次
+        GlobalEvent.DispatchMainTownCurrent(currentID);
     }
 
     void OnDestroy()

@@ -73,8 +73,9 @@ public class WeaponMainInfor : MonoBehaviour
         int roleId = BaseSingleton<WeaponController>.Instance.GetRoleId();
         SaveDataManager.EquipData data = BaseSingleton<SaveDataManager>.Instance.GetEquipData((roleId * 10 + wpId).ToString());
         bool isMax = BaseSingleton<WeaponController>.Instance.IsEquipMaxLvl(wpId, cur.Level);
-        equip.SetActive(data != null && data.isUsed == 0);
-        hasEquip.SetActive(data != null && data.isUsed == 1);
+        int usedId = BaseSingleton<SaveDataManager>.Instance.GetUsedEquipData(roleId).ID;
+        equip.SetActive(data != null && data.ID != usedId);
+        hasEquip.SetActive(data != null && data.ID == usedId);
         upOne.SetActive(data != null && !isMax);
         upMax.SetActive(data != null && !isMax);
         hasMax.SetActive(isMax);

@@ -71,6 +71,8 @@ public class SettlementTests : IDisposable
         save.SaveTaskData(new SaveDataManager.TaskData(1002, SaveDataManager.TaskData.TaskState.NotComplete));
 
         GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Lose);
+        // The win DenfenceConfig raises a frame later (clearing the last enemy) is not shown.
+        GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Win);
 
         Assert.Equal(0, save.GetLevelData(10001).starCount);
         Assert.Equal(SaveDataManager.LevelType.Unlock, save.GetLevelData(10001).type);
@@ -121,6 +123,9 @@ public class SettlementTests : IDisposable
         Host.Click(grid.GetChild(3).name);
         Assert.Equal("50001", grid.GetChild(3).name);
         Assert.Equal(5, save.Get<int>("Energy"));
+        // The cards' colliders are off now: a second click saves nothing more.
+        Host.Click("50001");
+        Assert.Equal(5, save.Get<int>("Energy"));
 
         Host.RunFrames(120);
         // Guide step 15: the rest are free.
@@ -137,7 +142,7 @@ public class SettlementTests : IDisposable
     public void WeaponIsChosenEquippedAndUpgraded()
     {
         BuildTown(1005);
-        save.SaveEquipData(new SaveDataManager.EquipData(3001001, 1));
+        // Weapon 2 from a luck draw; weapon 1 is seeded by the screen, neither marked worn.
         save.SaveEquipData(new SaveDataManager.EquipData(3001011, 0));
         save.Save(150, "Gold");
         save.Save(100, "Diamond");
@@ -145,15 +150,17 @@ public class SettlementTests : IDisposable
         Host.Frame();
         WeaponMainInfor main = Host.Find("WeaponList/WeaponMain").GetComponent<WeaponMainInfor>();
         Assert.Equal(1, main.SelectWpID());
+        Assert.True(Host.Find("WeaponList/WeaponMain/Buttons/LevelUp/Image_HasEquip").activeSelf);
 
-        // Choose weapon 2 and put it on.
+        // Put on weapon 2, then weapon 1 again: each is saved worn, the other not.
         Host.Click("Weapon_2");
         Host.Click("Image_Equip");
-        Assert.Equal(3001011, save.GetUsedEquipData(1005).ID);
-        Assert.Equal(0, save.GetEquipData("10051").isUsed);
+        Assert.Equal("3001011:1/3001001:0", save.Get<string>("Equip"));
+        Host.Click("Weapon_1");
+        Host.Click("Image_Equip");
+        Assert.Equal("3001011:0/3001001:1", save.Get<string>("Equip"));
 
         // One level of weapon 1: its row costs 100 gold.
-        Host.Click("Weapon_1");
         Host.Click("Image_UpOneLvl");
         Assert.Equal(50, save.Get<int>("Gold"));
         Assert.Equal(3001002, save.GetEquipData("10051").ID);
@@ -220,7 +227,7 @@ public class SettlementTests : IDisposable
     [Fact]
     public void SavedStarsOnlyGoUpAndAnAllStarTaskNeedsThree()
     {
-        BuildSettlement();
+        SettlementController settlement = BuildSettlement();
         // 10002's task 1003 asks for the level and all stars.
         save.SaveTaskData(new SaveDataManager.TaskData(1003, SaveDataManager.TaskData.TaskState.NotComplete));
         save.SaveLevelData(new SaveDataManager.LevelData(10002, SaveDataManager.LevelType.Complete, 2));
@@ -232,6 +239,7 @@ public class SettlementTests : IDisposable
 
         GameData.GetInstance().Score = 5000;
         countdown.countdown = 100;
+        NextBattle(settlement);
         GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Win);
         Assert.Equal(3, save.GetLevelData(10002).starCount);
         Assert.Equal(SaveDataManager.TaskData.TaskState.Complete, save.GetTaskData(1003).state);
@@ -242,11 +250,12 @@ public class SettlementTests : IDisposable
     {
         save.SaveTaskData(new SaveDataManager.TaskData(2002, SaveDataManager.TaskData.TaskState.NotComplete));
         save.Save(1, "LvlCount");
-        BuildSettlement();
+        SettlementController settlement = BuildSettlement();
         Battle(10001, 0, 0, 0, 0, 0);
         GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Lose);
         Assert.Equal(SaveDataManager.TaskData.TaskState.NotComplete, save.GetTaskData(2002).state);
 
+        NextBattle(settlement);
         GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Lose);
         Assert.Equal(3, save.Get<int>("LvlCount"));
         Assert.Equal(SaveDataManager.TaskData.TaskState.Complete, save.GetTaskData(2002).state);
@@ -440,6 +449,15 @@ public class SettlementTests : IDisposable
         draw.SetActive(false);
 
         return root.AddComponent<SettlementController>();
+    }
+
+    /// <summary>
+    /// The next battle's result screen (a battle shows its first result only).
+    /// </summary>
+    private static void NextBattle(SettlementController settlement)
+    {
+        UnityEngine.Object.DestroyImmediate(settlement.gameObject);
+        BuildSettlement();
     }
 
     /// <summary>

@@ -321,6 +321,7 @@ public class TownTests : IDisposable
         Save.SaveEquipData(new SaveDataManager.EquipData(3001001, 1));
         MainTownController town = Town();
         Assert.Equal(1005, town.switchActor.currentID); // GameConfig.DefaultActor
+        Assert.False(Host.Find("MainUI/LockPanel").activeSelf); // 1005 owned
 
         Host.Click("MainUI/ArrowRight");
         Assert.Equal(1001, town.switchActor.currentID);
@@ -453,6 +454,34 @@ public class TownTests : IDisposable
         Assert.Equal(2000, Save.Get<int>("Gold"));
         Assert.Contains("104:5", Save.Get<string>("Bag"));
         Assert.Equal(new[] { "80004:6", "80004:6" }, Billing.Orders);
+    }
+
+    [Fact]
+    public void EveryPackageTheGameOffersIsBoughtFromItsShopRow()
+    {
+        GameObject prefab = Resources.Load<GameObject>("UI/Package");
+        prefab.AddComponent<UIPackageManager>();
+        foreach (string child in new[] { "Buy", "Close" })
+            Host.NewPrefab(child).transform.SetParent(prefab.transform);
+        Host.NewPrefab("Buy").transform.SetParent(Resources.Load<GameObject>("UI/BattlePackageSmall").transform);
+        BattleUIPackage battle = Add(null, "BattleUI", typeof(BattleUIPackage)).GetComponent<BattleUIPackage>();
+        Billing.Paid = true;
+        foreach (uint id in new uint[] { 10004, 10006, 10007, 10009, 10011, 20008, 60002, 81001, 81002 })
+        {
+            BaseSingleton<UIManager>.Instance.OpenUI("Package", id);
+            Host.Frame();
+            Host.Click("Canvas/Package/Buy");
+        }
+        foreach (uint id in new uint[] { 10010, 10014, 10015, 10016 })
+        {
+            battle.OpenUI(id, BattleUIPackage.Type.Small);
+            Host.Click("BattleUI/BattlePackageSmall/Buy");
+        }
+        Assert.Equal(13, Billing.Orders.Count);
+        Assert.True(Save.HasPlayerActor(1004));
+        Assert.Equal(3001101, Save.GetEquipData("10055").ID);
+        Assert.Equal(3001251, Save.GetEquipData("10045").ID);
+        Assert.Empty(Host.Exceptions);
     }
 
     [Fact]
