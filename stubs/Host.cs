@@ -147,29 +147,34 @@ namespace UnityEngine
         /// <summary>Input.GetKeyDown(k) is true during the next frame only.</summary>
         public static void PressKey(KeyCode k) { Input.pending.Add(k); }
 
-        /// <summary>The next GUILayout.TextField drawn returns this text (once).</summary>
-        public static void TypeText(string text) { GUI.pendingText = text; }
+        /// <summary>The next GUILayout.TextField drawn (the nth drawn in a frame) returns this text (once).</summary>
+        public static void TypeText(string text, int n = 1) { GUI.pendingText = text; GUI.pendingField = n; }
 
         /// <summary>
         /// Clicks an IMGUI button label (it returns true in the next frame) or an object (found by path or
         /// name, active) whose click handlers run at once: uGUI pointer down/up/click handlers (Button.onClick,
         /// IPointer*Handler), then NGUI's messages OnPress(true), OnPress(false), OnClick
-        /// (UIEventListener, UIEventTrigger, scripts' OnClick). True when something took it.
+        /// (UIEventListener, UIEventTrigger, scripts' OnClick). True when something took it. n: the nth
+        /// button drawn with that label, or the nth active object of that name or path end.
         /// </summary>
-        public static bool Click(string pathOrLabel)
+        public static bool Click(string pathOrLabel, int n = 1)
         {
             if (pathOrLabel == null) return false;
+            var click = new KeyValuePair<string, int>(pathOrLabel, n);
             if (LastGUIButtons.Contains(pathOrLabel))
             {
-                GUI.pendingClicks.Add(pathOrLabel);
+                GUI.pendingClicks.Add(click);
                 return true;
             }
-            GameObject go = World.Find(pathOrLabel, false) ?? World.Find(pathOrLabel, true);
+            GameObject go = n > 1 ? World.objects.Where(g => !g.destroyed && !g.InAsset && g.activeInHierarchy && ("/" + PathOf(g)).EndsWith("/" + pathOrLabel)).Skip(n - 1).FirstOrDefault()
+                : World.Find(pathOrLabel, false) ?? World.Find(pathOrLabel, true);
             if (go != null && go.activeInHierarchy) return Click(go);
             // no such object: a button of a window that is not drawn yet may take it next frame
-            GUI.pendingClicks.Add(pathOrLabel);
+            GUI.pendingClicks.Add(click);
             return false;
         }
+
+        static string PathOf(GameObject go) { return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name; }
 
         /// <summary>Runs the click handlers of go (see Click(string)).</summary>
         public static bool Click(GameObject go)

@@ -1,7 +1,7 @@
 // Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, GUILayoutOption): only the members the game
 // calls. Nothing is drawn: texts drawn in a frame are kept in Host.LastGUI; a button returns true in the
-// frame after the host clicked its label (Host.Click); a text field returns the host's typed text once
-// (Host.TypeText). Window calls its function at once.
+// frame after the host clicked its label (Host.Click; the nth button drawn with it); a text field (the nth
+// drawn in a frame) returns the host's typed text once (Host.TypeText). Window calls its function at once.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -14,9 +14,10 @@ namespace UnityEngine
 
         internal static readonly List<string> drawn = new List<string>();
         internal static readonly List<string> drawnButtons = new List<string>();
-        internal static readonly List<string> pendingClicks = new List<string>();
-        internal static readonly List<string> clicksThisFrame = new List<string>();
+        internal static readonly List<KeyValuePair<string, int>> pendingClicks = new List<KeyValuePair<string, int>>();
+        internal static readonly List<KeyValuePair<string, int>> clicksThisFrame = new List<KeyValuePair<string, int>>();
         internal static string pendingText;
+        internal static int pendingField, fieldsDrawn;
 
         internal static void BeginFrame()
         {
@@ -25,6 +26,7 @@ namespace UnityEngine
             pendingClicks.Clear();
             drawn.Clear();
             drawnButtons.Clear();
+            fieldsDrawn = 0;
         }
 
         internal static void EndFrame()
@@ -43,7 +45,9 @@ namespace UnityEngine
             text = text ?? "";
             drawn.Add(text);
             drawnButtons.Add(text);
-            int i = clicksThisFrame.IndexOf(text);
+            // a click for the nth button of a label; one the nth already took goes to the next
+            int nth = drawnButtons.FindAll(b => b == text).Count;
+            int i = clicksThisFrame.FindIndex(c => c.Key == text && c.Value <= nth);
             if (i < 0) return false;
             clicksThisFrame.RemoveAt(i);
             return true;
@@ -52,7 +56,7 @@ namespace UnityEngine
         internal static string DrawTextField(string text)
         {
             drawn.Add(text ?? "");
-            if (pendingText == null) return text;
+            if (pendingText == null || ++fieldsDrawn < pendingField) return text;
             string t = pendingText;
             pendingText = null;
             return t;

@@ -113,11 +113,24 @@ namespace UnityEngine.UI
         }
     }
 
-    public partial class ScrollRect : UIBehaviour
+    /// <summary>
+    /// A drag moves the content sideways by delta.x within its sizeDelta.x (the width it has past the view, its
+    /// anchors stretched over the view); normalizedPosition.x, 0..1 across that width, goes to onValueChanged.
+    /// </summary>
+    public partial class ScrollRect : UIBehaviour, IDragHandler
     {
         public partial class ScrollRectEvent : UnityEvent<Vector2> { }
         public RectTransform content;
+        public Vector2 normalizedPosition;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
+        public virtual void OnDrag(PointerEventData eventData)
+        {
+            Vector3 p = content.localPosition;
+            p.x = Mathf.Clamp(p.x + eventData.delta.x, -content.sizeDelta.x, 0f);
+            content.localPosition = p;
+            normalizedPosition = new Vector2(-p.x / content.sizeDelta.x, normalizedPosition.y);
+            onValueChanged.Invoke(normalizedPosition);
+        }
     }
 
     public partial class GridLayoutGroup : UIBehaviour

@@ -12,15 +12,18 @@ using gamedef;
 /// # starts a comment):
 ///   frames N              run N frames
 ///   key NAME              press a key (KeyCode name, e.g. Escape, S) and run a frame
-///   click PATH-or-LABEL   click an object's handlers, or the IMGUI button with that label; run a frame
-///   type TEXT             the next IMGUI text field drawn takes TEXT; run a frame
-///   add PATH TYPE...      a new object at PATH (parents made as needed) with those components;
+///   click PATH-or-LABEL [N]  click an object's handlers, or the IMGUI button with that label (the Nth
+///                         of that path or label); run a frame
+///   type TEXT [N]         the next IMGUI text field drawn (the Nth of a frame) takes TEXT; run a frame
+///   drag PATH DX,DY       drag an object by DX,DY (uGUI drag handlers, NGUI OnDrag); run a frame
+///   add PATH TYPE...      a new object at PATH from the root (parents made as needed) with those components;
 ///                         "!" before the last name makes it inactive (add BattleUI/!Mask UIPanel)
 ///   prefab RES[:CHILD/..] TYPE...  components on the prefab Resources.Load gives for RES (e.g. UI/Dialog,
 ///                         the screen UIManager.OpenUI("Dialog") copies), or on a child made under it
-///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer/active):
-///                         number, true/false, enum name, text, @PATH for an object (or its component of
-///                         the field's type), commas for an array/list, +VALUE/+ to append to a list;
+///   set PATH TYPE FIELD VALUE  a value the scene sets on a component (TYPE; GameObject for tag/layer/active);
+///                         RES:[CHILD/..] for a prefab's (UI/LevelMode:Scroll View): number, true/false,
+///                         enum name, text, @PATH or @RES:CHILD for an object (or its component of the
+///                         field's type), commas for an array/list, +VALUE/+ to append to an array/list;
 ///                         FIELD may go deeper: data.0.count; an EventDelegate is "@PATH TYPE.Method"
 ///   tree                  the live objects with their labels' text
 ///   prefs                 the saved data
@@ -59,10 +62,13 @@ public static class Program
                     Run(() => { Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest, true)); Host.Frame(); });
                     break;
                 case "click":
-                    Run(() => { Host.Click(rest); Host.Frame(); });
+                    Run(() => { int n = Nth(words, out string label); Host.Click(label, n); Host.Frame(); });
                     break;
                 case "type":
-                    Run(() => { Host.TypeText(rest); Host.Frame(); });
+                    Run(() => { int n = Nth(words, out string text); Host.TypeText(text, n); Host.Frame(); });
+                    break;
+                case "drag":
+                    Run(() => { Host.Drag(words[1], (Vector2)Parse(typeof(Vector2), words[2])); Host.Frame(); });
                     break;
                 case "add":
                     Run(() => Add(words));
@@ -89,6 +95,19 @@ public static class Program
         }
         Quit();
         return 0;
+    }
+
+    // click/type: a number after the label or text is N, the Nth button, text field or object of that label/path
+    static int Nth(string[] words, out string text)
+    {
+        int n;
+        if (words.Length > 2 && int.TryParse(words[words.Length - 1], out n))
+        {
+            text = string.Join(" ", words, 1, words.Length - 2);
+            return n;
+        }
+        text = string.Join(" ", words, 1, words.Length - 1);
+        return 1;
     }
 
     static void Add(string[] words)
@@ -119,9 +138,15 @@ public static class Program
     // 预制体（Resources 路径）或它下面的子物体，没有的子物体建出来；加上的组件不会唤醒，复制出来的才会
     static void Prefab(string[] words)
     {
-        string[] parts = words[1].Split(':');
+        AddComponents(PrefabObject(words[1]), words);
+    }
+
+    // RES[:CHILD/...]: the prefab Resources.Load gives for RES, or a child under it (made when missing)
+    static GameObject PrefabObject(string res)
+    {
+        string[] parts = res.Split(':');
         GameObject go = Resources.Load<GameObject>(parts[0]);
-        if (parts.Length > 1)
+        if (parts.Length > 1 && parts[1] != string.Empty)
         {
             foreach (string name in parts[1].Split('/'))
             {
@@ -134,7 +159,7 @@ public static class Program
                 go = child.gameObject;
             }
         }
-        AddComponents(go, words);
+        return go;
     }
 
     // 一行拆成词：双引号里的算一个词（可以有空格），# 开头的词到行尾是注释
@@ -162,11 +187,11 @@ public static class Program
     }
 
     // set PATH TYPE FIELD VALUE: 场景里设置好的值（Inspector 里的字段）。FIELD 可以是 a.b 或 list.0.b；
-    // VALUE 按字段类型读：数字、true/false、枚举名、文字（其余的词）、@PATH（物体，或它上面该类型的组件），
-    // 数组/列表用逗号隔开；列表的 +VALUE 在末尾加一个，单独的 + 加一个默认值
+    // PATH 带冒号（RES:CHILD）是预制体里的物体。VALUE 按字段类型读：数字、true/false、枚举名、文字（其余的词）、
+    // @PATH（物体，或它上面该类型的组件），数组/列表用逗号隔开；数组/列表的 +VALUE 在末尾加一个，单独的 + 加一个默认值
     static void Set(string[] words)
     {
-        GameObject go = Host.Find(words[1]);
+        GameObject go = words[1].Contains(":") ? PrefabObject(words[1]) : Host.Find(words[1]);
         if (go == null)
         {
             Console.WriteLine("no object " + words[1]);
@@ -215,11 +240,23 @@ public static class Program
         object next;
         if (index < path.Length - 1)
             next = SetPath(current, path, index + 1, value);
-        else if (value.StartsWith("+") && current is System.Collections.IList && !valueType.IsArray)
+        else if (value.StartsWith("+") && current is System.Collections.IList)
         {
-            Type elementType = valueType.GetGenericArguments()[0];
-            ((System.Collections.IList)current).Add(value == "+" ? Activator.CreateInstance(elementType) : Parse(elementType, value.Substring(1)));
-            next = current;
+            Type elementType = valueType.IsArray ? valueType.GetElementType() : valueType.GetGenericArguments()[0];
+            object element = value == "+" ? Activator.CreateInstance(elementType) : Parse(elementType, value.Substring(1));
+            if (valueType.IsArray)
+            {
+                // an array grows by a copy one longer
+                Array grown = Array.CreateInstance(elementType, ((Array)current).Length + 1);
+                ((Array)current).CopyTo(grown, 0);
+                grown.SetValue(element, grown.Length - 1);
+                next = grown;
+            }
+            else
+            {
+                ((System.Collections.IList)current).Add(element);
+                next = current;
+            }
         }
         else
             next = Parse(valueType, value);
@@ -251,7 +288,8 @@ public static class Program
         }
         if (typeof(UnityEngine.Object).IsAssignableFrom(type))
         {
-            GameObject go = Host.Find(value.TrimStart('@'));
+            string path = value.TrimStart('@');
+            GameObject go = path.Contains(":") ? PrefabObject(path) : Host.Find(path);
             if (go == null || type == typeof(GameObject))
                 return go;
             return type == typeof(Transform) ? go.transform : (object)go.GetComponent(type);
@@ -278,7 +316,7 @@ public static class Program
             ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + name);
     }
 
-    // 按路径找物体，没有的一级一级建出来
+    // 按路径（从根开始）找物体，没有的一级一级建出来
     static GameObject MakePath(string path)
     {
         string[] names = path.Split('/');
@@ -287,7 +325,7 @@ public static class Program
         foreach (string name in names)
         {
             sofar = sofar == null ? name : sofar + "/" + name;
-            GameObject go = Host.Find(sofar);
+            GameObject go = Host.Find("/" + sofar);
             if (go == null)
             {
                 go = new GameObject(name);

@@ -273,9 +273,30 @@ public class StartTests
             "set GameMain SDKManager WinLeftGiftID 10010",
             "set GameMain GameObject tag Player",
             "set GameMain GameMain audioObj \"@Level Mode/Scroll View\"",
-            "add Button UIEventTrigger",
-            "set Button UIEventTrigger onPress \"+@Level Mode/Scroll View InGameMenu.ClickButton\"")));
+            "add Panel/Button",
+            "add Button UIEventTrigger  # a root Button, not Panel/Button",
+            "set /Button UIEventTrigger onPress \"+@Level Mode/Scroll View InGameMenu.ClickButton\"",
+            "prefab \"UI/LevelMode:Scroll View/Content\" RectTransform",
+            "prefab \"UI/LevelMode:Scroll View\" ScrollRect",
+            "set \"UI/LevelMode:Scroll View\" ScrollRect content \"@UI/LevelMode:Scroll View/Content\"",
+            "add Hero/Timer CountdownController",
+            "add Hero BoostController MainCharacter",
+            "add Hero/Pad PlayerFlyMove",
+            "add Debug GameDebugView",
+            "add !Fx ScreenEffectManager",
+            "add Fx/!Smoke ParticleSystem",
+            "set Fx ScreenEffectManager particles +@Fx/Smoke",
+            "set Fx ScreenEffectManager showDebugGUI true",
+            "set Fx GameObject active true",
+            "frames 1",
+            "drag Hero/Pad 0,30",
+            "type 50 2  # the attack field, not HP's",
+            "click 确定 2",
+            "click Smoke  # its Play row wakes it",
+            "click Smoke 2  # its Stop row",
+            "click Button 2")));
         Console.SetOut(new StringWriter());
+        float atk = LocalMode.Instance.playerInfo.ATK;
         try
         {
             Program.Main(new string[0]);
@@ -285,12 +306,19 @@ public class StartTests
             Console.SetIn(stdin);
             Console.SetOut(stdout);
         }
+        Assert.Equal(50f, LocalMode.Instance.playerInfo.ATK);
+        LocalMode.Instance.playerInfo.ATK = atk;
+        Assert.Equal(1f, MainCharacter.GetInstance().transform.position.y, 3);
+        Assert.True(Host.Find("Fx/Smoke").activeSelf);
+        Assert.False(Host.Find("Fx/Smoke").GetComponent<ParticleSystem>().isPlaying);
+        GameObject map = UIManager.Instance.OpenUI("LevelMode", null);
+        Assert.Same(map.transform.Find("Scroll View/Content"), map.GetComponentInChildren<UnityEngine.UI.ScrollRect>().content);
+        Assert.Empty(Host.Exceptions);
         Assert.Equal(SDKManager.PackageTypeEnum.MoreDialog, SDKManager.Instance.PackageType);
         Assert.Equal(10010u, SDKManager.Instance.WinLeftGiftID);
         Assert.Equal("Player", GameMain.Instance.tag);
         Assert.Same(Host.Find("Level Mode/Scroll View"), GameMain.Instance.audioObj);
         Assert.True(GameMain.Instance.audioObj.activeSelf);
-        EventDelegate.Execute(Host.Find("Button").GetComponent<UIEventTrigger>().onPress);
         Assert.Equal(0f, Time.timeScale);
     }
 

@@ -236,6 +236,8 @@ public class TownTests : IDisposable
         Assert.Equal(Color.black, Host.Find("LevelMode/Chapter1/Point/Slot0/10001/Star/Star2").GetComponent<Image>().color);
         Assert.False(Host.Find("LevelMode/Chapter1/Point/Slot2/10003").GetComponent<Image>().raycastTarget);
         Assert.Equal(Color.black, Host.Find("LevelMode/Chapter1/Point/Slot2/10003/LevelText").GetComponent<Text>().color);
+        Host.Drag("LevelMode/Scroll View", new Vector2(-100, 0));   // the content's whole width: chapter 2
+        Assert.Equal("第二章", Text("LevelMode/Name"));
 
         string before = BaseSingleton<UIManager>.Instance.CurrentUIName;
         Host.Click("LevelMode/Chapter1/Point/Slot2/10003");
