@@ -147,6 +147,9 @@ namespace UnityEngine
         /// <summary>Input.GetKeyDown(k) is true during the next frame only.</summary>
         public static void PressKey(KeyCode k) { Input.pending.Add(k); }
 
+        /// <summary>One touch: Input.GetTouch(0) gives a Began touch during the next frame only.</summary>
+        public static void Touch() { Input.touchPending = true; }
+
         /// <summary>The next GUILayout.TextField drawn returns this text (once).</summary>
         public static void TypeText(string text) { GUI.pendingText = text; }
 

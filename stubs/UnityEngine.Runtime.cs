@@ -69,16 +69,21 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
-    /// <summary>Keys come from the host (Host.PressKey); there are no touches.</summary>
+    /// <summary>Keys and touches come from the host (Host.PressKey, Host.Touch).</summary>
     public static partial class Input
     {
         internal static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
+        internal static bool touchPending;
+        static bool touched;
 
-        /// <summary>Unity throws when the index is not a current touch; there are none here.</summary>
+        /// <summary>Unity throws when the index is not a current touch: touch 0 is there (Began) only in
+        /// the frame after Host.Touch.</summary>
         public static Touch GetTouch(int index)
         {
-            throw new ArgumentException("Index out of bounds.");
+            if (index != 0 || !touched)
+                throw new ArgumentException("Index out of bounds.");
+            return new Touch { phase = TouchPhase.Began };
         }
 
         /// <summary>True during the frame after the host pressed the key.</summary>
@@ -89,8 +94,10 @@ namespace UnityEngine
             down.Clear();
             down.UnionWith(pending);
             pending.Clear();
+            touched = touchPending;
+            touchPending = false;
         }
-        internal static void Reset() { pending.Clear(); down.Clear(); }
+        internal static void Reset() { pending.Clear(); down.Clear(); touched = touchPending = false; }
     }
 
     public static partial class Screen

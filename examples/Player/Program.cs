@@ -12,6 +12,7 @@ using gamedef;
 /// # starts a comment):
 ///   frames N              run N frames
 ///   key NAME              press a key (KeyCode name, e.g. Escape, S) and run a frame
+///   touch                 touch the screen (Input.GetTouch(0) began) and run a frame
 ///   click PATH-or-LABEL   click an object's handlers, or the IMGUI button with that label; run a frame
 ///   type TEXT             the next IMGUI text field drawn takes TEXT; run a frame
 ///   add PATH TYPE...      a new object at PATH (parents made as needed) with those components;
@@ -57,6 +58,9 @@ public static class Program
                     break;
                 case "key":
                     Run(() => { Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest, true)); Host.Frame(); });
+                    break;
+                case "touch":
+                    Run(() => { Host.Touch(); Host.Frame(); });
                     break;
                 case "click":
                     Run(() => { Host.Click(rest); Host.Frame(); });

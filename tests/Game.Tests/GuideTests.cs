@@ -197,6 +197,160 @@ public class GuideTests
     }
 
     [Fact]
+    public void FirstBattle_GuideGoesThroughEachZone_TextStepsCloseOnATouch()
+    {
+        Fresh();
+        GuideStep(0);
+        Hero();
+        GuideScene scene = new GuideScene();
+        Collider player = PlayerAt(Vector3.zero).GetComponent<Collider>();
+        // entered between frames: a text step gets its touch before a frame passes (GetTouch throws
+        // in a frame without one, as Unity does with no finger on the screen)
+        GameObject zone = TriggerZone("GuideZone", new Vector3(100, 0, 0), typeof(NewGuideTrigger));
+        zone.SetActive(true);
+        Obj("WinLevel", null);
+        string[] windows = { "ActiveLeft/Label", "ActiveRight/Label", "ActiveLeftDown/Label", "ActiveRightDown/Label", "Active/Text" };
+        for (uint id = 1; id <= 13; id++)
+        {
+            NewGuideDefine step = NewGuideConfigHelper.Instance.Get(id);
+            // the won level raises the last step (WinLevelController after its stars), each zone one
+            // before, unless a text step went on by its LinkID
+            if (id == 13)
+                GlobalEvent.DispatchNewGuideCallback(NewGuideTrigger.NewGuideType.Attack);
+            else if (LocalMode.Instance.NewGuideID < id)
+                zone.SendMessage("OnTriggerEnter", player);
+            Assert.Equal(id, LocalMode.Instance.NewGuideID);
+            if (step.IsGuide)
+                Host.RunFrames(40); // 3, 4 and 11 slide their button in from the middle first
+            Assert.Equal(0f, Time.timeScale);
+            Assert.True(Host.Find("NewGuide/" + windows[step.UIPos]).activeInHierarchy);
+            Assert.Equal(step.Desc, Host.Find("NewGuide/" + windows[step.UIPos]).GetComponent<UILabel>().text);
+            if (step.IsGuide)
+            {
+                Assert.Equal(step.UIButton, scene.hand.transform.parent.name);
+                Assert.True(Host.Click(step.UIButton));
+            }
+            else
+            {
+                Host.Touch();
+                Host.Frame();
+            }
+            Assert.Equal(step.LinkID == 0 ? 1f : 0f, Time.timeScale);
+        }
+        // the touch on the won level's text saves the guide (the town goes on from there)
+        Assert.Equal(13, SaveDataManager.Instance.Get<int>("NewGuide"));
+        Assert.Equal("TuDou", MainCharacter.GetInstance().knight.name);
+        NoErrors();
+    }
+
+    /// <summary>examples/Player over these lines (its output kept out of the test's).</summary>
+    static void Player(IEnumerable<string> lines)
+    {
+        TextReader stdin = Console.In;
+        TextWriter stdout = Console.Out;
+        Console.SetIn(new StringReader(string.Join("\n", lines)));
+        Console.SetOut(new StringWriter());
+        try
+        {
+            Program.Main(new string[0]);
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            Console.SetOut(stdout);
+        }
+    }
+
+    /// <summary>The Player's lines for the town as README's Town section has them, the guide screen's
+    /// prefab first; then one frame.</summary>
+    static List<string> TownLines()
+    {
+        List<string> lines = new List<string> { "prefab UI/NewGuide:Handle/Hand", "prefab UI/NewGuide:Handle NewGuideHandle",
+            "prefab UI/NewGuide:Desc Text", "prefab UI/NewGuide NewGuideController", "add MainUI/Background/Image", "add MainUI/Background/Effect" };
+        foreach (string n in new[] { "Shop", "Package", "FirstRecharge", "Task", "Activity", "Actor", "Weapon", "Ranking", "Setting", "LevelIn", "ArrowLeft", "ArrowRight", "Register", "Package_HHTG", "Package_WLZZ", "Endless", "FlyMode", "BuyRoleMax", "BuyWeaponMax", "LockPanel/Lock" })
+            lines.Add("add MainUI/" + n + " Image");
+        lines.AddRange(new[] { "add MainUI/Endless/Icon Image", "add MainUI/FlyMode/Icon Image", "add MainUI/BuyRoleMax/Text Text", "add MainUI/BuyWeaponMax/Text Text",
+            "add MainUI/WaitingCircle/Circle", "add MainUI/LockPanel LockBuyActor" });
+        for (int id = 1001; id <= 1005; id++)
+            lines.Add("add MainUI/Actor3D/" + id);
+        lines.AddRange(new[] { "add MainUI/Actor3D SwitchActor3D SpinWithMouse", "add MainUI MainTownController", "frames 1" });
+        return lines;
+    }
+
+    static void Lifted(uint id)
+    {
+        NewGuideDefine step = NewGuideConfigHelper.Instance.Get(id);
+        Transform guide = Host.Find("Canvas/NewGuide").transform;
+        Assert.Equal(id, LocalMode.Instance.NewGuideID);
+        Assert.Same(guide, Host.Find(step.UIButton).transform.parent);
+        Assert.Same(Host.Find(step.UIButton).transform, Host.Find("Handle").transform.parent);
+        Assert.True(Host.Find("Hand").activeInHierarchy);
+        Assert.Equal(step.Desc, guide.FindChild("Desc").GetComponent<UnityEngine.UI.Text>().text);
+    }
+
+    [Fact]
+    public void TownGuide_AFreshSaveLiftsStepZerosButton_ItsClickGoesToTheFirstBattle()
+    {
+        Fresh();
+        Player(TownLines());
+        Lifted(0);
+
+        Assert.True(Host.Click("LevelIn"));
+
+        // the first battle loads with the guide at 0 and nothing saved: its first zone raises step 1
+        Assert.Equal("Level_10001", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Null(Host.Find("NewGuide"));
+        Assert.Equal(0u, LocalMode.Instance.NewGuideID);
+        Assert.False(PlayerPrefs.HasKey("NewGuide"));
+        NoErrors();
+    }
+
+    [Fact]
+    public void TownGuide_BackFromTheLuckDrawLeadsToTheWeaponUpgrade_ItsClickSavesAndCloses()
+    {
+        Fresh();
+        PlayerPrefs.SetInt("NewGuide", 29);
+        List<string> lines = new List<string>();
+        string[] paths = { "Image_Back", "WeaponMain/MainProperty/Text_Level Text", "WeaponMain/MainProperty/Text_AttackForce Text",
+            "WeaponMain/MainProperty/Text_Defense Text", "WeaponMain/NextProperty/Text_AttackForce Text", "WeaponMain/NextProperty/Text_Defense Text",
+            "WeaponMain/NextProperty/Text_GoldAdd Text", "WeaponMain/NextProperty/Text_GoalAdd Text", "WeaponMain/NextProperty NextWeaponProperty",
+            "WeaponMain/Weapon_1", "WeaponMain/Weapon_2", "WeaponMain/Weapon_3", "WeaponMain/Weapon_4", "WeaponMain/Weapon_5", "WeaponMain/Image_HasMax", "WeaponMain/Buttons/LevelUp/Image_Equip", "WeaponMain/Buttons/LevelUp/Image_HasEquip",
+            "WeaponMain/Buttons/LevelUp/UpOne/Image_UpOneLvl", "WeaponMain/Buttons/LevelUp/UpOne/Text_UpOneLvl Text", "WeaponMain/Buttons/LevelUp/UpMax/Image_UpMax",
+            "WeaponMain/Buttons/LevelUp/UpMax/Text_UpMax Text", "WeaponMain/Buttons/LevelUp/weapon_UP ParticleSystem", "WeaponMain WeaponMainInfor", "WeaponMain/Buttons/LevelUp WeaponLevelUp" };
+        foreach (string p in paths)
+            lines.Add("prefab UI/WeaponList:" + p);
+        lines.Add("prefab UI/WeaponList WeaponController");
+        lines.AddRange(TownLines());
+        Player(lines);
+        // 29 was the luck draw's step: the town goes on at 30
+        Lifted(30);
+
+        Assert.True(Host.Click("Weapon"));
+        Host.Frame();
+        Assert.Same(Host.Find("MainUI").transform, Host.Find("Weapon").transform.parent);
+        Lifted(32);
+
+        Assert.True(Host.Click("Image_UpOneLvl"));
+        Transform upOne = Host.Find("WeaponList/WeaponMain/Buttons/LevelUp/UpOne").transform;
+        Assert.Same(upOne.GetChild(0), Host.Find("Image_UpOneLvl").transform);
+        Assert.Equal(32, SaveDataManager.Instance.Get<int>("NewGuide"));
+        Assert.Null(Host.Find("NewGuide"));
+        Assert.False(Host.Find("Hand").activeInHierarchy);
+        NoErrors();
+    }
+
+    [Fact]
+    public void TownGuide_TheBackKeyDoesNothingWhileItIsOpen()
+    {
+        Fresh();
+        List<string> lines = TownLines();
+        lines.Add("key Escape");
+        Player(lines);
+        Assert.Equal("NewGuide", UIManager.Instance.CurrentUIName);
+        Assert.Equal(0, SaveDataManager.Instance.Get<int>("IsOut"));
+    }
+
+    [Fact]
     public void TryPlay_OffersConfiguredActorAndLendsItForTheTrial()
     {
         Fresh();

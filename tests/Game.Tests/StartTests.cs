@@ -242,7 +242,7 @@ public class StartTests
         TextReader stdin = Console.In;
         TextWriter stdout = Console.Out;
         StringWriter output = new StringWriter();
-        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntree\nprefs\nquit\nframes 1\n"));
+        Console.SetIn(new StringReader("add BattleUI/!Mask UIPanel\nadd BattleUI BattleUIPackage\nkey Escape\ntouch\ntree\nprefs\nquit\nframes 1\n"));
         Console.SetOut(output);
         try
         {
@@ -257,6 +257,7 @@ public class StartTests
         Assert.Contains("PropSystem [PropSystem]", text);
         Assert.Contains("QuitGame [UIContext]", text);
         Assert.Contains("IsOut = 1", text);
+        Assert.DoesNotContain("unknown command", text);
         Assert.False(PlayerPrefs.HasKey("LoadAll"));
     }
 
