@@ -52,6 +52,7 @@ public class NewGuideController : BaseSingleton<NewGuideController>
             var temp = UIEventListenerForUGUI.Get(button.gameObject).onClick;
             UIEventListenerForUGUI.Get(button.gameObject).onClick = (go) =>
             {
+                // 按钮只替引导点这一次，还原它原来的点击
                 UIEventListenerForUGUI.Get(go).onClick = temp;
                 ResetButton(go);
                 hand.SetActive(false);
