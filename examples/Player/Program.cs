@@ -12,6 +12,7 @@ using gamedef;
 /// # starts a comment):
 ///   frames N              run N frames
 ///   key NAME              press a key (KeyCode name, e.g. Escape, S) and run a frame
+///   touch                 touch the screen (Input.GetTouch(0) began) and run a frame
 ///   click PATH-or-LABEL [N]  click an object's handlers, or the IMGUI button with that label (the Nth
 ///                         of that path or label); run a frame
 ///   type TEXT [N]         the next IMGUI text field drawn (the Nth of a frame) takes TEXT; run a frame
@@ -60,6 +61,9 @@ public static class Program
                     break;
                 case "key":
                     Run(() => { Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest, true)); Host.Frame(); });
+                    break;
+                case "touch":
+                    Run(() => { Host.Touch(); Host.Frame(); });
                     break;
                 case "click":
                     Run(() => { int n = Nth(words, out string label); Host.Click(label, n); Host.Frame(); });
