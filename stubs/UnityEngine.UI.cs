@@ -115,7 +115,8 @@ namespace UnityEngine.UI
 
     /// <summary>
     /// A drag moves the content sideways by delta.x within its sizeDelta.x (the width it has past the view, its
-    /// anchors stretched over the view); normalizedPosition.x, 0..1 across that width, goes to onValueChanged.
+    /// anchors stretched over the view). In the frame the content's position changed, whatever moved it (a drag,
+    /// a tween, a script), normalizedPosition.x, 0..1 across that width, goes to onValueChanged.
     /// </summary>
     public partial class ScrollRect : UIBehaviour, IDragHandler
     {
@@ -123,12 +124,19 @@ namespace UnityEngine.UI
         public RectTransform content;
         public Vector2 normalizedPosition;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
+        Vector3 seen;
         public virtual void OnDrag(PointerEventData eventData)
         {
             Vector3 p = content.localPosition;
             p.x = Mathf.Clamp(p.x + eventData.delta.x, -content.sizeDelta.x, 0f);
             content.localPosition = p;
-            normalizedPosition = new Vector2(-p.x / content.sizeDelta.x, normalizedPosition.y);
+        }
+
+        void LateUpdate()
+        {
+            if (content == null || content.localPosition == seen) return;
+            seen = content.localPosition;
+            normalizedPosition = new Vector2(-seen.x / content.sizeDelta.x, normalizedPosition.y);
             onValueChanged.Invoke(normalizedPosition);
         }
     }

@@ -32,14 +32,14 @@ public class SettlementController : BaseSingleton<SettlementController>
     }
 
     /// <summary>
-    /// 游戏结束：无尽模式显示无尽结算，其余显示关卡结算；一场战斗只显示第一个结果
+    /// 游戏结束：无尽结果或无尽模式中显示无尽结算，其余显示关卡结算；一场战斗只显示第一个结果
     /// </summary>
     private void GameOver(LevelType type, GameResult result)
     {
         if (isOver)
             return;
         isOver = true;
-        if (type == LevelType.Endless)
+        if (type == LevelType.Endless || LocalMode.Instance.Level == LevelType.Endless)
         {
             endlessWin.gameObject.SetActive(true);
             endlessWin.Show();

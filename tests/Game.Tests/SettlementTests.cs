@@ -96,7 +96,8 @@ public class SettlementTests : IDisposable
         save.SaveTaskData(new SaveDataManager.TaskData(1001, SaveDataManager.TaskData.TaskState.NotComplete));
         save.SaveTaskData(new SaveDataManager.TaskData(2003, SaveDataManager.TaskData.TaskState.NotComplete));
 
-        GlobalEvent.DispatchGameOver(LevelType.Endless, GameResult.Win);
+        // Cleared waves or time up in endless mode raise LevelIn (DenfenceConfig); only TownDamage raises Endless.
+        GlobalEvent.DispatchGameOver(LevelType.LevelIn, GameResult.Win);
 
         Assert.Equal("1419", Label("EndlessWin/ScoreValue"));
         Assert.Equal("300", Label("EndlessWin/GoldValue"));

@@ -192,6 +192,7 @@ public class TownTests : IDisposable
         root.SetActive(false);
         GameObject scroll = Add(root, "Scroll View", typeof(ScrollRect));
         scroll.GetComponent<ScrollRect>().content = Add(scroll, "Content", typeof(RectTransform)).GetComponent<RectTransform>();
+        scroll.GetComponent<ScrollRect>().content.sizeDelta = new Vector2(1320, 0);   // one page: what the arrows move by
         foreach (string chapter in new[] { "Chapter1", "Chapter2" })
         {
             GameObject point = Add(Add(root, chapter, typeof(Image)), "Point");
@@ -236,7 +237,8 @@ public class TownTests : IDisposable
         Assert.Equal(Color.black, Host.Find("LevelMode/Chapter1/Point/Slot0/10001/Star/Star2").GetComponent<Image>().color);
         Assert.False(Host.Find("LevelMode/Chapter1/Point/Slot2/10003").GetComponent<Image>().raycastTarget);
         Assert.Equal(Color.black, Host.Find("LevelMode/Chapter1/Point/Slot2/10003/LevelText").GetComponent<Text>().color);
-        Host.Drag("LevelMode/Scroll View", new Vector2(-100, 0));   // the content's whole width: chapter 2
+        Host.Drag("LevelMode/Scroll View", new Vector2(-1320, 0));   // the content's whole width: chapter 2
+        Host.Frame();
         Assert.Equal("第二章", Text("LevelMode/Name"));
 
         string before = BaseSingleton<UIManager>.Instance.CurrentUIName;
@@ -483,6 +485,23 @@ public class TownTests : IDisposable
         Assert.True(Save.HasPlayerActor(1004));
         Assert.Equal(3001101, Save.GetEquipData("10055").ID);
         Assert.Equal(3001251, Save.GetEquipData("10045").ID);
+        Assert.Empty(Host.Exceptions);
+    }
+
+    [Fact]
+    public void LevelMapOpensOnChapterTwoPast10008AndItsArrowsSwitchTheTitle()
+    {
+        Town();
+        Save.SaveLevelData(new SaveDataManager.LevelData(20001, SaveDataManager.LevelType.Unlock, 0));
+        LevelMode();
+        Host.RunFrames(40);   // the 0.5 s move to page 2
+        Assert.Equal("第二章", Text("LevelMode/Name"));
+        Host.Click("LevelMode/ArrowLeft");
+        Host.RunFrames(40);
+        Assert.Equal("第一章", Text("LevelMode/Name"));
+        Host.Click("LevelMode/ArrowRight");
+        Host.RunFrames(40);
+        Assert.Equal("第二章", Text("LevelMode/Name"));
         Assert.Empty(Host.Exceptions);
     }
 
