@@ -10,9 +10,9 @@ public class BulletMove : MonoBehaviour {
 	void OnEnable()
 	{
 		orgin = transform.position;
-		// The step is fixed from the frame time at enable and then applied every frame, so the
-		// bullet speed varies with frame rate.
-		motion = new Vector3(1,0,0) * speed*Time.deltaTime;
+		// The velocity is fixed at enable and then scaled by the frame time every frame, so the
+		// bullet speed does not vary with frame rate.
+		motion = new Vector3(1,0,0) * speed;
 	}
 
 	void OnTriggerEnter(Collider other)
@@ -37,7 +37,7 @@ public class BulletMove : MonoBehaviour {
 
 		if(this.gameObject.activeSelf)
 		{
-			transform.Translate(motion, Space.World);
+			transform.Translate(motion * Time.deltaTime, Space.World);
 		}
 	}
 }
