@@ -9,12 +9,12 @@ public class DefenceSelfNewGuide : MonoBehaviour {
     private float caltime = 0f;
 
     /// <summary>
-    /// On player entry, movement and camera follow stop, and the camera pans to this controller's
+    /// On the player's first entry, movement and camera follow stop, and the camera pans to this controller's
     /// x.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "Player")
+        if (other.tag == "Player" && !trigger)
         {
             MainCharacter.GetInstance().enableMove = false;
             Camera.main.transform.GetComponent<CameraController>().enabled = false;
