@@ -39,8 +39,8 @@ public class EndlessWinController : MonoBehaviour
 
     public void Show()
     {
-        OpenPackageDialog();
         ok.GetComponent<BoxCollider>().enabled = true;
+        OpenPackageDialog();
         int temp_score = GameData.GetInstance().Score;
         // The bonus is added with truncation, e.g. score 1234 with ScoreAdd 0.15 gives 1234 + 185
         // = 1419.
@@ -127,6 +127,7 @@ public class EndlessWinController : MonoBehaviour
         // case the guide moved on in between.
         ok.GetComponent<BoxCollider>().enabled = false;
         yield return new WaitForSeconds(1.5f);
+        ok.GetComponent<BoxCollider>().enabled = true;
         if (LocalMode.Instance.NewGuideID == 39 && LocalMode.Instance.Level == LevelType.FlyMode)
         {
             GlobalEvent.DispatchNewGuideCallback(NewGuideTrigger.NewGuideType.Attack);
