@@ -196,8 +196,8 @@ public class EnemyBrithController : MonoBehaviour
 
     private IEnumerator StartEndlessBrithEnemy()
     {
-        // In endless mode currentWave keeps rising past maxWave. The data index then goes out of
-        // range unless time runs out first or data has more entries.
+        // In endless mode currentWave stops at maxWave, and the last wave repeats until time
+        // runs out.
         while (config.CurrentTime <= config.maxTime)
         {
             for (int i = 0; i < config.data[config.currentWave - 1].enemyCount; i++)
@@ -207,9 +207,9 @@ public class EnemyBrithController : MonoBehaviour
             }
             // Unlike wave mode, the pause comes before the wave counter advances.
             yield return new WaitForSeconds(config.data[config.currentWave - 1].spaceTime);
-            config.currentWave++;
-            if (config.currentWave <= config.maxWave)
+            if (config.currentWave < config.maxWave)
             {
+                config.currentWave++;
                 if (config.data[config.currentWave - 1].isMostCountWave)
                 {
                     GlobalEvent.DispatchIsMaxWave(true);
