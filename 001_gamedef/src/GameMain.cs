@@ -43,12 +43,12 @@ public class GameMain : BaseSingleton<GameMain>
     /// </summary>
     void DontDestroyOnLoadThis()
     {
-        // If a second GameMain exists, for example because the startup scene loaded again, the
-        // second one found is destroyed. This object is kept alive across scene loads either way.
+        // If a second GameMain exists, for example because the startup scene loaded again, this
+        // newly awoken one is destroyed so the original persistent instance keeps its state.
         GameMain[] gm = FindObjectsOfType<GameMain>();
         if (gm.Length > 1)
         {
-            Destroy(gm[1].gameObject);
+            Destroy(gameObject);
             DontDestroyOnLoad(gameObject);
         }
         else
