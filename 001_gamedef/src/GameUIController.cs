@@ -180,6 +180,8 @@ public class GameUIController : BaseSingleton<GameUIController> {
 
     IEnumerator ShowWarn() {
 
+        if (maxWaveWarn == null)
+            yield break;
         maxWaveWarn.SetActive(true);
         if(leftWarn != null && rightWarn != null) {
             // currentWave is 1-based here, because it indexes config.data as currentWave - 1, so
