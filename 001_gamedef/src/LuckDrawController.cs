@@ -166,7 +166,7 @@ public class LuckDrawController:BaseSingleton<LuckDrawController>
 	}
 
 	/// <summary>
-	/// Picks exactly eight prizes or returns null. Each entry passes when its Rate is at least a
+	/// Picks up to eight prizes, fewer when the rolls fall short. Each entry passes when its Rate is at least a
 	/// roll in [0, 1.01), so Rate 1.0 still fails about 1% of the time. Entries linking to 103 are
 	/// skipped until guide step 30.
 	/// </summary>
@@ -204,7 +204,7 @@ public class LuckDrawController:BaseSingleton<LuckDrawController>
 		else
 		{
 			// Too few picks triggers a single second pass with a harder roll in [0, 1.1) that
-			// skips entries already chosen; if eight are still not reached the result is null.
+			// skips entries already chosen; if eight are still not reached the picks so far are returned.
 			foreach (gamedef.LuckDrawDefine item in def) 
 			{
 				float rate = UnityEngine.Random.Range (0f, 1.1f);
@@ -218,7 +218,7 @@ public class LuckDrawController:BaseSingleton<LuckDrawController>
 					return temp;
 			}
 		}
-		return null;
+		return temp;
 	}
 	public gamedef.LuckDrawDefine GetItem()
 	{
