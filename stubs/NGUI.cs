@@ -103,6 +103,8 @@ public partial class EventDelegate
 {
     public delegate void Callback();
     readonly Callback callback;
+    /// <summary>Removed from its list after it runs once.</summary>
+    public bool oneShot;
 
     public EventDelegate(Callback call) { callback = call; }
     public EventDelegate(MonoBehaviour target, string methodName)
@@ -118,12 +120,20 @@ public partial class EventDelegate
         return true;
     }
 
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    {
+        EventDelegate del = new EventDelegate(callback) { oneShot = oneShot };
+        list.Add(del);
+        return del;
+    }
+
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         foreach (EventDelegate del in list.ToArray())
         {
             if (del == null) continue;
+            if (del.oneShot) list.Remove(del);
             try { del.Execute(); }
             catch (Exception e) { Debug.LogException(e); }
         }

@@ -86,6 +86,11 @@ namespace UnityEngine
             return new Touch { phase = TouchPhase.Began };
         }
 
+        public static int touchCount { get { return touched ? 1 : 0; } }
+
+        /// <summary>Unity reads touches as the mouse too: button 0 goes down with a Began touch.</summary>
+        public static bool GetMouseButtonDown(int button) { return button == 0 && touched; }
+
         /// <summary>True during the frame after the host pressed the key.</summary>
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 

@@ -88,9 +88,9 @@ public class NewGuideControllerNGUI :BaseSingleton<NewGuideControllerNGUI>
         // The origins are read before the NewGuideID check so they hold the layout positions even
         // when the buttons are not pulled away; Update later waits for exact equality with these
         // values.
-        atkOrgin = attack.position;
-        jumpOrgin = jump.position;
-        skillOrgin = skill.position;
+        if (attack != null) atkOrgin = attack.position;
+        if (jump != null) jumpOrgin = jump.position;
+        if (skill != null) skillOrgin = skill.position;
         // Before step 15 the three buttons are parked off screen at y -500 and only slide back
         // when their guide step comes up.
         if (LocalMode.Instance.NewGuideID < 15 && attack != null && jump != null && skill != null)
@@ -250,9 +250,9 @@ public class NewGuideControllerNGUI :BaseSingleton<NewGuideControllerNGUI>
                 var trigger = button.GetComponent<UIEventTrigger>();
                 if (trigger != null)
                 {
-                    // Buttons with a UIEventTrigger are reset on press. Adding to onPress again
-                    // each time this step runs stacks up repeat callbacks.
-                    trigger.onPress.Add(new EventDelegate(() => ReSetButtonEvent(button)));
+                    // Buttons with a UIEventTrigger are reset on the next press only; the callback
+                    // removes itself after it runs.
+                    EventDelegate.Add(trigger.onPress, () => ReSetButtonEvent(button), true);
                 }
                 else
                 {
@@ -261,6 +261,7 @@ public class NewGuideControllerNGUI :BaseSingleton<NewGuideControllerNGUI>
                     var temp = UIEventListener.Get(button.gameObject).onClick;
                     UIEventListener.Get(button.gameObject).onClick = (go1) =>
                     {
+                        UIEventListener.Get(button.gameObject).onClick = temp;
                         ReSetButtonDelegateEvent(button, temp, go1);
                     };
                 }
@@ -646,9 +647,9 @@ public class NewGuideControllerNGUI :BaseSingleton<NewGuideControllerNGUI>
         }
         if (isAnyScreen)
         {
-            // GetTouch(0) throws when there are no touches, so this path needs at least one touch
-            // every frame, which a mouse alone does not give.
-            if (Input.GetTouch(0).phase == TouchPhase.Began)
+            // GetTouch(0) throws when there are no touches, so it is only read when a touch exists;
+            // a mouse click also closes the step.
+            if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) || Input.GetMouseButtonDown(0))
             {
                 isAnyScreen = false;
                 NewGuideDefine def = NewGuideConfigHelper.Instance.Get(LocalMode.Instance.NewGuideID);
