@@ -67,10 +67,18 @@ public class PlayerFlyController : MonoBehaviour
     }
 
 
+    void OnEnable()
+    {
+        // attackFX is only set once Start has run; Start makes the first subscription.
+        if (attackFX != null)
+        {
+            GlobalEvent.IsAttack += BeginAttack;
+        }
+    }
+
     void OnDisable()
     {
-        // Unsubscribing on disable stops a disabled player from firing, but re-enabling does not
-        // subscribe again.
+        // Unsubscribing on disable stops a disabled player from firing; OnEnable subscribes again.
         GlobalEvent.IsAttack -= BeginAttack;
     }
 
