@@ -19,7 +19,7 @@ public class ShowTrigger : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider other) {
-		if (other.tag == "Player") {
+		if (other.tag == "Player" && !trigger) {
             Camera.main.transform.GetComponent<CameraController>().enabled = false;
 
 			controller = transform.parent.GetComponent<EncounterController> ();
