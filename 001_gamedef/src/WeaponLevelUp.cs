@@ -75,16 +75,16 @@ public class WeaponLevelUp : MonoBehaviour {
 
         BaseSingleton<SaveDataManager>.Instance.SaveEquipData(equipData_1);
 
-        int lvl = cur.Level;
-        // The one-level cost shown is from the level just left, not the new level.
-        upOneLvl_.text = cur.CostValue.ToString();
+        int lvl = cur.Level + 1;
+        // The one-level cost shown is the cost of the next upgrade from the new level.
+        upOneLvl_.text = EquipLevelConfigHelper.Instance.Get(curId.ToString()).CostValue.ToString();
         upMax_.text = (ShopController.GetItemPrice(shopDef)).ToString();
         main.ShowMainPro(main.SelectWpID());
 
         effectUp.Play();
 
-        // The max check uses the level before the increment, so the one-level button hides one
-        // step later than the new level reaches max.
+        // The max check uses the level after the increment, so the one-level button hides as
+        // soon as the new level reaches max.
         if (BaseSingleton<WeaponController>.Instance.IsEquipMaxLvl(main.SelectWpID(), lvl)) {
             upOneLvl.transform.parent.gameObject.SetActive(false);
             max.SetActive(true);
