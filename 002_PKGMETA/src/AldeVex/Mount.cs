@@ -746,7 +746,7 @@ namespace AldeVex
 			}
 			for (int i17 = 0; i17 < (int)dwSkillNum; ++i17)
 			{
-				ret = destBuf.sprintf("{0:d}", SkillGroup[i17]);
+				ret = destBuf.sprintf(" {0:d}", SkillGroup[i17]);
 				if(TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;
