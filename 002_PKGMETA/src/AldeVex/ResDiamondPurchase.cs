@@ -176,14 +176,14 @@ namespace AldeVex
         return ret;
       }
 
-      // A uint count above int.MaxValue turns negative after the cast and gets past this test and
-      // the next; only the "< 1" test catches it.
+      // A uint count above int.MaxValue turns negative after the cast and gets past this test; the
+      // next test compares without the cast and catches it.
       if ( (int)curUsedSize_4 > srcBuf.getLeftSize())
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
       }
 
-      if ( (int)curUsedSize_4 > szIcon.GetLength(0))
+      if ( curUsedSize_4 > szIcon.GetLength(0))
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
       }
