@@ -177,14 +177,14 @@ namespace AldeVex
         return ret;
       }
 
-      // Cast to int so a huge uint count turns negative; it would then pass this test and the next
-      // one, and stop only at the "< 1" test.
-      if ( (int)curUsedSize_4 > srcBuf.getLeftSize())
+      // Widened to long so a huge uint count stays positive and is refused by this test and the
+      // next one.
+      if ( (long)curUsedSize_4 > srcBuf.getLeftSize())
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
       }
 
-      if ( (int)curUsedSize_4 > szIcon.GetLength(0))
+      if ( (long)curUsedSize_4 > szIcon.GetLength(0))
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
       }
