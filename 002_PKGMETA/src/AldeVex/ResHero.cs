@@ -1091,8 +1091,8 @@ namespace AldeVex
             {
                 return ret;
             }
-            // The prefix is read as unsigned. The int casts below turn values of 2^31 and above
-            // into negatives, which pass the size checks but then fail the "at least 1" check.
+            // The prefix is read as unsigned. It is compared with the bytes left before any int
+            // cast, so values of 2^31 and above are rejected as a short buffer.
             UInt32 iStrNum1 = 0;
 
             ret = srcBuf.readUInt32(ref iStrNum1);
@@ -1102,7 +1102,7 @@ namespace AldeVex
             }
 
             // The prefix must not claim more bytes than remain in the buffer.
-            if ((int)iStrNum1 > srcBuf.getLeftSize())
+            if (iStrNum1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1155,7 +1155,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum2 > srcBuf.getLeftSize())
+            if (iStrNum2 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1197,7 +1197,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum3 > srcBuf.getLeftSize())
+            if (iStrNum3 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1239,7 +1239,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum4 > srcBuf.getLeftSize())
+            if (iStrNum4 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1281,7 +1281,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum5 > srcBuf.getLeftSize())
+            if (iStrNum5 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1323,7 +1323,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum6 > srcBuf.getLeftSize())
+            if (iStrNum6 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1517,7 +1517,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum7 > srcBuf.getLeftSize())
+            if (iStrNum7 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1559,7 +1559,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum8 > srcBuf.getLeftSize())
+            if (iStrNum8 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1601,7 +1601,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum9 > srcBuf.getLeftSize())
+            if (iStrNum9 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1732,7 +1732,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum10 > srcBuf.getLeftSize())
+            if (iStrNum10 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1774,7 +1774,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum11 > srcBuf.getLeftSize())
+            if (iStrNum11 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1816,7 +1816,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum12 > srcBuf.getLeftSize())
+            if (iStrNum12 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1947,7 +1947,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum13 > srcBuf.getLeftSize())
+            if (iStrNum13 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1989,7 +1989,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum14 > srcBuf.getLeftSize())
+            if (iStrNum14 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -2031,7 +2031,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if ((int)iStrNum15 > srcBuf.getLeftSize())
+            if (iStrNum15 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
