@@ -247,9 +247,9 @@ namespace AldeVex {
                 return iRet;
             }
             // Check the prefix against the bytes left before reading, so a corrupt size fails
-            // cleanly. The (int) cast turns a prefix above int.MaxValue negative, which lets it
-            // pass this test and the capacity test below.
-            if ((((int)(iNameSize1)) > srcBuf.getLeftSize())) {
+            // cleanly. The prefix is compared unsigned, so a value above int.MaxValue fails here
+            // too.
+            if ((iNameSize1 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // The prefix may not exceed the array's capacity. A longer string would not fit in
@@ -282,7 +282,7 @@ namespace AldeVex {
                 return iRet;
             }
             // The same four checks as for the name, against the 128-byte background array.
-            if ((((int)(iBackgroundSize1)) > srcBuf.getLeftSize())) {
+            if ((iBackgroundSize1 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if ((((int)(iBackgroundSize1)) > this.szBackground.GetLength(0))) {
@@ -307,7 +307,7 @@ namespace AldeVex {
             if ((iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)) {
                 return iRet;
             }
-            if ((((int)(iDescSize1)) > srcBuf.getLeftSize())) {
+            if ((iDescSize1 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if ((((int)(iDescSize1)) > this.szDesc.GetLength(0))) {
@@ -350,7 +350,7 @@ namespace AldeVex {
             if ((iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)) {
                 return iRet;
             }
-            if ((((int)(iCondDescSize1)) > srcBuf.getLeftSize())) {
+            if ((iCondDescSize1 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if ((((int)(iCondDescSize1)) > this.szCondDesc.GetLength(0))) {
