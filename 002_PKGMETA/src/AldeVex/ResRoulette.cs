@@ -345,9 +345,8 @@ namespace AldeVex
                 return terrno;
             }
             // Checked before reading so a corrupted length cannot run past the end of the input;
-            // the cast to int also turns a length of 2^31 or more negative, which then passes this
-            // check but fails the 1-or-more check below.
-            if (((int) iCurReadSize) > srcBuf.getLeftSize())
+            // the comparison is done without narrowing, so a length of 2^31 or more is refused here.
+            if (iCurReadSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
