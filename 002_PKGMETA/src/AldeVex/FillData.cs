@@ -181,7 +181,7 @@ namespace AldeVex {
             // The prefix comes from the input, so it is checked against the bytes that remain
             // before anything is read. A prefix larger than the buffer fails here rather than
             // during the read.
-            if (((int)(refedLen0) > srcBuf.getLeftSize())) {
+            if ((refedLen0 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // This bound keeps readCString from writing past the fixed 32-byte array.
@@ -218,7 +218,7 @@ namespace AldeVex {
             if ((ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)) {
                 return ret;
             }
-            if (((int)(refedLen1) > srcBuf.getLeftSize())) {
+            if ((refedLen1 > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)(refedLen1) > this.szBanner.GetLength(0))) {

@@ -394,7 +394,7 @@ namespace AldeVex
             // The length prefix is checked against the bytes still unread and against the
             // destination array before anything is copied. A prefix of 0 is rejected because a
             // valid string always has at least its terminator.
-            if ((int)szOrnamentNameBufSize > srcBuf.getLeftSize())
+            if (szOrnamentNameBufSize > srcBuf.getLeftSize())
             {
             	return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -434,7 +434,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)szOrnamentDescBufSize > srcBuf.getLeftSize())
+            if (szOrnamentDescBufSize > srcBuf.getLeftSize())
             {
             	return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -470,7 +470,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)szOrnamentIconBufSize > srcBuf.getLeftSize())
+            if (szOrnamentIconBufSize > srcBuf.getLeftSize())
             {
             	return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -506,7 +506,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)szOrnamentModelBufSize > srcBuf.getLeftSize())
+            if (szOrnamentModelBufSize > srcBuf.getLeftSize())
             {
             	return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -606,7 +606,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)szJumpBufSize > srcBuf.getLeftSize())
+            if (szJumpBufSize > srcBuf.getLeftSize())
             {
             	return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -285,7 +285,7 @@ namespace AldeVex
                 iRet = srcBuf.readUInt32(ref iCountedLen);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     return iRet;
-                if ((int)iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+                if (iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 if ((int)iCountedLen > this.szBigBG.GetLength(0)) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 // A length of 0 is refused because every packed string carries at least its
                 // terminator. Index iCountedLen - 1 below relies on this being 1 or more.
@@ -312,7 +312,7 @@ namespace AldeVex
                 iRet = srcBuf.readUInt32(ref iCountedLen);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     return iRet;
-                if ((int)iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+                if (iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 if ((int)iCountedLen > this.szStartDate.GetLength(0)) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 if (1 > iCountedLen) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 
@@ -333,7 +333,7 @@ namespace AldeVex
                 iRet = srcBuf.readUInt32(ref iCountedLen);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     return iRet;
-                if ((int)iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+                if (iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 if ((int)iCountedLen > this.szEndDate.GetLength(0)) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 if (1 > iCountedLen) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 
@@ -354,7 +354,7 @@ namespace AldeVex
                 iRet = srcBuf.readUInt32(ref iCountedLen);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     return iRet;
-                if ((int)iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+                if (iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 if ((int)iCountedLen > this.szStartTime.GetLength(0)) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 if (1 > iCountedLen) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 
@@ -375,7 +375,7 @@ namespace AldeVex
                 iRet = srcBuf.readUInt32(ref iCountedLen);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                     return iRet;
-                if ((int)iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+                if (iCountedLen > srcBuf.getLeftSize()) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 if ((int)iCountedLen > this.szEndTime.GetLength(0)) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 if (1 > iCountedLen) return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 

@@ -378,7 +378,7 @@ namespace AldeVex
 			}
 			// The declared string length must fit in what remains of the input, fit the fixed
 			// field, and be at least 1 for the terminator.
-			if ((int)num > srcBuf.getLeftSize())
+			if (num > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -413,7 +413,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num3 > srcBuf.getLeftSize())
+			if (num3 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -445,7 +445,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num5 > srcBuf.getLeftSize())
+			if (num5 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -477,7 +477,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num7 > srcBuf.getLeftSize())
+			if (num7 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -529,7 +529,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num9 > srcBuf.getLeftSize())
+			if (num9 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -561,7 +561,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num11 > srcBuf.getLeftSize())
+			if (num11 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -611,7 +611,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			if ((int)num13 > srcBuf.getLeftSize())
+			if (num13 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

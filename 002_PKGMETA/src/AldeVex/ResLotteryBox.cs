@@ -283,9 +283,8 @@ namespace AldeVex
 			{
 				return iRet;
 			}
-			// Compared as int, so a count of 2^31 or above becomes negative. It then passes this
-			// check and is left to the capacity check below.
-			if ((int)iCount1 > srcBuf.getLeftSize())
+			// Compared unsigned, so a count of 2^31 or above fails here too.
+			if (iCount1 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -322,7 +321,7 @@ namespace AldeVex
 			{
 				return iRet;
 			}
-			if ((int)iCount2 > srcBuf.getLeftSize())
+			if (iCount2 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -354,7 +353,7 @@ namespace AldeVex
 			{
 				return iRet;
 			}
-			if ((int)iCount3 > srcBuf.getLeftSize())
+			if (iCount3 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -497,7 +497,7 @@ public class ResMapChapter : tsf4g_csharp_interface
 
         // The declared size is checked against the remaining input before any bytes are copied.
         // This way a corrupt prefix cannot make the read run past the end of the data.
-        if ((int)szszNameSize > srcBuf.getLeftSize())
+        if (szszNameSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;	
         }
@@ -551,7 +551,7 @@ public class ResMapChapter : tsf4g_csharp_interface
             return ret;	
         }
 
-        if ((int)szszDescSize > srcBuf.getLeftSize())
+        if (szszDescSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;	
         }
@@ -597,7 +597,7 @@ public class ResMapChapter : tsf4g_csharp_interface
             return ret;	
         }
 
-        if ((int)szszSceneSize > srcBuf.getLeftSize())
+        if (szszSceneSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;	
         }
@@ -766,7 +766,7 @@ public class ResMapChapter : tsf4g_csharp_interface
             return ret;	
         }
 
-        if ((int)szszMonsterIconSize > srcBuf.getLeftSize())
+        if (szszMonsterIconSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;	
         }
@@ -812,7 +812,7 @@ public class ResMapChapter : tsf4g_csharp_interface
             return ret;	
         }
 
-        if ((int)szszStarAwardIconSize > srcBuf.getLeftSize())
+        if (szszStarAwardIconSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;	
         }

@@ -246,7 +246,7 @@ if ( 5 <  dwChestNum) { return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT; }
 		// The declared length is checked against the bytes left and the array size before reading,
 		// so a corrupt length cannot read past the input or overflow szName; a length of 0 is
 		// rejected because at least the terminator must be present.
-		if ((int)propTotalLen18 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
+		if (propTotalLen18 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
 		if ((int)propTotalLen18 > szName.GetLength(0)) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; }
 		if (propTotalLen18 < 1) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; }
 			
@@ -266,7 +266,7 @@ if ( 5 <  dwChestNum) { return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT; }
 		iRet = srcBuf.readUInt32(ref propTotalLen19); 
 		if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
 
-		if ((int)propTotalLen19 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
+		if (propTotalLen19 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
 		if ((int)propTotalLen19 > szDesc.GetLength(0)) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; }
 		if (propTotalLen19 < 1) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; }
 			
@@ -283,7 +283,7 @@ if ( 5 <  dwChestNum) { return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT; }
 		iRet = srcBuf.readUInt32(ref propTotalLen20); 
 		if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
 
-		if ((int)propTotalLen20 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
+		if (propTotalLen20 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
 		if ((int)propTotalLen20 > szScene.GetLength(0)) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; }
 		if (propTotalLen20 < 1) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; }
 			
@@ -352,7 +352,7 @@ for (int i11 =0; i11 <  dwChestNum; ++i11)
 		iRet = srcBuf.readUInt32(ref propTotalLen30); 
 		if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
 
-		if ((int)propTotalLen30 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
+		if (propTotalLen30 > srcBuf.getLeftSize()) { return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; }
 		if ((int)propTotalLen30 > szMonsterIcon.GetLength(0)) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; }
 		if (propTotalLen30 < 1) { return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; }
 			

@@ -1135,9 +1135,8 @@ namespace AldeVex
             }
 
             // Checked before reading, so a corrupt prefix fails cleanly instead of reading past
-            // the data. The int cast turns prefixes above int.MaxValue negative, and negative
-            // values pass this test.
-            if((int)cpiUsedSizeOfszMountName > srcBuf.getLeftSize())
+            // the data.
+            if(cpiUsedSizeOfszMountName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1185,7 +1184,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszWhiteName > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszWhiteName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1225,7 +1224,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszWhiteDesc > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszWhiteDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1265,7 +1264,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszWhiteIcon > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszWhiteIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1305,7 +1304,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszDesc > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1345,7 +1344,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszQuality > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszQuality > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1538,7 +1537,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszGreenName > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszGreenName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1577,7 +1576,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszGreenDesc > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszGreenDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1616,7 +1615,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszGreenIcon > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszGreenIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1746,7 +1745,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszBlueName > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszBlueName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1785,7 +1784,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszBlueDesc > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszBlueDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1824,7 +1823,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszBlueIcon > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszBlueIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1954,7 +1953,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszPurpleName > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszPurpleName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1993,7 +1992,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszPurpleDesc > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszPurpleDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -2032,7 +2031,7 @@ namespace AldeVex
                 return ret;
             }
 
-            if((int)cpiUsedSizeOfszPurpleIcon > srcBuf.getLeftSize())
+            if(cpiUsedSizeOfszPurpleIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

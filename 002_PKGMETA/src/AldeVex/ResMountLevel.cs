@@ -349,7 +349,7 @@ namespace AldeVex
 				return ret;
 			}
 
-			if( (int)stMountIconBegPos > srcBuf.getLeftSize() )
+			if( stMountIconBegPos > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -390,7 +390,7 @@ namespace AldeVex
 				return ret;
 			}
 
-			if( (int)stResAddrBegPos > srcBuf.getLeftSize() )
+			if( stResAddrBegPos > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

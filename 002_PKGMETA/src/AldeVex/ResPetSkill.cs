@@ -257,7 +257,7 @@ namespace AldeVex {
             }
             // The declared length is checked against the remaining input and the field capacity
             // before any copy. This keeps a bad prefix from overrunning the buffer or the array.
-            if((int)szSkillNameSizeInfo > srcBuf.getLeftSize())
+            if(szSkillNameSizeInfo > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -295,7 +295,7 @@ namespace AldeVex {
             {
                 return iRet;
             }
-            if((int)szIconNameSizeInfo > srcBuf.getLeftSize())
+            if(szIconNameSizeInfo > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -328,7 +328,7 @@ namespace AldeVex {
             {
                 return iRet;
             }
-            if((int)szDescSizeInfo > srcBuf.getLeftSize())
+            if(szDescSizeInfo > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

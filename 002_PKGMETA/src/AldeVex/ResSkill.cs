@@ -613,7 +613,7 @@ namespace AldeVex
             }
             // This comes before the capacity check, so a truncated buffer reports a short-buffer
             // error even when the length would also be too big.
-            if ((int)ui_i_1 > srcBuf.getLeftSize())
+            if (ui_i_1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -652,7 +652,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_4 > srcBuf.getLeftSize())
+            if (ui_i_4 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -684,7 +684,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_5 > srcBuf.getLeftSize())
+            if (ui_i_5 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -748,7 +748,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_6 > srcBuf.getLeftSize())
+            if (ui_i_6 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -780,7 +780,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_7 > srcBuf.getLeftSize())
+            if (ui_i_7 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -812,7 +812,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_8 > srcBuf.getLeftSize())
+            if (ui_i_8 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -844,7 +844,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_9 > srcBuf.getLeftSize())
+            if (ui_i_9 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -876,7 +876,7 @@ namespace AldeVex
             {
                 return errCode;
             }
-            if ((int)ui_i_10 > srcBuf.getLeftSize())
+            if (ui_i_10 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

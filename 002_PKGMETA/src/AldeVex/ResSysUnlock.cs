@@ -324,7 +324,7 @@ public class ResSysUnlock:tsf4g_csharp_interface  {
 		}
 
 		// Checks the declared length against the unread bytes before any string bytes are taken.
-		if ((int)iCstrLen_szDesc > srcBuf.getLeftSize())
+		if (iCstrLen_szDesc > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -399,7 +399,7 @@ public class ResSysUnlock:tsf4g_csharp_interface  {
 			return ret;
 		}
 
-		if ((int)iCstrLen_szSystemIcon > srcBuf.getLeftSize())
+		if (iCstrLen_szSystemIcon > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -438,7 +438,7 @@ public class ResSysUnlock:tsf4g_csharp_interface  {
 			return ret;
 		}
 
-		if ((int)iCstrLen_szSystemName > srcBuf.getLeftSize())
+		if (iCstrLen_szSystemName > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -477,7 +477,7 @@ public class ResSysUnlock:tsf4g_csharp_interface  {
 			return ret;
 		}
 
-		if ((int)iCstrLen_szSysCondDesc > srcBuf.getLeftSize())
+		if (iCstrLen_szSysCondDesc > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

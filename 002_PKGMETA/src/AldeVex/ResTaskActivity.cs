@@ -429,7 +429,7 @@ namespace AldeVex
 				return iRet;
 
 			// The prefix must not claim more bytes than remain in the input.
-			if ((int)szNameOff > srcBuf.getLeftSize())
+			if (szNameOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -471,7 +471,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szIconOff > srcBuf.getLeftSize())
+			if (szIconOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -506,7 +506,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szDescOff > srcBuf.getLeftSize())
+			if (szDescOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -545,7 +545,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szStartDateOff > srcBuf.getLeftSize())
+			if (szStartDateOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -580,7 +580,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szEndDateOff > srcBuf.getLeftSize())
+			if (szEndDateOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -615,7 +615,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szStartTimeOff > srcBuf.getLeftSize())
+			if (szStartTimeOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -650,7 +650,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szEndTimeOff > srcBuf.getLeftSize())
+			if (szEndTimeOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -717,7 +717,7 @@ namespace AldeVex
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				return iRet;
 
-			if ((int)szRewardDescOff > srcBuf.getLeftSize())
+			if (szRewardDescOff > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

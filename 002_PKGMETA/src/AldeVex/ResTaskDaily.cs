@@ -339,7 +339,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
 
         // The declared length is checked against the remaining input before any bytes are copied.
         // This keeps a corrupt length from reading past the buffer.
-        if ((int)(iSrcSzValue) > srcBuf.getLeftSize()) {
+        if (iSrcSzValue > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
@@ -378,7 +378,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
             return iRet;
         }
 
-        if ((int)(iSrcSzValue_1) > srcBuf.getLeftSize()) {
+        if (iSrcSzValue_1 > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
@@ -411,7 +411,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
             return iRet;
         }
 
-        if ((int)(iSrcSzValue_2) > srcBuf.getLeftSize()) {
+        if (iSrcSzValue_2 > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
@@ -477,7 +477,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
             return iRet;
         }
 
-        if ((int)(iSrcSzValue_3) > srcBuf.getLeftSize()) {
+        if (iSrcSzValue_3 > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
@@ -531,7 +531,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
             return iRet;
         }
 
-        if ((int)(iSrcSzValue_4) > srcBuf.getLeftSize()) {
+        if (iSrcSzValue_4 > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 

@@ -204,7 +204,7 @@ public class ResTips:tsf4g_csharp_interface  {
 
 		// A declared length must fit in the remaining input, fit in the 128-byte buffer, and be at
 		// least 1.
-		if ((int)iCstrLen_szIconName > srcBuf.getLeftSize())
+		if (iCstrLen_szIconName > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -245,7 +245,7 @@ public class ResTips:tsf4g_csharp_interface  {
 			return ret;
 		}
 
-		if ((int)iCstrLen_szDesc > srcBuf.getLeftSize())
+		if (iCstrLen_szDesc > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

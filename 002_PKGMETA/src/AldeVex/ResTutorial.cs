@@ -324,7 +324,7 @@ namespace AldeVex
 
 			// Checks the stated length against remaining input before reading, so a corrupt prefix
 			// fails cleanly.
-			if ((Int32)info_szName > srcBuf.getLeftSize())
+			if (info_szName > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -371,7 +371,7 @@ namespace AldeVex
 					return iRet;
 				}
 
-			if ((Int32)info_szChapterName > srcBuf.getLeftSize())
+			if (info_szChapterName > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -411,7 +411,7 @@ namespace AldeVex
 					return iRet;
 				}
 
-			if ((Int32)info_szIcon > srcBuf.getLeftSize())
+			if (info_szIcon > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -451,7 +451,7 @@ namespace AldeVex
 					return iRet;
 				}
 
-			if ((Int32)info_szDesc > srcBuf.getLeftSize())
+			if (info_szDesc > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

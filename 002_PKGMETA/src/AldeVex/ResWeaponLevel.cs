@@ -353,7 +353,7 @@ namespace AldeVex
 																		// actually left before reading, so a corrupt prefix
 																		// fails with a short-buffer error rather than
 																		// reading past the data.
-																		bool flag17 = (int)num > srcBuf.getLeftSize ();
+																		bool flag17 = num > srcBuf.getLeftSize ();
 																		if (flag17) {
 																			result2 = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 																		} else {
@@ -399,7 +399,7 @@ namespace AldeVex
 																								} else {
 																									// szResAddr gets the same checks as szWeaponIcon,
 																									// against its 128-byte array.
-																									bool flag24 = (int)num3 > srcBuf.getLeftSize ();
+																									bool flag24 = num3 > srcBuf.getLeftSize ();
 																									if (flag24) {
 																										result2 = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 																									} else {

@@ -763,7 +763,7 @@ namespace AldeVex
             // The length prefix counts the string plus its terminating zero, as written by pack;
             // it must fit in the bytes left to read and in the 128-byte field, and be at least 1
             // so the terminator index below is valid.
-            if((int)uilenszTemplate > srcBuf.getLeftSize())
+            if(uilenszTemplate > srcBuf.getLeftSize())
             {
 	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

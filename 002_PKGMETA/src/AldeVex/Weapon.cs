@@ -402,7 +402,7 @@ namespace AldeVex
             // The declared length is checked against the remaining input first, then against the
             // array capacity. A zero length is also rejected, since the terminator check below
             // indexes length minus one. These checks keep readCString inside both buffers.
-            if ((int)stSizeInfo_szWeaponName > srcBuf.getLeftSize())
+            if (stSizeInfo_szWeaponName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -439,7 +439,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)stSizeInfo_szWeaponDesc > srcBuf.getLeftSize())
+            if (stSizeInfo_szWeaponDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -472,7 +472,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)stSizeInfo_szWeaponIcon > srcBuf.getLeftSize())
+            if (stSizeInfo_szWeaponIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -505,7 +505,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)stSizeInfo_szWeaponModel > srcBuf.getLeftSize())
+            if (stSizeInfo_szWeaponModel > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -612,7 +612,7 @@ namespace AldeVex
             {
                 return iRet;
             }
-            if ((int)stSizeInfo_szJump > srcBuf.getLeftSize())
+            if (stSizeInfo_szJump > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

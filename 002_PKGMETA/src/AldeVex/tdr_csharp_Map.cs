@@ -552,7 +552,7 @@ namespace AldeVex
         // The declared length is checked against the bytes left in the buffer, then against the
         // array size, then against the minimum of 1. Only after these checks does the read write
         // into szName.
-        if ((int)nVSzNameOutLen > srcBuf.getLeftSize())
+        if (nVSzNameOutLen > srcBuf.getLeftSize())
         {
           return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -596,7 +596,7 @@ namespace AldeVex
          return iRet;
         } 
        
-        if ((int)nVSzBackgroundOutLen > srcBuf.getLeftSize())
+        if (nVSzBackgroundOutLen > srcBuf.getLeftSize())
         {
           return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -637,7 +637,7 @@ namespace AldeVex
          return iRet;
         } 
        
-        if ((int)nVSzDescOutLen > srcBuf.getLeftSize())
+        if (nVSzDescOutLen > srcBuf.getLeftSize())
         {
           return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -701,7 +701,7 @@ namespace AldeVex
          return iRet;
         } 
        
-        if ((int)nVSzCondDescOutLen > srcBuf.getLeftSize())
+        if (nVSzCondDescOutLen > srcBuf.getLeftSize())
         {
           return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

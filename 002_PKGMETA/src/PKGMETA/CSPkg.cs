@@ -244,7 +244,7 @@ namespace PKGMETA
             {
                 return iRet;
             }
-            if ((int)stHead.dwBodyLen > srcBuf.getLeftSize())
+            if (stHead.dwBodyLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

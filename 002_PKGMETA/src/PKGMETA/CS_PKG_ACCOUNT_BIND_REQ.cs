@@ -271,7 +271,7 @@ namespace PKGMETA
             {
                 return _ret;
             }
-            if ( (int)szAccName_len_cur > srcBuf.getLeftSize())
+            if ( szAccName_len_cur > srcBuf.getLeftSize())
             {
                  return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -310,7 +310,7 @@ namespace PKGMETA
             {
                 return _ret;
             }
-            if ( (int)szPass_len_cur > srcBuf.getLeftSize())
+            if ( szPass_len_cur > srcBuf.getLeftSize())
             {
                  return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -342,7 +342,7 @@ namespace PKGMETA
             {
                 return _ret;
             }
-            if ( (int)szImei_len_cur > srcBuf.getLeftSize())
+            if ( szImei_len_cur > srcBuf.getLeftSize())
             {
                  return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -374,7 +374,7 @@ namespace PKGMETA
             {
                 return _ret;
             }
-            if ( (int)szMailAddr_len_cur > srcBuf.getLeftSize())
+            if ( szMailAddr_len_cur > srcBuf.getLeftSize())
             {
                  return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

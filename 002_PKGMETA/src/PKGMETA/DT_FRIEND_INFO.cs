@@ -172,7 +172,7 @@ namespace PKGMETA
 
             // Rejects a prefix that claims more bytes than remain, before any string bytes are
             // read.
-            if ((int)sizeInfoValue > srcBuf.getLeftSize())
+            if (sizeInfoValue > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
             }

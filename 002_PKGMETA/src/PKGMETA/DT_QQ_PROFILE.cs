@@ -227,7 +227,7 @@ namespace PKGMETA
 			if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) { return iRet; }
 			// The declared length is checked against the bytes left before anything is copied, so
 			// a truncated or corrupted length prefix fails here instead of reading past the end.
-			if ((int)src_size2 > srcBuf.getLeftSize())
+			if (src_size2 > srcBuf.getLeftSize())
 			{
 				return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -262,7 +262,7 @@ namespace PKGMETA
 			uint src_size1 = 0;
 			iRet = srcBuf.readUInt32(ref src_size1);
 			if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) { return iRet; }
-			if ((int)src_size1 > srcBuf.getLeftSize())
+			if (src_size1 > srcBuf.getLeftSize())
 			{
 				return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -292,7 +292,7 @@ namespace PKGMETA
 			uint src_size3 = 0;
 			iRet = srcBuf.readUInt32(ref src_size3);
 			if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) { return iRet; }
-			if ((int)src_size3 > srcBuf.getLeftSize())
+			if (src_size3 > srcBuf.getLeftSize())
 			{
 				return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -322,7 +322,7 @@ namespace PKGMETA
 			uint src_size4 = 0;
 			iRet = srcBuf.readUInt32(ref src_size4);
 			if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) { return iRet; }
-			if ((int)src_size4 > srcBuf.getLeftSize())
+			if (src_size4 > srcBuf.getLeftSize())
 			{
 				return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

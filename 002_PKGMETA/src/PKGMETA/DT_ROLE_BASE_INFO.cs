@@ -157,7 +157,7 @@ namespace PKGMETA
                 return ret;
             // The declared length must fit both the remaining input and the 256-byte field before
             // any bytes are copied.
-            if ((int)szRoleNameLen > srcBuf.getLeftSize())
+            if (szRoleNameLen > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -160,7 +160,7 @@ public class JSON_QQ_CANCELPAY_RSP : tsf4g_csharp_interface
 			return iRet;
 		}
 		
-		if ((int)ucsize0 > srcBuf.getLeftSize())
+		if (ucsize0 > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

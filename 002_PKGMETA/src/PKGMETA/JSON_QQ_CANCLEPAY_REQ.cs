@@ -463,10 +463,8 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			// The UInt32 is cast to int here. A prefix of 0x80000000 or more becomes negative and
-			// passes this and the capacity check. It is then rejected by the 1 > iBSize test only
-			// when the unsigned value is 0, so such inputs rely on readCString to fail.
-			if ((int)iBSize > srcBuf.getLeftSize ())
+			// The UInt32 is compared unsigned, so a prefix of 0x80000000 or more fails here too.
+			if (iBSize > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -515,7 +513,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize1 > srcBuf.getLeftSize ())
+			if (iBSize1 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -558,7 +556,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize2 > srcBuf.getLeftSize ())
+			if (iBSize2 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -601,7 +599,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize3 > srcBuf.getLeftSize ())
+			if (iBSize3 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -644,7 +642,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize4 > srcBuf.getLeftSize ())
+			if (iBSize4 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -696,7 +694,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize5 > srcBuf.getLeftSize ())
+			if (iBSize5 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -739,7 +737,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize6 > srcBuf.getLeftSize ())
+			if (iBSize6 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -782,7 +780,7 @@ namespace PKGMETA	// Metalib namespace
 				return iRet;
 			}
 
-			if ((int)iBSize7 > srcBuf.getLeftSize ())
+			if (iBSize7 > srcBuf.getLeftSize ())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -407,7 +407,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szOpenid > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szOpenid > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -444,7 +444,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szOpenkey > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szOpenkey > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -481,7 +481,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szPay_token > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szPay_token > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -518,7 +518,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szAppid > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szAppid > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -555,7 +555,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szAppkey > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szAppkey > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -598,7 +598,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szSig > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szSig > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -635,7 +635,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szPf > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szPf > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -672,7 +672,7 @@ public class JSON_QQ_PAY_REQ : tsf4g_csharp_interface
 		{
 			return iRet;
 		}
-		if ((int)iPackLenRealPasLen_szPfkey > srcBuf.getLeftSize())
+		if (iPackLenRealPasLen_szPfkey > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

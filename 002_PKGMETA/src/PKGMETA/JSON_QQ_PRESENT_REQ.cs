@@ -489,7 +489,7 @@ namespace PKGMETA
 
             // This check comes before the read, so a prefix claiming more bytes than remain fails
             // cleanly instead of reading past the data.
-            if ((int)szOpenidSize > srcBuf.getLeftSize())
+            if (szOpenidSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -535,7 +535,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szOpenkeySize > srcBuf.getLeftSize())
+            if (szOpenkeySize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -575,7 +575,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szPay_tokenSize > srcBuf.getLeftSize())
+            if (szPay_tokenSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -615,7 +615,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szAppidSize > srcBuf.getLeftSize())
+            if (szAppidSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -655,7 +655,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szAppkeySize > srcBuf.getLeftSize())
+            if (szAppkeySize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -702,7 +702,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szSigSize > srcBuf.getLeftSize())
+            if (szSigSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -742,7 +742,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szPfSize > srcBuf.getLeftSize())
+            if (szPfSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -782,7 +782,7 @@ namespace PKGMETA
                 return _error;
             }
 
-            if ((int)szPfkeySize > srcBuf.getLeftSize())
+            if (szPfkeySize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

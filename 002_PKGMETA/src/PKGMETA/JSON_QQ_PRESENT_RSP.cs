@@ -189,7 +189,7 @@ namespace PKGMETA
             }
 
             // Checks the declared length against the bytes left before copying anything.
-            if ((int)iSzMsgCount > srcBuf.getLeftSize())
+            if (iSzMsgCount > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -372,7 +372,7 @@ namespace PKGMETA
 			// The length is checked against the bytes left in the buffer before it is checked
 			// against the field size, so a truncated message reports a short buffer even when its
 			// prefix is also too large.
-			if ((int)byActualLen > srcBuf.getLeftSize())
+			if (byActualLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -415,7 +415,7 @@ namespace PKGMETA
 				return iRet;
 			}
 
-			if ((int)byActualLen1 > srcBuf.getLeftSize())
+			if (byActualLen1 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -691,7 +691,7 @@ namespace PKGMETA
 				return iRet;
 			}
 
-			if ((int)byActualLen > srcBuf.getLeftSize())
+			if (byActualLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -576,7 +576,7 @@ public class DT_MAIL_TEMPLATE_INFO : tsf4g_csharp_interface
 
 			// The declared length is checked against the bytes left in the buffer before reading,
 			// so a prefix larger than the remaining data fails instead of reading past the end.
-			if ((int)refSize > srcBuf.getLeftSize())
+			if (refSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

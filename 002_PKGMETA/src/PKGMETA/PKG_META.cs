@@ -635,7 +635,7 @@ using PKGMETA;
 
             // The length must fit in the remaining input and in szLog, and must be at least 1.
             // These checks come before any bytes are copied.
-            if ((int)unSize > srcBuf.getLeftSize())
+            if (unSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -395,7 +395,7 @@ namespace PKGMETA
                 }
                 // A prefix larger than the bytes still unread means a truncated or corrupt
                 // message. It is rejected before any string bytes are copied.
-                if ((int)sizeinfoSzAccountName > srcBuf.getLeftSize())
+                if (sizeinfoSzAccountName > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -443,7 +443,7 @@ namespace PKGMETA
                 {
                         return ret;
                 }
-                if ((int)sizeinfoSzPassword > srcBuf.getLeftSize())
+                if (sizeinfoSzPassword > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -489,7 +489,7 @@ namespace PKGMETA
                 {
                         return ret;
                 }
-                if ((int)sizeinfoSzImei > srcBuf.getLeftSize())
+                if (sizeinfoSzImei > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -535,7 +535,7 @@ namespace PKGMETA
                 {
                         return ret;
                 }
-                if ((int)sizeinfoSzOsVersion > srcBuf.getLeftSize())
+                if (sizeinfoSzOsVersion > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -573,7 +573,7 @@ namespace PKGMETA
                 {
                         return ret;
                 }
-                if ((int)sizeinfoSzDevice > srcBuf.getLeftSize())
+                if (sizeinfoSzDevice > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }

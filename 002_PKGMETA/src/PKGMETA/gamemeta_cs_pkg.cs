@@ -410,7 +410,7 @@ public class CS_PKG_REFRESH_WXTOKEN_REQ : tsf4g_csharp_interface
 		// The checks run in a fixed order. The declared length must fit in what is left of the
 		// input, then in the 256-byte array, and must be at least 1 to hold the terminator. Only
 		// then are bytes copied.
-		if ((int)(szAccName_unPackLen) > srcBuf.getLeftSize())
+		if (szAccName_unPackLen > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -447,7 +447,7 @@ public class CS_PKG_REFRESH_WXTOKEN_REQ : tsf4g_csharp_interface
 		{
 			return terr;
 		}
-		if ((int)(szToken_unPackLen) > srcBuf.getLeftSize())
+		if (szToken_unPackLen > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

@@ -447,7 +447,7 @@ namespace PKGMETA
 			// The length prefix is checked before any bytes are read. It must fit both in what is
 			// left of the input and in the 256-byte field, and it must be at least 1 so there is
 			// room for the terminator.
-			if ((int)iUsed1 > srcBuf.getLeftSize())
+			if (iUsed1 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -497,7 +497,7 @@ namespace PKGMETA
 
 			// These checks mirror the ones for szAddName. Every failure returns early, so
 			// szAddedName may be left partly written while szAddName already holds the new value.
-			if ((int)iUsed2 > srcBuf.getLeftSize())
+			if (iUsed2 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
