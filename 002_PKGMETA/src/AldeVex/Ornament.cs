@@ -910,7 +910,7 @@ namespace AldeVex
             
             for (int i = 0; i < dwSkillNum; i++)
             {
-                   iRet = destBuf.sprintf("{0:d}", SkillGroup[i]);
+                   iRet = destBuf.sprintf(" {0:d}", SkillGroup[i]);
                    if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                    {
                         return iRet;

@@ -805,7 +805,7 @@ namespace AldeVex
             int num = 0;
             while (num < this.dwChestNum)
             {
-                type = destBuf.sprintf("{0:d}", new object[] { this.ChestIdList[num] });
+                type = destBuf.sprintf(" {0:d}", new object[] { this.ChestIdList[num] });
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;
@@ -839,7 +839,7 @@ namespace AldeVex
             int index = 0;
             while (index < this.iLevelIDCount)
             {
-                type = destBuf.sprintf("{0:d}", new object[] { this.LevelID[index] });
+                type = destBuf.sprintf(" {0:d}", new object[] { this.LevelID[index] });
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;

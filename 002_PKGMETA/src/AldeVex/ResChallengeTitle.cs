@@ -897,7 +897,7 @@ namespace AldeVex
 			}
 			for (int i = 0; i < (int)this.dwChestNum; i++)
 			{
-				result = destBuf.sprintf("{0:d}", new object[]
+				result = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.ChestIdList[i]
 				});

@@ -2666,7 +2666,7 @@ namespace AldeVex
             // Only the used slots are shown, matching pack. Stale slots past iSkillNum are hidden.
             for (int i = 0; i < (int)iSkillNum; i++)
             {
-                ret = destBuf.sprintf("{0:d}", SkillIDs[i]);
+                ret = destBuf.sprintf(" {0:d}", SkillIDs[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;

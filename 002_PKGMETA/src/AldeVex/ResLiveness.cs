@@ -646,7 +646,7 @@ public class ResLiveness : tsf4g_csharp_interface
 
 		for (var iLoop = 0; iLoop < dwParamNum; ++iLoop)
 		{
-			iRet = destBuf.sprintf("{0:d}", ParamList[iLoop]);
+			iRet = destBuf.sprintf(" {0:d}", ParamList[iLoop]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -685,7 +685,7 @@ public class ResLiveness : tsf4g_csharp_interface
 
 		for (var iLoop = 0; iLoop < dwChestNum; ++iLoop)
 		{
-			iRet = destBuf.sprintf("{0:d}", ChestIdList[iLoop]);
+			iRet = destBuf.sprintf(" {0:d}", ChestIdList[iLoop]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

@@ -1168,7 +1168,7 @@ public class ResMapChapter : tsf4g_csharp_interface
 
         for (uint i0 = 0; i0 < this.dwChestNum; i0++)
         {
-            ret = destBuf.sprintf("{0:d}" ,  this.ChestItem[i0]);
+            ret = destBuf.sprintf(" {0:d}" ,  this.ChestItem[i0]);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;

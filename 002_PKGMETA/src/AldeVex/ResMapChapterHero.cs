@@ -517,11 +517,11 @@ for (int i11 = 0; i11 <  5; ++i11)
 			
 		iRet = TdrBufUtil.printVariable( ref destBuf, indent, separator, "[dwChestNum]", "{0:d}", dwChestNum);
 		if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
-// Only the first dwChestNum items are printed, with no separator between them, then one separator
+// Only the first dwChestNum items are printed, each after a space, then one separator
 // ends the array.
 if ( 5 <  dwChestNum) { return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT; }iRet = TdrBufUtil.printArray( ref destBuf, indent, separator, "[ChestItem]", dwChestNum);if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }for (int i12 =0; i12 <  dwChestNum ; ++i12 )
 {
-	iRet = destBuf.sprintf( "{0:d}", ChestItem[i12]);
+	iRet = destBuf.sprintf( " {0:d}", ChestItem[i12]);
 	if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
 }
 {

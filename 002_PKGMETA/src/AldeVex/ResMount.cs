@@ -2708,7 +2708,7 @@ namespace AldeVex
             // Only the first iSkillNum entries are printed.
             for (int i0 = 0; i0 < iSkillNum; i0++)
             {
-                ret = destBuf.sprintf("{0:d}", SkillIDs[i0]);
+                ret = destBuf.sprintf(" {0:d}", SkillIDs[i0]);
 
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -3071,7 +3071,7 @@ namespace AldeVex
 
             for (int i0 = 0; i0 < dwSkillGroupNum; i0++)
             {
-                ret = destBuf.sprintf("{0:d}", SkillGroup[i0]);
+                ret = destBuf.sprintf(" {0:d}", SkillGroup[i0]);
 
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {

@@ -2640,7 +2640,7 @@ public class ResPet :
 
         for (int i0 = 0; i0 < iSkillNum; ++i0)
         {
-            iRet = destBuf.sprintf("{0:d}", SkillIDs[i0]);
+            iRet = destBuf.sprintf(" {0:d}", SkillIDs[i0]);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -3000,7 +3000,7 @@ public class ResPet :
 
         for (int i0 = 0; i0 < dwSkillGroupNum; ++i0)
         {
-            iRet = destBuf.sprintf("{0:d}", SkillGroup[i0]);
+            iRet = destBuf.sprintf(" {0:d}", SkillGroup[i0]);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;

@@ -703,7 +703,7 @@ namespace AldeVex
 			}
 			for (uint i0 = 0; i0 < dwUpgradeItemNum; ++i0)
 			{
-				_ret = destBuf.sprintf("{0:d}", UpgradeItem[i0]);
+				_ret = destBuf.sprintf(" {0:d}", UpgradeItem[i0]);
 				if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != _ret)
 				{
 					return _ret;

@@ -845,7 +845,7 @@ namespace AldeVex
             int i1 = 0;
             for (; i1 < this.dwParamNum; i1++)
             {
-                iRet = destBuf.sprintf("{0:d}", ParamList[i1]);
+                iRet = destBuf.sprintf(" {0:d}", ParamList[i1]);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;
@@ -881,7 +881,7 @@ namespace AldeVex
             int i3 = 0;
             for (; i3 < this.dwChestNum; i3++)
             {
-                iRet = destBuf.sprintf("{0:d}", ChestIdList[i3]);
+                iRet = destBuf.sprintf(" {0:d}", ChestIdList[i3]);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -1048,7 +1048,7 @@ namespace AldeVex
 
 			for (int i = 0; i < this.dwParamNum; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", (uint)ParamList[i]);
+				iRet = destBuf.sprintf(" {0:d}", (uint)ParamList[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					return iRet;
 			}
@@ -1082,7 +1082,7 @@ namespace AldeVex
 
 			for (int i = 0; i < this.dwChestNum; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", (uint)ChestIdList[i]);
+				iRet = destBuf.sprintf(" {0:d}", (uint)ChestIdList[i]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					return iRet;
 			}

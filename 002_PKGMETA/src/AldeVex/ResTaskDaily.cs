@@ -757,7 +757,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
 
         // Only the first dwParamNum values are printed, matching what pack sends.
         for (int iter = 0; iter < (int)(dwParamNum); (iter) = (iter) + (1)) {
-            iRet = destBuf.sprintf("{0:d}", ParamList[iter]);
+            iRet = destBuf.sprintf(" {0:d}", ParamList[iter]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                 return iRet;
             }
@@ -790,7 +790,7 @@ public class ResTaskDaily : tsf4g_csharp_interface {
         }
 
         for (int iter = 0; iter < (int)(dwChestNum); (iter) = (iter) + (1)) {
-            iRet = destBuf.sprintf("{0:d}", ChestIdList[iter]);
+            iRet = destBuf.sprintf(" {0:d}", ChestIdList[iter]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                 return iRet;
             }

@@ -693,7 +693,7 @@ namespace AldeVex
 		    }
 		    for (long i = 0; i< dwChestNum; ++i)
 		    {
-		   			iRet = destBuf.sprintf("{0:d}", ChestIdList[i]);
+		   			iRet = destBuf.sprintf(" {0:d}", ChestIdList[i]);
 		   			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)                   
 		   			{                                                              
 						return iRet;            

@@ -2073,7 +2073,7 @@ public class ResWeapon
 		// Only the first iSkillNum ids are printed, matching what pack would send.
 		for( i0=0; i0 < iSkillNum; ++i0)
 		{
-		  iRet = destBuf.sprintf ("{0:d}",SkillIDs[i0]);
+		  iRet = destBuf.sprintf (" {0:d}",SkillIDs[i0]);
 		  	if( TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet )
 		  	{
 		  		return (TdrError.ErrorType)iRet;
@@ -2383,7 +2383,7 @@ public class ResWeapon
 		// Only the first dwSkillGroupNum entries are printed.
 		for( i0=0; i0 < dwSkillGroupNum; ++i0)
 		{
-		  iRet = destBuf.sprintf ("{0:d}",SkillGroup[i0]);
+		  iRet = destBuf.sprintf (" {0:d}",SkillGroup[i0]);
 		  	if( TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet )
 		  	{
 		  		return (TdrError.ErrorType)iRet;

@@ -907,11 +907,11 @@ namespace AldeVex
             {
                 return iRet;
             }
-            // Array elements are printed back to back with no separator between them. Only one
-            // separator follows the whole array.
+            // Array elements are printed each after a space. Only one separator follows the whole
+            // array.
             for (int i = 0; i < dwSkillNum; ++i)
             {
-                iRet = destBuf.sprintf("{0:d}", SkillGroup[i]);
+                iRet = destBuf.sprintf(" {0:d}", SkillGroup[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

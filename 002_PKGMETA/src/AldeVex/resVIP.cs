@@ -384,10 +384,10 @@ namespace AldeVex
             {
                 return iRet;
             }
-            // Values are written one after another, with no separator added between them here.
+            // Values are written one after another, each after a space.
             for (int i = 0; i < (long)dwParaNum; ++i)
             {
-                iRet = destBuf.sprintf("{0:d}", ParamList[i]);
+                iRet = destBuf.sprintf(" {0:d}", ParamList[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -254,7 +254,7 @@ namespace PKGMETA
 			}
 			for( int i = 0; i<dwCount; i++)
 			{
-				ret = destBuf.sprintf("{0:d}", ShopIdList[i]);
+				ret = destBuf.sprintf(" {0:d}", ShopIdList[i]);
 				if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret) {
 					return ret;
 				}
@@ -275,7 +275,7 @@ namespace PKGMETA
 			}
 			for( int i = 0; i<dwCount; i++)
 			{
-				ret = destBuf.sprintf("{0:d}", ItemIdList[i]);
+				ret = destBuf.sprintf(" {0:d}", ItemIdList[i]);
 				if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret) {
 					return ret;
 				}
@@ -294,7 +294,7 @@ namespace PKGMETA
 			}
 			for( int i = 0; i<dwCount; i++)
 			{
-				ret = destBuf.sprintf("{0:d}", ItemCntList[i]);
+				ret = destBuf.sprintf(" {0:d}", ItemCntList[i]);
 				if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret) {
 					return ret;
 				}

@@ -415,8 +415,8 @@ namespace PKGMETA
 
             for (int i = 0; i < bSkillNum; i++)
             {
-                // Entries are written with no separator between them.
-                iRet = destBuf.sprintf("{0:d}", SkillList[i]);
+                // Entries are written each after a space.
+                iRet = destBuf.sprintf(" {0:d}", SkillList[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

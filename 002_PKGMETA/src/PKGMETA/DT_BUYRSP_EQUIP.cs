@@ -331,7 +331,7 @@ namespace PKGMETA
 			// after the last slot.
 			for(int i=0; i< 2; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", SkillList[i]);
+				iRet = destBuf.sprintf(" {0:d}", SkillList[i]);
 				if(tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

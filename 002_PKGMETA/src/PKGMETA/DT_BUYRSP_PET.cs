@@ -336,7 +336,7 @@ namespace PKGMETA
 
 			for(int i=0; i< 2; i++)
 			{
-				iRet = destBuf.sprintf("{0:d}", SkillIdList[i]);
+				iRet = destBuf.sprintf(" {0:d}", SkillIdList[i]);
 				if(tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -247,7 +247,7 @@ namespace PKGMETA
             }
             for (int i = 0; i < dwSkillNum; ++i)
             {
-                ret = destBuf.sprintf("{0:d}", SkillId[i]);
+                ret = destBuf.sprintf(" {0:d}", SkillId[i]);
                 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
                     return ret;
             }

@@ -422,7 +422,7 @@ namespace PKGMETA
 			
 			for (int i0 = 0; i0 < dwSkillNum; i0++)
 			{
-				iRet = destBuf.sprintf("{0:d}", SkillId[i0]);
+				iRet = destBuf.sprintf(" {0:d}", SkillId[i0]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			    {
 			        return iRet;

@@ -369,8 +369,8 @@ namespace PKGMETA
 	        }
 		
 	
-			// Header for a fixed 2-item array. The items are written with no separator between
-			// them, and one separator closes the list.
+			// Header for a fixed 2-item array. The items are written each after a space, and one
+			// separator closes the list.
 			iRet = TdrBufUtil.printArray(ref destBuf, indent, separator, "[skilList]", 2);
 		    if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 		    {
@@ -380,7 +380,7 @@ namespace PKGMETA
 		    for( int i2=0; i2 < 2; i2++ )
 		    {
 		    
-		        iRet = destBuf.sprintf("{0:d}", skilList[i2]);
+		        iRet = destBuf.sprintf(" {0:d}", skilList[i2]);
 		        if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 		        {
 		            return iRet;

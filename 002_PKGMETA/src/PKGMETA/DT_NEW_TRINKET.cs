@@ -369,7 +369,7 @@ namespace PKGMETA
 	        }
 		
 	
-			// Prints the header for a fixed 2-item array. The items are written back to back,
+			// Prints the header for a fixed 2-item array. The items are written each after a space,
 			// followed by one trailing separator.
 			iRet = TdrBufUtil.printArray(ref destBuf, indent, separator, "[skilList]", 2);
 		    if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -380,7 +380,7 @@ namespace PKGMETA
 		    for( int i2=0; i2 < 2; i2++ )
 		    {
 		    
-		        iRet = destBuf.sprintf("{0:d}", skilList[i2]);
+		        iRet = destBuf.sprintf(" {0:d}", skilList[i2]);
 		        if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 		        {
 		            return iRet;

@@ -387,7 +387,7 @@ namespace PKGMETA
 		    for( int i2=0; i2 < 2; i2++ )
 		    {
 		    
-		        iRet = destBuf.sprintf("{0:d}", skilList[i2]);
+		        iRet = destBuf.sprintf(" {0:d}", skilList[i2]);
 		        if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 		        {
 		            return iRet;

@@ -372,7 +372,7 @@ namespace PKGMETA
 
 			for (int i0=0; i0<dwSkillNum; ++i0)
 			{
-				iRet = destBuf.sprintf("{0:d}", (UInt32)SkillId[i0]);
+				iRet = destBuf.sprintf(" {0:d}", (UInt32)SkillId[i0]);
 				if (iRet != 0)
 				{
 					return iRet;

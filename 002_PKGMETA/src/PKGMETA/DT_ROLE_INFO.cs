@@ -993,7 +993,7 @@ namespace PKGMETA
 
 			for(int i0=0; i0<bRouControlerNum; ++i0)
 			{
-				ret = destBuf.sprintf("{0:d}", RouControlerList[i0]);
+				ret = destBuf.sprintf(" {0:d}", RouControlerList[i0]);
 				if(tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 				{
 					return ret;

@@ -1592,7 +1592,7 @@ namespace PKGMETA
 			for( int i = 0; i < 128; i++ )
 			{
 				// Finish times print in decimal, unlike the bitmaps, which print in hex.
-				iRet = destBuf.sprintf("{0:d}", this.ChallengeDailyFinTime[i]);
+				iRet = destBuf.sprintf(" {0:d}", this.ChallengeDailyFinTime[i]);
 				if( iRet != TdrError.ErrorType.TDR_NO_ERROR )
 				{
 					return iRet;

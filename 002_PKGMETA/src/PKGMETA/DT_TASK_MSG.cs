@@ -450,7 +450,7 @@ namespace PKGMETA
 				UInt32 i = 0;
 				for (i = 0; i < (UInt32)dwParamNum; i++)
 				{
-					iRet = destBuf.sprintf("{0:d}",  ParamList[i]);
+					iRet = destBuf.sprintf(" {0:d}",  ParamList[i]);
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;

@@ -454,7 +454,7 @@ namespace PKGMETA
                     return iRet;
                 for (int i = 0; i < 2; ++i)
                 {
-                    iRet = destBuf.sprintf("{0:d}", this.SkillIdList[i]);
+                    iRet = destBuf.sprintf(" {0:d}", this.SkillIdList[i]);
                     if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                         return iRet;
                 }

@@ -614,7 +614,7 @@ public class CS_PKG_SETTLE_ACOUNT_REQ  : tsf4g_csharp_interface
 				
 				for (int i = 0; i < dwCondCount; i ++)
 				{
-					iRet = destBuf.sprintf("{0:d}", ChCondValue[i]);
+					iRet = destBuf.sprintf(" {0:d}", ChCondValue[i]);
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;

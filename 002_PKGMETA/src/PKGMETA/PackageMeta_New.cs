@@ -269,7 +269,7 @@ namespace PKGMETA
 
 			for(int i = 0; i < (int)dwCount; i++)
 			{ 
-				iRet = destBuf.sprintf("{0:d}", Args[i]);
+				iRet = destBuf.sprintf(" {0:d}", Args[i]);
 
 				if(TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{

@@ -369,7 +369,7 @@ namespace PKGMETA
 
 			for( index = 0; index < dwCount; ++index)
 			{
-				iRet = destBuf.sprintf("{0:d}", MailIdList[index]);
+				iRet = destBuf.sprintf(" {0:d}", MailIdList[index]);
 				if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 					return iRet;
 			}
@@ -389,7 +389,7 @@ namespace PKGMETA
 
 			for( index = 0; index < dwCount; ++index)
 			{
-				iRet = destBuf.sprintf("{0:d}", AcsItemSeq[index]);
+				iRet = destBuf.sprintf(" {0:d}", AcsItemSeq[index]);
 				if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 					return iRet;
 			}

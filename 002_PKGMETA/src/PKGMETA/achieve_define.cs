@@ -588,9 +588,7 @@ namespace PKGMETA{
 
 			for (int i=0; i < 5; i++)
 			{
-				// The values are written back to back with no delimiter between them, so adjacent
-				// numbers run together in the output.
-				terrno = destBuf.sprintf("{0:d}", this.ParamList[i]);
+				terrno = destBuf.sprintf(" {0:d}", this.ParamList[i]);
 				if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != terrno)
 				{
 					return terrno;

@@ -703,7 +703,7 @@ if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 for (int i = 0; i < 5; ++i)
 {
-	iRet = destBuf.sprintf("{0:d}", this.Param[i]);
+	iRet = destBuf.sprintf(" {0:d}", this.Param[i]);
 	if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 	{
 		return iRet;

@@ -480,7 +480,7 @@ public class DT_REWARD_EQUIP : tsf4g_csharp_interface
 		}
 		for (int i = 0; i < 2; i++)
 		{
-			iRet = destBuf.sprintf("{0:d}", SkillList[i]);
+			iRet = destBuf.sprintf(" {0:d}", SkillList[i]);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return iRet;

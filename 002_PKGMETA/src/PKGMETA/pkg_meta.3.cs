@@ -936,7 +936,7 @@ public class SC_PKG_CHEST_OPEN_RSP : tsf4g_csharp_interface
 		}
 		for (int i=0; i< this.bChestCount; ++i)
 		{
-			ret = destBuf.sprintf("{0:d}",this.ChestIdList[i]);
+			ret = destBuf.sprintf(" {0:d}",this.ChestIdList[i]);
 			if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret )
 			{
 				return ret;

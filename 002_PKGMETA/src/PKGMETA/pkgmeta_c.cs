@@ -335,7 +335,7 @@ namespace PKGMETA
 
             for (int i = 0; i < wItemCnt; i++)
             {
-                _error = destBuf.sprintf("{0:d}", ItemList[i]);
+                _error = destBuf.sprintf(" {0:d}", ItemList[i]);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != _error)
                 {
                     return _error;
