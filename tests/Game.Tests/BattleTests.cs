@@ -374,6 +374,11 @@ public class BattleTests : IDisposable
         Assert.True(cam.GetComponent<CameraController>().enabled);
         Assert.NotNull(GameObject.Find("GameGUI"));
         Assert.True(GameObject.Find("GameGUI02") == null);
+        // walking back into the show trigger after its pan leaves control with the player
+        player.transform.position = show.transform.position;
+        Host.RunSeconds(2);
+        Assert.True(player.enableMove);
+        Assert.True(cam.GetComponent<CameraController>().enabled);
         Assert.Empty(Host.Exceptions);
     }
 
@@ -482,6 +487,16 @@ public class BattleTests : IDisposable
         config.isStart = true;
         Host.RunSeconds(1.5f);
         Assert.Equal(new[] { (LevelType.LevelIn, GameResult.Win) }, results);
+
+        // with fewer waves than the time holds, the last wave repeats until the time runs out
+        Host.Reset();
+        level = Go("Level").transform;
+        config = Defence(level, DenfenceConfig.DefenceLevelType.TimeType, 1, Wave(DenfenceConfig.BrithPoint.Left, 1, 0), EnemyPrefab());
+        config.maxTime = 1;
+        config.isStart = true;
+        Host.RunSeconds(1.5f);
+        Assert.True(config.currentEnemyCount.Count > 1);
+        Assert.Empty(Host.Exceptions);
 
         Host.Reset();
         results.Clear();

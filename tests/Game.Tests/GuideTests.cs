@@ -204,8 +204,7 @@ public class GuideTests
         Hero();
         GuideScene scene = new GuideScene();
         Collider player = PlayerAt(Vector3.zero).GetComponent<Collider>();
-        // entered between frames: a text step gets its touch before a frame passes (GetTouch throws
-        // in a frame without one, as Unity does with no finger on the screen)
+        // entered between frames; a text step waits through frames without a touch
         GameObject zone = TriggerZone("GuideZone", new Vector3(100, 0, 0), typeof(NewGuideTrigger));
         zone.SetActive(true);
         Obj("WinLevel", null);
@@ -232,6 +231,8 @@ public class GuideTests
             }
             else
             {
+                Host.RunFrames(2);
+                Assert.Equal(id, LocalMode.Instance.NewGuideID);
                 Host.Touch();
                 Host.Frame();
             }

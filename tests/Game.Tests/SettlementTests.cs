@@ -166,6 +166,8 @@ public class SettlementTests : IDisposable
         Assert.Equal(50, save.Get<int>("Gold"));
         Assert.Equal(3001002, save.GetEquipData("10051").ID);
         Assert.Equal("2", Text("WeaponMain/MainProperty/Text_Level"));
+        // the one-level price shown is the next level's
+        Assert.Equal("200", Text("WeaponMain/Buttons/LevelUp/UpOne/Text_UpOneLvl"));
 
         // To the top through shop item 13001 (50 diamonds).
         Host.Click("Image_UpMax");
