@@ -186,7 +186,7 @@ namespace AldeVex
 			}
 
 			// The length prefix is checked against the remaining input before it is used to read.
-			if ((long)dwSzLen0 > (long)srcBuf.getLeftSize ()) {
+			if (dwSzLen0 > srcBuf.getLeftSize ()) {
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
 

@@ -176,7 +176,7 @@ namespace AldeVex
 				}
 
 			// Guards against a prefix that claims more bytes than remain.
-			if (info_szGpeName > (UInt32)srcBuf.getLeftSize())
+			if (info_szGpeName > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -179,12 +179,12 @@ namespace AldeVex
 
       // Widened to long so a huge uint count stays positive and is refused by this test and the
       // next one.
-      if ( (long)curUsedSize_4 > srcBuf.getLeftSize())
+      if ( curUsedSize_4 > srcBuf.getLeftSize())
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
       }
 
-      if ( (long)curUsedSize_4 > szIcon.GetLength(0))
+      if ( curUsedSize_4 > szIcon.GetLength(0))
       {
         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
       }

@@ -218,7 +218,7 @@ namespace AldeVex {
             }
             // The prefix is bounded by the remaining input and the 128-byte field before reading,
             // so a corrupt length cannot overrun either.
-            if(szDescSizeInfo > (uint)srcBuf.getLeftSize())
+            if(szDescSizeInfo > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -172,7 +172,7 @@ namespace AldeVex
 				return iRet; 
 			// Checked before the copy, so a bad prefix cannot read past the input or overrun the
 			// fixed array.
-			if (uiLenszDesc > (uint)srcBuf.getLeftSize()) 
+			if (uiLenszDesc > srcBuf.getLeftSize()) 
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			if ((int)uiLenszDesc > szDesc.GetLength(0)) 
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; 
@@ -193,7 +193,7 @@ namespace AldeVex
 			iRet = srcBuf.readUInt32(ref uiLenszIcon); 
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR) 
 				return iRet; 
-			if (uiLenszIcon > (uint)srcBuf.getLeftSize()) 
+			if (uiLenszIcon > srcBuf.getLeftSize()) 
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			if ((int)uiLenszIcon > szIcon.GetLength(0)) 
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG; 

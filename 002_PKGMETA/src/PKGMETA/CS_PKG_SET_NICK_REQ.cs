@@ -98,7 +98,7 @@ public class CS_PKG_SET_NICK_REQ : tsf4g_csharp_interface
             return iRet;
        // The declared length must fit in the remaining input before the array-size check is
        // applied.
-       if ((long)ctlszNick > srcBuf.getLeftSize())
+       if (ctlszNick > srcBuf.getLeftSize())
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         if ((int)ctlszNick > this.szNick.GetLength(0))
         {

@@ -570,7 +570,7 @@ namespace PKGMETA
 		    }
 		    // The length prefix comes from the buffer, so it is checked against the bytes left to
 		    // read before anything is copied.
-		    if ((long)iStrLen > (long)srcBuf.getLeftSize())
+		    if (iStrLen > srcBuf.getLeftSize())
 		    {
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		    }

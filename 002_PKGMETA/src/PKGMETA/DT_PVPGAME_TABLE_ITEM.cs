@@ -241,7 +241,7 @@ namespace PKGMETA
 
             // The prefix is checked against the remaining input before any bytes are copied, so a
             // corrupt length cannot read past the end.
-            if ((long)stSzAccName > srcBuf.getLeftSize())
+            if (stSzAccName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -292,7 +292,7 @@ namespace PKGMETA
                 return _error_code;
             }
 
-            if ((long)stSzPic > srcBuf.getLeftSize())
+            if (stSzPic > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

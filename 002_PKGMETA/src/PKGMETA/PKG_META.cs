@@ -354,7 +354,7 @@ using PKGMETA;
             // These checks must come before readCString. The length must fit in the remaining
             // input and in szLog, and must be at least 1 for the terminator. A prefix of 0 is
             // therefore rejected rather than read as an empty string.
-            if (unSize > (uint)srcBuf.getLeftSize())
+            if (unSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -530,11 +530,11 @@ namespace PKGMETA
 			}
 			// The declared length must not exceed the unread bytes or the 256-byte array. It must
 			// also be at least 1, so that the terminator check below can index iCutBytes0 - 1.
-			if((long)iCutBytes0 > srcBuf.getLeftSize())
+			if(iCutBytes0 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if((long)iCutBytes0 > szFrom.GetLength(0))
+			if(iCutBytes0 > szFrom.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}

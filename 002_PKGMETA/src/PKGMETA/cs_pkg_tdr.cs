@@ -580,7 +580,7 @@ if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 // The prefix is checked against the bytes left, the 256-byte array and a minimum of 1 before
 // anything is copied, so a bad prefix fails without reading past the buffer or the array.
-if ((long)cstrByteLen > srcBuf.getLeftSize())
+if (cstrByteLen > srcBuf.getLeftSize())
 {
 	return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 }

@@ -143,7 +143,7 @@ namespace PKGMETA
 
             // Checking against the bytes left first stops a prefix larger than the remaining input
             // from reading past it.
-            if ((long)iSizeValue256 > (long)srcBuf.getLeftSize())
+            if (iSizeValue256 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -420,7 +420,7 @@ namespace PKGMETA
 
             // The same four checks as the request, in this order: length within the remaining
             // input, length within 50, length at least 1, then the terminator position.
-            if ((long)iSizeValue50 > (long)srcBuf.getLeftSize())
+            if (iSizeValue50 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
