@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Battles (issue 6): town defence, self defence, encounters, fly mode and the HUD through the
+/// Battles: town defence, self defence, encounters, fly mode and the HUD through the
 /// real controllers over stand-in frames; then the end rules, spawn sides and pools they rest on.
 /// Each test builds the few objects the controllers look up (what the scene would hold).
 /// </summary>

@@ -11,7 +11,7 @@ using gamedef;
 using Xunit;
 
 /// <summary>
-/// Guide, effects, debug views and the start screen (issue 7): one test per job through the real
+/// Guide, effects, debug views and the start screen: one test per job through the real
 /// controllers over stand-in frames, then the rules they rest on.
 /// </summary>
 public class GuideTests

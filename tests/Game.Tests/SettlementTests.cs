@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Settlement, luck draw and weapons (issue 5): the end-of-level screens, the card draw and the
+/// Settlement, luck draw and weapons: the end-of-level screens, the card draw and the
 /// weapon screen, through their real controllers over the stand-in world.
 /// </summary>
 public class SettlementTests : IDisposable

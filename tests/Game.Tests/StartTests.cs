@@ -5,7 +5,7 @@ using gamedef;
 using Xunit;
 
 /// <summary>
-/// The start (issue 2): boot, saved data, GameMain's debug window, the back key, quit, config lookups;
+/// The start: boot, saved data, GameMain's debug window, the back key, quit, config lookups;
 /// then the rules of UIManager, SaveDataManager and BattleUIPackage those rest on.
 /// </summary>
 public class StartTests

@@ -1,4 +1,4 @@
-// Town and menus (issue 4): the town screen, the level map, the battle-ready screen and the actor
+// Town and menus: the town screen, the level map, the battle-ready screen and the actor
 // carousel, through the real controllers over the Unity stand-in. Each test builds the few objects
 // its controller looks up (no scene files exist) and drives frames and clicks through Host.
 using System;
