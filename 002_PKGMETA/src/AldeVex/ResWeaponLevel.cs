@@ -37,15 +37,13 @@ namespace AldeVex
 		{
 			// A null or empty array, or a size larger than the array, is refused before anything
 			// is written.
-			bool flag = buffer == null || (int)buffer.GetLength (0) == 0 || size > (int)buffer.GetLength (0);
 			TdrError.ErrorType result;
-			if (flag) {
+			if (buffer == null || buffer.GetLength (0) == 0 || size > buffer.GetLength (0)) {
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			} else {
 				TdrWriteBuf tdrWriteBuf = new TdrWriteBuf (ref buffer, size);
 				result = this.pack (ref tdrWriteBuf, cutVer);
-				bool flag2 = result == TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2) {
+				if (result == TdrError.ErrorType.TDR_NO_ERROR) {
 					// The write buffer is read back in case it replaced the array; the caller's
 					// reference is updated to match.
 					buffer = tdrWriteBuf.getBeginPtr ();
@@ -64,159 +62,134 @@ namespace AldeVex
 			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
 			// A cutVer of 0, or one newer than this type knows, means "current". With both
 			// versions at 1, every accepted call packs version 1.
-			bool flag = cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION;
-			if (flag) {
+			if (cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION) {
 				cutVer = AldeVex.ResWeaponLevel.CURRVERSION;
 			}
 			// Versions older than BASEVERSION are refused, so no fields are written at all.
-			bool flag2 = cutVer < AldeVex.ResWeaponLevel.BASEVERSION;
-			TdrError.ErrorType result2;
-			if (flag2) {
-				result2 = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			TdrError.ErrorType ret;
+			if (cutVer < AldeVex.ResWeaponLevel.BASEVERSION) {
+				ret = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			} else {
 				result = destBuf.writeInt32 (this.iID);
-				bool flag3 = result != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3) {
-					result2 = result;
+				if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+					ret = result;
 				} else {
 					result = destBuf.writeInt32 (this.iWeaponID);
-					bool flag4 = result != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4) {
-						result2 = result;
+					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+						ret = result;
 					} else {
 						result = destBuf.writeInt32 (this.iViewLevel);
-						bool flag5 = result != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5) {
-							result2 = result;
+						if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+							ret = result;
 						} else {
 							result = destBuf.writeInt32 (this.iOrderGrade);
-							bool flag6 = result != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6) {
-								result2 = result;
+							if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+								ret = result;
 							} else {
 								result = destBuf.writeInt32 (this.iAP);
-								bool flag7 = result != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7) {
-									result2 = result;
+								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+									ret = result;
 								} else {
 									result = destBuf.writeInt32 (this.iAttackFreq);
-									bool flag8 = result != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8) {
-										result2 = result;
+									if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+										ret = result;
 									} else {
 										result = destBuf.writeInt32 (this.iAttackScope);
-										bool flag9 = result != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9) {
-											result2 = result;
+										if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+											ret = result;
 										} else {
 											result = destBuf.writeFloat (this.fCritRate);
-											bool flag10 = result != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10) {
-												result2 = result;
+											if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+												ret = result;
 											} else {
 												result = destBuf.writeUInt32 (this.dwUpgradeGold);
-												bool flag11 = result != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11) {
-													result2 = result;
+												if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+													ret = result;
 												} else {
 													result = destBuf.writeUInt32 (this.dwUpGradeExp);
-													bool flag12 = result != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12) {
-														result2 = result;
+													if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+														ret = result;
 													} else {
 														result = destBuf.writeUInt32 (this.dwProvideExp);
-														bool flag13 = result != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13) {
-															result2 = result;
+														if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+															ret = result;
 														} else {
 															result = destBuf.writeUInt32 (this.dwSellGold);
-															bool flag14 = result != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14) {
-																result2 = result;
+															if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																ret = result;
 															} else {
 																result = destBuf.writeInt32 (this.iSkillID);
-																bool flag15 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15) {
-																	result2 = result;
+																if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																	ret = result;
 																} else {
 																	// Remember where the 4-byte length prefix for
 																	// szWeaponIcon goes, so it can be filled in after
 																	// the string is written and its size is known.
-																	int usedSize = destBuf.getUsedSize ();
+																	int szWeaponIconPos = destBuf.getUsedSize ();
 																	result = destBuf.reserve (4);
-																	bool flag16 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16) {
-																		result2 = result;
+																	if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																		ret = result;
 																	} else {
-																		int usedSize2 = destBuf.getUsedSize ();
-																		int num = TdrTypeUtil.cstrlen (this.szWeaponIcon);
+																		int szWeaponIconStart = destBuf.getUsedSize ();
+																		int szWeaponIconLen = TdrTypeUtil.cstrlen (this.szWeaponIcon);
 																		// The 32-byte field needs room for the terminator,
 																		// so at most 31 characters can be written; a string
 																		// with no zero inside the array measures 32 or more
 																		// and is refused here.
-																		bool flag17 = num >= 32;
-																		if (flag17) {
-																			result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+																		if (szWeaponIconLen >= 32) {
+																			ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 																		} else {
-																			result = destBuf.writeCString (this.szWeaponIcon, num);
-																			bool flag18 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																			if (flag18) {
-																				result2 = result;
+																			result = destBuf.writeCString (this.szWeaponIcon, szWeaponIconLen);
+																			if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																				ret = result;
 																			} else {
 																				// writeCString writes only the characters, so the
 																				// zero terminator is written separately and is
 																				// counted in the length prefix.
 																				result = destBuf.writeUInt8 (0);
-																				bool flag19 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																				if (flag19) {
-																					result2 = result;
+																				if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																					ret = result;
 																				} else {
-																					int num2 = destBuf.getUsedSize () - usedSize2;
+																					int szWeaponIconPackedLen = destBuf.getUsedSize () - szWeaponIconStart;
 																					// Backfill the prefix at the remembered offset. The
 																					// value counts the text plus its terminating zero,
 																					// so an icon name "abc" gets a prefix of 4.
-																					result = destBuf.writeUInt32 ((uint)num2, usedSize);
-																					bool flag20 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag20) {
-																						result2 = result;
+																					result = destBuf.writeUInt32 ((uint)szWeaponIconPackedLen, szWeaponIconPos);
+																					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																						ret = result;
 																					} else {
 																						// Same prefix-then-backfill pattern as szWeaponIcon,
 																						// but with a 128-byte limit, so at most 127
 																						// characters.
-																						int usedSize3 = destBuf.getUsedSize ();
+																						int szResAddrPos = destBuf.getUsedSize ();
 																						result = destBuf.reserve (4);
-																						bool flag21 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																						if (flag21) {
-																							result2 = result;
+																						if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																							ret = result;
 																						} else {
-																							int usedSize4 = destBuf.getUsedSize ();
-																							int num3 = TdrTypeUtil.cstrlen (this.szResAddr);
+																							int szResAddrStart = destBuf.getUsedSize ();
+																							int szResAddrLen = TdrTypeUtil.cstrlen (this.szResAddr);
 																							// A name of 128 or more characters would leave no
 																							// room for the terminator inside the 128-byte field.
-																							bool flag22 = num3 >= 128;
-																							if (flag22) {
-																								result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+																							if (szResAddrLen >= 128) {
+																								ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 																							} else {
-																								result = destBuf.writeCString (this.szResAddr, num3);
-																								bool flag23 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag23) {
-																									result2 = result;
+																								result = destBuf.writeCString (this.szResAddr, szResAddrLen);
+																								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																									ret = result;
 																								} else {
 																									result = destBuf.writeUInt8 (0);
-																									bool flag24 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																									if (flag24) {
-																										result2 = result;
+																									if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																										ret = result;
 																									} else {
-																										int num4 = destBuf.getUsedSize () - usedSize4;
-																										result = destBuf.writeUInt32 ((uint)num4, usedSize3);
-																										bool flag25 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																										if (flag25) {
-																											result2 = result;
+																										int szResAddrPackedLen = destBuf.getUsedSize () - szResAddrStart;
+																										result = destBuf.writeUInt32 ((uint)szResAddrPackedLen, szResAddrPos);
+																										if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																											ret = result;
 																										} else {
 																											// The result of the last write is the result of the
 																											// whole pack.
 																											result = destBuf.writeUInt32 (this.dwScoreScale);
-																											result2 = result;
+																											ret = result;
 																										}
 																									}
 																								}
@@ -241,7 +214,7 @@ namespace AldeVex
 					}
 				}
 			}
-			return result2;
+			return ret;
 		}
 
 		/// <summary>
@@ -249,9 +222,8 @@ namespace AldeVex
 		/// </summary>
 		public TdrError.ErrorType unpack (ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength (0) == 0 || size > (int)buffer.GetLength (0);
 			TdrError.ErrorType result;
-			if (flag) {
+			if (buffer == null || buffer.GetLength (0) == 0 || size > buffer.GetLength (0)) {
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			} else {
 				TdrReadBuf tdrReadBuf = new TdrReadBuf (ref buffer, size);
@@ -269,168 +241,139 @@ namespace AldeVex
 		{
 			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
 			// Version handling is the same as in pack: 0 or too-new versions become CURRVERSION.
-			bool flag = cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION;
-			if (flag) {
+			if (cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION) {
 				cutVer = AldeVex.ResWeaponLevel.CURRVERSION;
 			}
-			bool flag2 = cutVer < AldeVex.ResWeaponLevel.BASEVERSION;
-			TdrError.ErrorType result2;
-			if (flag2) {
-				result2 = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			TdrError.ErrorType ret;
+			if (cutVer < AldeVex.ResWeaponLevel.BASEVERSION) {
+				ret = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			} else {
 				result = srcBuf.readInt32 (ref this.iID);
-				bool flag3 = result != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3) {
-					result2 = result;
+				if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+					ret = result;
 				} else {
 					result = srcBuf.readInt32 (ref this.iWeaponID);
-					bool flag4 = result != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4) {
-						result2 = result;
+					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+						ret = result;
 					} else {
 						result = srcBuf.readInt32 (ref this.iViewLevel);
-						bool flag5 = result != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5) {
-							result2 = result;
+						if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+							ret = result;
 						} else {
 							result = srcBuf.readInt32 (ref this.iOrderGrade);
-							bool flag6 = result != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6) {
-								result2 = result;
+							if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+								ret = result;
 							} else {
 								result = srcBuf.readInt32 (ref this.iAP);
-								bool flag7 = result != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7) {
-									result2 = result;
+								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+									ret = result;
 								} else {
 									result = srcBuf.readInt32 (ref this.iAttackFreq);
-									bool flag8 = result != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8) {
-										result2 = result;
+									if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+										ret = result;
 									} else {
 										result = srcBuf.readInt32 (ref this.iAttackScope);
-										bool flag9 = result != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9) {
-											result2 = result;
+										if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+											ret = result;
 										} else {
 											result = srcBuf.readFloat (ref this.fCritRate);
-											bool flag10 = result != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10) {
-												result2 = result;
+											if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+												ret = result;
 											} else {
 												result = srcBuf.readUInt32 (ref this.dwUpgradeGold);
-												bool flag11 = result != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11) {
-													result2 = result;
+												if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+													ret = result;
 												} else {
 													result = srcBuf.readUInt32 (ref this.dwUpGradeExp);
-													bool flag12 = result != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12) {
-														result2 = result;
+													if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+														ret = result;
 													} else {
 														result = srcBuf.readUInt32 (ref this.dwProvideExp);
-														bool flag13 = result != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13) {
-															result2 = result;
+														if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+															ret = result;
 														} else {
 															result = srcBuf.readUInt32 (ref this.dwSellGold);
-															bool flag14 = result != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14) {
-																result2 = result;
+															if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																ret = result;
 															} else {
 																result = srcBuf.readInt32 (ref this.iSkillID);
-																bool flag15 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15) {
-																	result2 = result;
+																if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																	ret = result;
 																} else {
-																	uint num = 0u;
-																	result = srcBuf.readUInt32 (ref num);
-																	bool flag16 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16) {
-																		result2 = result;
+																	uint szWeaponIconLen = 0u;
+																	result = srcBuf.readUInt32 (ref szWeaponIconLen);
+																	if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																		ret = result;
 																	} else {
 																		// Check the declared length against the bytes
 																		// actually left before reading, so a corrupt prefix
 																		// fails with a short-buffer error rather than
 																		// reading past the data.
-																		bool flag17 = num > srcBuf.getLeftSize ();
-																		if (flag17) {
-																			result2 = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+																		if (szWeaponIconLen > srcBuf.getLeftSize ()) {
+																			ret = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 																		} else {
 																			// The length includes the terminator and must fit
 																			// the 32-byte array as it is; it is not grown.
-																			bool flag18 = (int)num > this.szWeaponIcon.GetLength (0);
-																			if (flag18) {
-																				result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+																			if ((int)szWeaponIconLen > this.szWeaponIcon.GetLength (0)) {
+																				ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 																			} else {
 																				// A length of zero cannot hold even the terminator,
-																				// and the num - 1 index below relies on num being at
-																				// least 1.
-																				bool flag19 = 1u > num;
-																				if (flag19) {
-																					result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+																				// and the szWeaponIconLen - 1 index below relies on
+																				// szWeaponIconLen being at least 1.
+																				if (1u > szWeaponIconLen) {
+																					ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 																				} else {
-																					result = srcBuf.readCString (ref this.szWeaponIcon, (int)num);
-																					bool flag20 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																					if (flag20) {
-																						result2 = result;
+																					result = srcBuf.readCString (ref this.szWeaponIcon, (int)szWeaponIconLen);
+																					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																						ret = result;
 																					} else {
 																						// The last byte covered by the prefix must be the
 																						// terminator; otherwise the prefix and the string do
 																						// not agree.
-																						bool flag21 = this.szWeaponIcon [(int)num - 1] != 0;
-																						if (flag21) {
-																							result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+																						if (this.szWeaponIcon [(int)szWeaponIconLen - 1] != 0) {
+																							ret = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 																						} else {
 																							// The first zero must also be the last byte, so a
 																							// zero earlier in the string is rejected. For
 																							// example, a prefix of 4 requires exactly three
 																							// non-zero bytes followed by a zero.
-																							int num2 = TdrTypeUtil.cstrlen (this.szWeaponIcon) + 1;
-																							bool flag22 = (long)num != num2;
-																							if (flag22) {
-																								result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+																							int szWeaponIconRealLen = TdrTypeUtil.cstrlen (this.szWeaponIcon) + 1;
+																							if ((long)szWeaponIconLen != szWeaponIconRealLen) {
+																								ret = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 																							} else {
-																								uint num3 = 0u;
-																								result = srcBuf.readUInt32 (ref num3);
-																								bool flag23 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																								if (flag23) {
-																									result2 = result;
+																								uint szResAddrLen = 0u;
+																								result = srcBuf.readUInt32 (ref szResAddrLen);
+																								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																									ret = result;
 																								} else {
 																									// szResAddr gets the same checks as szWeaponIcon,
 																									// against its 128-byte array.
-																									bool flag24 = num3 > srcBuf.getLeftSize ();
-																									if (flag24) {
-																										result2 = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+																									if (szResAddrLen > srcBuf.getLeftSize ()) {
+																										ret = TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 																									} else {
-																										bool flag25 = (int)num3 > this.szResAddr.GetLength (0);
-																										if (flag25) {
-																											result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+																										if ((int)szResAddrLen > this.szResAddr.GetLength (0)) {
+																											ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 																										} else {
-																											bool flag26 = 1u > num3;
-																											if (flag26) {
-																												result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+																											if (1u > szResAddrLen) {
+																												ret = TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 																											} else {
-																												result = srcBuf.readCString (ref this.szResAddr, (int)num3);
-																												bool flag27 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																												if (flag27) {
-																													result2 = result;
+																												result = srcBuf.readCString (ref this.szResAddr, (int)szResAddrLen);
+																												if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																													ret = result;
 																												} else {
 																													// The last byte inside the declared length must be
 																													// zero.
-																													bool flag28 = this.szResAddr [(int)num3 - 1] != 0;
-																													if (flag28) {
-																														result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+																													if (this.szResAddr [(int)szResAddrLen - 1] != 0) {
+																														ret = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 																													} else {
 																														// Reject an embedded zero that would make the text
 																														// shorter than the prefix says.
-																														int num4 = TdrTypeUtil.cstrlen (this.szResAddr) + 1;
-																														bool flag29 = (long)num3 != num4;
-																														if (flag29) {
-																															result2 = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+																														int szResAddrRealLen = TdrTypeUtil.cstrlen (this.szResAddr) + 1;
+																														if ((long)szResAddrLen != szResAddrRealLen) {
+																															ret = TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 																														} else {
 																															result = srcBuf.readUInt32 (ref this.dwScoreScale);
-																															result2 = result;
+																															ret = result;
 																														}
 																													}
 																												}
@@ -459,7 +402,7 @@ namespace AldeVex
 					}
 				}
 			}
-			return result2;
+			return ret;
 		}
 
 		/// <summary>
@@ -467,9 +410,8 @@ namespace AldeVex
 		/// </summary>
 		public TdrError.ErrorType load (ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			bool flag = buffer == null || (int)buffer.GetLength (0) == 0 || size > (int)buffer.GetLength (0);
 			TdrError.ErrorType result;
-			if (flag) {
+			if (buffer == null || buffer.GetLength (0) == 0 || size > buffer.GetLength (0)) {
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			} else {
 				TdrReadBuf tdrReadBuf = new TdrReadBuf (ref buffer, size);
@@ -489,97 +431,80 @@ namespace AldeVex
 			// the buffer's default handling.
 			srcBuf.disableEndian ();
 			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			bool flag = cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION;
-			if (flag) {
+			if (cutVer == 0u || cutVer > AldeVex.ResWeaponLevel.CURRVERSION) {
 				cutVer = AldeVex.ResWeaponLevel.CURRVERSION;
 			}
-			bool flag2 = cutVer < AldeVex.ResWeaponLevel.BASEVERSION;
-			TdrError.ErrorType result2;
-			if (flag2) {
-				result2 = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+			TdrError.ErrorType ret;
+			if (cutVer < AldeVex.ResWeaponLevel.BASEVERSION) {
+				ret = TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			} else {
 				result = srcBuf.readInt32 (ref this.iID);
-				bool flag3 = result != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag3) {
-					result2 = result;
+				if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+					ret = result;
 				} else {
 					result = srcBuf.readInt32 (ref this.iWeaponID);
-					bool flag4 = result != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag4) {
-						result2 = result;
+					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+						ret = result;
 					} else {
 						result = srcBuf.readInt32 (ref this.iViewLevel);
-						bool flag5 = result != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag5) {
-							result2 = result;
+						if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+							ret = result;
 						} else {
 							result = srcBuf.readInt32 (ref this.iOrderGrade);
-							bool flag6 = result != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag6) {
-								result2 = result;
+							if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+								ret = result;
 							} else {
 								result = srcBuf.readInt32 (ref this.iAP);
-								bool flag7 = result != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag7) {
-									result2 = result;
+								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+									ret = result;
 								} else {
 									result = srcBuf.readInt32 (ref this.iAttackFreq);
-									bool flag8 = result != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag8) {
-										result2 = result;
+									if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+										ret = result;
 									} else {
 										result = srcBuf.readInt32 (ref this.iAttackScope);
-										bool flag9 = result != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag9) {
-											result2 = result;
+										if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+											ret = result;
 										} else {
 											result = srcBuf.readFloat (ref this.fCritRate);
-											bool flag10 = result != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag10) {
-												result2 = result;
+											if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+												ret = result;
 											} else {
 												result = srcBuf.readUInt32 (ref this.dwUpgradeGold);
-												bool flag11 = result != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag11) {
-													result2 = result;
+												if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+													ret = result;
 												} else {
 													result = srcBuf.readUInt32 (ref this.dwUpGradeExp);
-													bool flag12 = result != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag12) {
-														result2 = result;
+													if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+														ret = result;
 													} else {
 														result = srcBuf.readUInt32 (ref this.dwProvideExp);
-														bool flag13 = result != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag13) {
-															result2 = result;
+														if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+															ret = result;
 														} else {
 															result = srcBuf.readUInt32 (ref this.dwSellGold);
-															bool flag14 = result != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag14) {
-																result2 = result;
+															if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																ret = result;
 															} else {
 																result = srcBuf.readInt32 (ref this.iSkillID);
-																bool flag15 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag15) {
-																	result2 = result;
+																if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																	ret = result;
 																} else {
 																	// In the raw table layout the strings have no length
 																	// prefix. Each one takes up its full fixed width of
 																	// 32 bytes, and of 128 for szResAddr.
-																	int maxSizeInByte = 32;
-																	result = srcBuf.readCString (ref this.szWeaponIcon, maxSizeInByte);
-																	bool flag16 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag16) {
-																		result2 = result;
+																	int szWeaponIconSize = 32;
+																	result = srcBuf.readCString (ref this.szWeaponIcon, szWeaponIconSize);
+																	if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																		ret = result;
 																	} else {
-																		int maxSizeInByte2 = 128;
-																		result = srcBuf.readCString (ref this.szResAddr, maxSizeInByte2);
-																		bool flag17 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																		if (flag17) {
-																			result2 = result;
+																		int szResAddrSize = 128;
+																		result = srcBuf.readCString (ref this.szResAddr, szResAddrSize);
+																		if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																			ret = result;
 																		} else {
 																			result = srcBuf.readUInt32 (ref this.dwScoreScale);
-																			result2 = result;
+																			ret = result;
 																		}
 																	}
 																}
@@ -596,7 +521,7 @@ namespace AldeVex
 					}
 				}
 			}
-			return result2;
+			return ret;
 		}
 
 		/// <summary>
@@ -618,114 +543,71 @@ namespace AldeVex
 		public TdrError.ErrorType visualize (ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iID]", "{0:d}", new object[] {
-				this.iID
-			});
-			bool flag = result != TdrError.ErrorType.TDR_NO_ERROR;
-			TdrError.ErrorType result2;
-			if (flag) {
-				result2 = result;
+			result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iID]", "{0:d}", this.iID);
+			TdrError.ErrorType ret;
+			if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+				ret = result;
 			} else {
-				result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iWeaponID]", "{0:d}", new object[] {
-					this.iWeaponID
-				});
-				bool flag2 = result != TdrError.ErrorType.TDR_NO_ERROR;
-				if (flag2) {
-					result2 = result;
+				result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iWeaponID]", "{0:d}", this.iWeaponID);
+				if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+					ret = result;
 				} else {
-					result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iViewLevel]", "{0:d}", new object[] {
-						this.iViewLevel
-					});
-					bool flag3 = result != TdrError.ErrorType.TDR_NO_ERROR;
-					if (flag3) {
-						result2 = result;
+					result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iViewLevel]", "{0:d}", this.iViewLevel);
+					if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+						ret = result;
 					} else {
-						result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iOrderGrade]", "{0:d}", new object[] {
-							this.iOrderGrade
-						});
-						bool flag4 = result != TdrError.ErrorType.TDR_NO_ERROR;
-						if (flag4) {
-							result2 = result;
+						result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iOrderGrade]", "{0:d}", this.iOrderGrade);
+						if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+							ret = result;
 						} else {
-							result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAP]", "{0:d}", new object[] {
-								this.iAP
-							});
-							bool flag5 = result != TdrError.ErrorType.TDR_NO_ERROR;
-							if (flag5) {
-								result2 = result;
+							result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAP]", "{0:d}", this.iAP);
+							if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+								ret = result;
 							} else {
-								result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAttackFreq]", "{0:d}", new object[] {
-									this.iAttackFreq
-								});
-								bool flag6 = result != TdrError.ErrorType.TDR_NO_ERROR;
-								if (flag6) {
-									result2 = result;
+								result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAttackFreq]", "{0:d}", this.iAttackFreq);
+								if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+									ret = result;
 								} else {
-									result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAttackScope]", "{0:d}", new object[] {
-										this.iAttackScope
-									});
-									bool flag7 = result != TdrError.ErrorType.TDR_NO_ERROR;
-									if (flag7) {
-										result2 = result;
+									result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iAttackScope]", "{0:d}", this.iAttackScope);
+									if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+										ret = result;
 									} else {
 										// The float uses the general format; every other field is
 										// printed as an integer.
-										result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[fCritRate]", "{0:g}", new object[] {
-											this.fCritRate
-										});
-										bool flag8 = result != TdrError.ErrorType.TDR_NO_ERROR;
-										if (flag8) {
-											result2 = result;
+										result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[fCritRate]", "{0:g}", this.fCritRate);
+										if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+											ret = result;
 										} else {
-											result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwUpgradeGold]", "{0:d}", new object[] {
-												this.dwUpgradeGold
-											});
-											bool flag9 = result != TdrError.ErrorType.TDR_NO_ERROR;
-											if (flag9) {
-												result2 = result;
+											result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwUpgradeGold]", "{0:d}", this.dwUpgradeGold);
+											if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+												ret = result;
 											} else {
-												result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwUpGradeExp]", "{0:d}", new object[] {
-													this.dwUpGradeExp
-												});
-												bool flag10 = result != TdrError.ErrorType.TDR_NO_ERROR;
-												if (flag10) {
-													result2 = result;
+												result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwUpGradeExp]", "{0:d}", this.dwUpGradeExp);
+												if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+													ret = result;
 												} else {
-													result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwProvideExp]", "{0:d}", new object[] {
-														this.dwProvideExp
-													});
-													bool flag11 = result != TdrError.ErrorType.TDR_NO_ERROR;
-													if (flag11) {
-														result2 = result;
+													result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwProvideExp]", "{0:d}", this.dwProvideExp);
+													if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+														ret = result;
 													} else {
-														result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwSellGold]", "{0:d}", new object[] {
-															this.dwSellGold
-														});
-														bool flag12 = result != TdrError.ErrorType.TDR_NO_ERROR;
-														if (flag12) {
-															result2 = result;
+														result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwSellGold]", "{0:d}", this.dwSellGold);
+														if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+															ret = result;
 														} else {
-															result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iSkillID]", "{0:d}", new object[] {
-																this.iSkillID
-															});
-															bool flag13 = result != TdrError.ErrorType.TDR_NO_ERROR;
-															if (flag13) {
-																result2 = result;
+															result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[iSkillID]", "{0:d}", this.iSkillID);
+															if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																ret = result;
 															} else {
 																result = TdrBufUtil.printString (ref destBuf, indent, separator, "[szWeaponIcon]", this.szWeaponIcon);
-																bool flag14 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																if (flag14) {
-																	result2 = result;
+																if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																	ret = result;
 																} else {
 																	result = TdrBufUtil.printString (ref destBuf, indent, separator, "[szResAddr]", this.szResAddr);
-																	bool flag15 = result != TdrError.ErrorType.TDR_NO_ERROR;
-																	if (flag15) {
-																		result2 = result;
+																	if (result != TdrError.ErrorType.TDR_NO_ERROR) {
+																		ret = result;
 																	} else {
-																		result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwScoreScale]", "{0:d}", new object[] {
-																			this.dwScoreScale
-																		});
-																		result2 = result;
+																		result = TdrBufUtil.printVariable (ref destBuf, indent, separator, "[dwScoreScale]", "{0:d}", this.dwScoreScale);
+																		ret = result;
 																	}
 																}
 															}
@@ -741,7 +623,7 @@ namespace AldeVex
 					}
 				}
 			}
-			return result2;
+			return ret;
 		}
 
 		/// <summary>
@@ -750,9 +632,8 @@ namespace AldeVex
 		/// </summary>
 		public TdrError.ErrorType getSizeInfo (byte[] buffer, int size, ref uint sizeInfo)
 		{
-			bool flag = buffer.GetLength (0) == 0 || size > (int)buffer.GetLength (0);
 			TdrError.ErrorType result;
-			if (flag) {
+			if (buffer.GetLength (0) == 0 || size > buffer.GetLength (0)) {
 				result = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			} else {
 				TdrReadBuf srcBuf = new TdrReadBuf (ref buffer, size);
