@@ -37,7 +37,7 @@ namespace AldeVex
 
 		public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -74,21 +74,21 @@ namespace AldeVex
 			// Each string is written as a 4-byte length prefix followed by its bytes and a zero;
 			// the prefix position is remembered so it can be filled in once the real length is
 			// known.
-			int usedSize = destBuf.getUsedSize();
+			int szNamePos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize2 = destBuf.getUsedSize();
+			int szNameStart = destBuf.getUsedSize();
 			// Strings must leave room for the terminator: at most 31 characters fit the 32-byte
 			// field, so a length of 32 or more is rejected before anything is written.
-			int num = (int)TdrTypeUtil.cstrlen(this.szName);
-			if (num >= 32)
+			int szNameLen = TdrTypeUtil.cstrlen(this.szName);
+			if (szNameLen >= 32)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szName, (int)((byte)num));
+			result = destBuf.writeCString(this.szName, (int)((byte)szNameLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -98,28 +98,28 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num2 = destBuf.getUsedSize() - usedSize2;
+			int szNamePackedLen = destBuf.getUsedSize() - szNameStart;
 			// The slot reserved above is patched here with the byte count written since it,
 			// including the terminating zero; e.g. a 5-character name gives 6. The length is cast
 			// through byte, which holds because the check above keeps it under 32.
-			result = destBuf.writeUInt32((uint)((byte)num2), usedSize);
+			result = destBuf.writeUInt32((uint)((byte)szNamePackedLen), szNamePos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize3 = destBuf.getUsedSize();
+			int szChapterNamePos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize4 = destBuf.getUsedSize();
-			int num3 = (int)TdrTypeUtil.cstrlen(this.szChapterName);
-			if (num3 >= 32)
+			int szChapterNameStart = destBuf.getUsedSize();
+			int szChapterNameLen = TdrTypeUtil.cstrlen(this.szChapterName);
+			if (szChapterNameLen >= 32)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szChapterName, (int)((byte)num3));
+			result = destBuf.writeCString(this.szChapterName, (int)((byte)szChapterNameLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -129,25 +129,25 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num4 = destBuf.getUsedSize() - usedSize4;
-			result = destBuf.writeUInt32((uint)((byte)num4), usedSize3);
+			int szChapterNamePackedLen = destBuf.getUsedSize() - szChapterNameStart;
+			result = destBuf.writeUInt32((uint)((byte)szChapterNamePackedLen), szChapterNamePos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize5 = destBuf.getUsedSize();
+			int szIconPos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize6 = destBuf.getUsedSize();
-			int num5 = TdrTypeUtil.cstrlen(this.szIcon);
-			if (num5 >= 128)
+			int szIconStart = destBuf.getUsedSize();
+			int szIconLen = TdrTypeUtil.cstrlen(this.szIcon);
+			if (szIconLen >= 128)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szIcon, (int)((byte)num5));
+			result = destBuf.writeCString(this.szIcon, (int)((byte)szIconLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -157,25 +157,25 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num6 = destBuf.getUsedSize() - usedSize6;
-			result = destBuf.writeUInt32((uint)((byte)num6), usedSize5);
+			int szIconPackedLen = destBuf.getUsedSize() - szIconStart;
+			result = destBuf.writeUInt32((uint)((byte)szIconPackedLen), szIconPos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize7 = destBuf.getUsedSize();
+			int szDescPos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize8 = destBuf.getUsedSize();
-			int num7 = TdrTypeUtil.cstrlen(this.szDesc);
-			if (num7 >= 128)
+			int szDescStart = destBuf.getUsedSize();
+			int szDescLen = TdrTypeUtil.cstrlen(this.szDesc);
+			if (szDescLen >= 128)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szDesc, (int)((byte)num7));
+			result = destBuf.writeCString(this.szDesc, (int)((byte)szDescLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -185,8 +185,8 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num8 = destBuf.getUsedSize() - usedSize8;
-			result = destBuf.writeUInt32((uint)((byte)num8), usedSize7);
+			int szDescPackedLen = destBuf.getUsedSize() - szDescStart;
+			result = destBuf.writeUInt32((uint)((byte)szDescPackedLen), szDescPos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -211,19 +211,19 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int usedSize9 = destBuf.getUsedSize();
+			int szStoryTitlePos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize10 = destBuf.getUsedSize();
-			int num9 = TdrTypeUtil.cstrlen(this.szStoryTitle);
-			if (num9 >= 128)
+			int szStoryTitleStart = destBuf.getUsedSize();
+			int szStoryTitleLen = TdrTypeUtil.cstrlen(this.szStoryTitle);
+			if (szStoryTitleLen >= 128)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szStoryTitle, (int)((byte)num9));
+			result = destBuf.writeCString(this.szStoryTitle, (int)((byte)szStoryTitleLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -233,25 +233,25 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num10 = destBuf.getUsedSize() - usedSize10;
-			result = destBuf.writeUInt32((uint)((byte)num10), usedSize9);
+			int szStoryTitlePackedLen = destBuf.getUsedSize() - szStoryTitleStart;
+			result = destBuf.writeUInt32((uint)((byte)szStoryTitlePackedLen), szStoryTitlePos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize11 = destBuf.getUsedSize();
+			int szStoryDescPos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize12 = destBuf.getUsedSize();
-			int num11 = TdrTypeUtil.cstrlen(this.szStoryDesc);
-			if (num11 >= 128)
+			int szStoryDescStart = destBuf.getUsedSize();
+			int szStoryDescLen = TdrTypeUtil.cstrlen(this.szStoryDesc);
+			if (szStoryDescLen >= 128)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szStoryDesc, (int)((byte)num11));
+			result = destBuf.writeCString(this.szStoryDesc, (int)((byte)szStoryDescLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -261,8 +261,8 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num12 = destBuf.getUsedSize() - usedSize12;
-			result = destBuf.writeUInt32((uint)((byte)num12), usedSize11);
+			int szStoryDescPackedLen = destBuf.getUsedSize() - szStoryDescStart;
+			result = destBuf.writeUInt32((uint)((byte)szStoryDescPackedLen), szStoryDescPos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -286,19 +286,19 @@ namespace AldeVex
 					return result;
 				}
 			}
-			int usedSize13 = destBuf.getUsedSize();
+			int szCondDescPos = destBuf.getUsedSize();
 			result = destBuf.reserve(4);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			int usedSize14 = destBuf.getUsedSize();
-			int num13 = TdrTypeUtil.cstrlen(this.szCondDesc);
-			if (num13 >= 128)
+			int szCondDescStart = destBuf.getUsedSize();
+			int szCondDescLen = TdrTypeUtil.cstrlen(this.szCondDesc);
+			if (szCondDescLen >= 128)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			result = destBuf.writeCString(this.szCondDesc, (int)((byte)num13));
+			result = destBuf.writeCString(this.szCondDesc, (int)((byte)szCondDescLen));
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -308,8 +308,8 @@ namespace AldeVex
 			{
 				return result;
 			}
-			int num14 = destBuf.getUsedSize() - usedSize14;
-			result = destBuf.writeUInt32((uint)((byte)num14), usedSize13);
+			int szCondDescPackedLen = destBuf.getUsedSize() - szCondDescStart;
+			result = destBuf.writeUInt32((uint)((byte)szCondDescPackedLen), szCondDescPos);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -343,7 +343,7 @@ namespace AldeVex
 
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -370,27 +370,27 @@ namespace AldeVex
 			{
 				return result;
 			}
-			uint num = 0u;
-			result = srcBuf.readUInt32(ref num);
+			uint szNameLen = 0u;
+			result = srcBuf.readUInt32(ref szNameLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
 			// The declared string length must fit in what remains of the input, fit the fixed
 			// field, and be at least 1 for the terminator.
-			if (num > srcBuf.getLeftSize())
+			if (szNameLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num > this.szName.GetLength(0))
+			if ((int)szNameLen > this.szName.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num)
+			if (1u > szNameLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szName, (int)num);
+			result = srcBuf.readCString(ref this.szName, (int)szNameLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -398,108 +398,108 @@ namespace AldeVex
 			// The last declared byte must be the terminator, and the first zero must sit exactly
 			// there; a string with an embedded zero, such as declared length 6 but a zero at index
 			// 2, is rejected as a length conflict.
-			if (this.szName[(int)num - 1] != 0)
+			if (this.szName[(int)szNameLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num2 = (int)TdrTypeUtil.cstrlen(this.szName) + 1;
-			if ((long)num != (long)num2)
+			int szNameRealLen = TdrTypeUtil.cstrlen(this.szName) + 1;
+			if ((long)szNameLen != (long)szNameRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			uint num3 = 0u;
-			result = srcBuf.readUInt32(ref num3);
+			uint szChapterNameLen = 0u;
+			result = srcBuf.readUInt32(ref szChapterNameLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num3 > srcBuf.getLeftSize())
+			if (szChapterNameLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num3 > this.szChapterName.GetLength(0))
+			if ((int)szChapterNameLen > this.szChapterName.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num3)
+			if (1u > szChapterNameLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szChapterName, (int)num3);
+			result = srcBuf.readCString(ref this.szChapterName, (int)szChapterNameLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szChapterName[(int)num3 - 1] != 0)
+			if (this.szChapterName[(int)szChapterNameLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num4 = (int)TdrTypeUtil.cstrlen(this.szChapterName) + 1;
-			if ((long)num3 != (long)num4)
+			int szChapterNameRealLen = TdrTypeUtil.cstrlen(this.szChapterName) + 1;
+			if ((long)szChapterNameLen != (long)szChapterNameRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			uint num5 = 0u;
-			result = srcBuf.readUInt32(ref num5);
+			uint szIconLen = 0u;
+			result = srcBuf.readUInt32(ref szIconLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num5 > srcBuf.getLeftSize())
+			if (szIconLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num5 > this.szIcon.GetLength(0))
+			if ((int)szIconLen > this.szIcon.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num5)
+			if (1u > szIconLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szIcon, (int)num5);
+			result = srcBuf.readCString(ref this.szIcon, (int)szIconLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szIcon[(int)num5 - 1] != 0)
+			if (this.szIcon[(int)szIconLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num6 = (int)TdrTypeUtil.cstrlen(this.szIcon) + 1;
-			if ((long)num5 != (long)num6)
+			int szIconRealLen = TdrTypeUtil.cstrlen(this.szIcon) + 1;
+			if ((long)szIconLen != (long)szIconRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			uint num7 = 0u;
-			result = srcBuf.readUInt32(ref num7);
+			uint szDescLen = 0u;
+			result = srcBuf.readUInt32(ref szDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num7 > srcBuf.getLeftSize())
+			if (szDescLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num7 > this.szDesc.GetLength(0))
+			if ((int)szDescLen > this.szDesc.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num7)
+			if (1u > szDescLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szDesc, (int)num7);
+			result = srcBuf.readCString(ref this.szDesc, (int)szDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szDesc[(int)num7 - 1] != 0)
+			if (this.szDesc[(int)szDescLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num8 = (int)TdrTypeUtil.cstrlen(this.szDesc) + 1;
-			if ((long)num7 != (long)num8)
+			int szDescRealLen = TdrTypeUtil.cstrlen(this.szDesc) + 1;
+			if ((long)szDescLen != (long)szDescRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
@@ -523,67 +523,67 @@ namespace AldeVex
 			{
 				return result;
 			}
-			uint num9 = 0u;
-			result = srcBuf.readUInt32(ref num9);
+			uint szStoryTitleLen = 0u;
+			result = srcBuf.readUInt32(ref szStoryTitleLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num9 > srcBuf.getLeftSize())
+			if (szStoryTitleLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num9 > this.szStoryTitle.GetLength(0))
+			if ((int)szStoryTitleLen > this.szStoryTitle.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num9)
+			if (1u > szStoryTitleLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szStoryTitle, (int)num9);
+			result = srcBuf.readCString(ref this.szStoryTitle, (int)szStoryTitleLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szStoryTitle[(int)num9 - 1] != 0)
+			if (this.szStoryTitle[(int)szStoryTitleLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num10 = (int)TdrTypeUtil.cstrlen(this.szStoryTitle) + 1;
-			if ((long)num9 != (long)num10)
+			int szStoryTitleRealLen = TdrTypeUtil.cstrlen(this.szStoryTitle) + 1;
+			if ((long)szStoryTitleLen != (long)szStoryTitleRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			uint num11 = 0u;
-			result = srcBuf.readUInt32(ref num11);
+			uint szStoryDescLen = 0u;
+			result = srcBuf.readUInt32(ref szStoryDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num11 > srcBuf.getLeftSize())
+			if (szStoryDescLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num11 > this.szStoryDesc.GetLength(0))
+			if ((int)szStoryDescLen > this.szStoryDesc.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num11)
+			if (1u > szStoryDescLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szStoryDesc, (int)num11);
+			result = srcBuf.readCString(ref this.szStoryDesc, (int)szStoryDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szStoryDesc[(int)num11 - 1] != 0)
+			if (this.szStoryDesc[(int)szStoryDescLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num12 = (int)TdrTypeUtil.cstrlen(this.szStoryDesc) + 1;
-			if ((long)num11 != (long)num12)
+			int szStoryDescRealLen = TdrTypeUtil.cstrlen(this.szStoryDesc) + 1;
+			if ((long)szStoryDescLen != (long)szStoryDescRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
@@ -605,35 +605,35 @@ namespace AldeVex
 					return result;
 				}
 			}
-			uint num13 = 0u;
-			result = srcBuf.readUInt32(ref num13);
+			uint szCondDescLen = 0u;
+			result = srcBuf.readUInt32(ref szCondDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (num13 > srcBuf.getLeftSize())
+			if (szCondDescLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)num13 > this.szCondDesc.GetLength(0))
+			if ((int)szCondDescLen > this.szCondDesc.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if (1u > num13)
+			if (1u > szCondDescLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			result = srcBuf.readCString(ref this.szCondDesc, (int)num13);
+			result = srcBuf.readCString(ref this.szCondDesc, (int)szCondDescLen);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			if (this.szCondDesc[(int)num13 - 1] != 0)
+			if (this.szCondDesc[(int)szCondDescLen - 1] != 0)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int num14 = (int)TdrTypeUtil.cstrlen(this.szCondDesc) + 1;
-			if ((long)num13 != (long)num14)
+			int szCondDescRealLen = TdrTypeUtil.cstrlen(this.szCondDesc) + 1;
+			if ((long)szCondDescLen != (long)szCondDescRealLen)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
@@ -666,7 +666,7 @@ namespace AldeVex
 
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+			if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
@@ -807,10 +807,7 @@ namespace AldeVex
 		public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
 		{
 			TdrError.ErrorType result = TdrError.ErrorType.TDR_NO_ERROR;
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwID]", "{0:d}", new object[]
-			{
-				this.dwID
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwID]", "{0:d}", this.dwID);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -835,34 +832,22 @@ namespace AldeVex
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bSwitch]", "0x{0:x2}", new object[]
-			{
-				this.bSwitch
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bSwitch]", "0x{0:x2}", this.bSwitch);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwTitleId]", "{0:d}", new object[]
-			{
-				this.dwTitleId
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwTitleId]", "{0:d}", this.dwTitleId);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedFightAbility]", "{0:d}", new object[]
-			{
-				this.dwNeedFightAbility
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedFightAbility]", "{0:d}", this.dwNeedFightAbility);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedGold]", "{0:d}", new object[]
-			{
-				this.dwNeedGold
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedGold]", "{0:d}", this.dwNeedGold);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -877,10 +862,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwChestNum]", "{0:d}", new object[]
-			{
-				this.dwChestNum
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwChestNum]", "{0:d}", this.dwChestNum);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -897,20 +879,14 @@ namespace AldeVex
 			}
 			for (int i = 0; i < (int)this.dwChestNum; i++)
 			{
-				result = destBuf.sprintf(" {0:d}", new object[]
-				{
-					this.ChestIdList[i]
-				});
+				result = destBuf.sprintf(" {0:d}", this.ChestIdList[i]);
 				if (result != TdrError.ErrorType.TDR_NO_ERROR)
 				{
 					return result;
 				}
 			}
 			// Ends the chest id line with the separator after the ids are printed.
-			result = destBuf.sprintf("{0}", new object[]
-			{
-				separator
-			});
+			result = destBuf.sprintf("{0}", separator);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -920,10 +896,7 @@ namespace AldeVex
 			{
 				return result;
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwCondNum]", "{0:d}", new object[]
-			{
-				this.dwCondNum
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwCondNum]", "{0:d}", this.dwCondNum);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -957,10 +930,7 @@ namespace AldeVex
 					}
 				}
 			}
-			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwMonsterLv]", "{0:d}", new object[]
-			{
-				this.dwMonsterLv
-			});
+			result = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwMonsterLv]", "{0:d}", this.dwMonsterLv);
 			if (result != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
@@ -971,13 +941,13 @@ namespace AldeVex
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
 			// Unlike the other entry points, a null buffer is not checked here.
-			if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+			if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			}
 			TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-			TdrError.ErrorType sizeInfo2 = this.getSizeInfo(srcBuf, ref sizeInfo);
-			return sizeInfo2;
+			TdrError.ErrorType ret = this.getSizeInfo(srcBuf, ref sizeInfo);
+			return ret;
 		}
 
 		public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
