@@ -122,26 +122,26 @@ namespace AldeVex
             {
                 return type;
             }
-            int refNum = 0x20;
-            type = srcBuf.readCString(ref this.szName, refNum);
+            int szNameSize = 0x20;
+            type = srcBuf.readCString(ref this.szName, szNameSize);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num2 = 0x20;
-            type = srcBuf.readCString(ref this.szChapterName, num2);
+            int szChapterNameSize = 0x20;
+            type = srcBuf.readCString(ref this.szChapterName, szChapterNameSize);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num3 = 0x80;
-            type = srcBuf.readCString(ref this.szIcon, num3);
+            int szIconSize = 0x80;
+            type = srcBuf.readCString(ref this.szIcon, szIconSize);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num4 = 0x80;
-            type = srcBuf.readCString(ref this.szDesc, num4);
+            int szDescSize = 0x80;
+            type = srcBuf.readCString(ref this.szDesc, szDescSize);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -240,7 +240,7 @@ namespace AldeVex
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType type3;
+            TdrError.ErrorType ret;
             TdrError.ErrorType type = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
@@ -257,21 +257,21 @@ namespace AldeVex
             }
             // Remember where the length prefix goes. Four bytes are reserved now and filled in
             // once the string's real size is known.
-            int usedSize = destBuf.getUsedSize();
+            int szNamePos = destBuf.getUsedSize();
             type = destBuf.reserve(4);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num3 = destBuf.getUsedSize();
-            int count = TdrTypeUtil.cstrlen(this.szName);
+            int szNameStart = destBuf.getUsedSize();
+            int szNameLen = TdrTypeUtil.cstrlen(this.szName);
             // A length of 32 or more is rejected because the terminating zero must also fit in the
             // 32-byte field. The longest name that can be packed is therefore 31 bytes.
-            if (count >= 0x20)
+            if (szNameLen >= 0x20)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            type = destBuf.writeCString(this.szName, count);
+            type = destBuf.writeCString(this.szName, szNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -283,27 +283,27 @@ namespace AldeVex
             {
                 return type;
             }
-            int num5 = destBuf.getUsedSize() - num3;
+            int szNamePackedLen = destBuf.getUsedSize() - szNameStart;
             // Backfill the reserved prefix at its saved offset with the number of bytes written
             // since the reservation, which is the string plus its terminator.
-            type = destBuf.writeUInt32((uint) num5, usedSize);
+            type = destBuf.writeUInt32((uint) szNamePackedLen, szNamePos);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num6 = destBuf.getUsedSize();
+            int szChapterNamePos = destBuf.getUsedSize();
             type = destBuf.reserve(4);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num7 = destBuf.getUsedSize();
-            int num8 = TdrTypeUtil.cstrlen(this.szChapterName);
-            if (num8 >= 0x20)
+            int szChapterNameStart = destBuf.getUsedSize();
+            int szChapterNameLen = TdrTypeUtil.cstrlen(this.szChapterName);
+            if (szChapterNameLen >= 0x20)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            type = destBuf.writeCString(this.szChapterName, num8);
+            type = destBuf.writeCString(this.szChapterName, szChapterNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -313,25 +313,25 @@ namespace AldeVex
             {
                 return type;
             }
-            int num10 = destBuf.getUsedSize() - num7;
-            type = destBuf.writeUInt32((uint) num10, num6);
+            int szChapterNamePackedLen = destBuf.getUsedSize() - szChapterNameStart;
+            type = destBuf.writeUInt32((uint) szChapterNamePackedLen, szChapterNamePos);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num11 = destBuf.getUsedSize();
+            int szIconPos = destBuf.getUsedSize();
             type = destBuf.reserve(4);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num12 = destBuf.getUsedSize();
-            int num13 = TdrTypeUtil.cstrlen(this.szIcon);
-            if (num13 >= 0x80)
+            int szIconStart = destBuf.getUsedSize();
+            int szIconLen = TdrTypeUtil.cstrlen(this.szIcon);
+            if (szIconLen >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            type = destBuf.writeCString(this.szIcon, num13);
+            type = destBuf.writeCString(this.szIcon, szIconLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -341,25 +341,25 @@ namespace AldeVex
             {
                 return type;
             }
-            int num15 = destBuf.getUsedSize() - num12;
-            type = destBuf.writeUInt32((uint) num15, num11);
+            int szIconPackedLen = destBuf.getUsedSize() - szIconStart;
+            type = destBuf.writeUInt32((uint) szIconPackedLen, szIconPos);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num16 = destBuf.getUsedSize();
+            int szDescPos = destBuf.getUsedSize();
             type = destBuf.reserve(4);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            int num17 = destBuf.getUsedSize();
-            int num18 = TdrTypeUtil.cstrlen(this.szDesc);
-            if (num18 >= 0x80)
+            int szDescStart = destBuf.getUsedSize();
+            int szDescLen = TdrTypeUtil.cstrlen(this.szDesc);
+            if (szDescLen >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            type = destBuf.writeCString(this.szDesc, num18);
+            type = destBuf.writeCString(this.szDesc, szDescLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -369,8 +369,8 @@ namespace AldeVex
             {
                 return type;
             }
-            int num20 = destBuf.getUsedSize() - num17;
-            type = destBuf.writeUInt32((uint) num20, num16);
+            int szDescPackedLen = destBuf.getUsedSize() - szDescStart;
+            type = destBuf.writeUInt32((uint) szDescPackedLen, szDescPos);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -419,15 +419,15 @@ namespace AldeVex
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
-            int num21 = 0;
-            while (num21 < this.dwChestNum)
+            int i = 0;
+            while (i < this.dwChestNum)
             {
-                type = destBuf.writeUInt32(this.ChestIdList[num21]);
+                type = destBuf.writeUInt32(this.ChestIdList[i]);
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;
                 }
-                num21++;
+                i++;
             }
             type = destBuf.writeInt32(this.iLevelIDCount);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
@@ -454,12 +454,12 @@ namespace AldeVex
                 }
                 index++;
             }
-            type3 = destBuf.writeUInt32(this.dwMonsterLv);
-            if (type3 != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32(this.dwMonsterLv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return type3;
+                return ret;
             }
-            return type3;
+            return ret;
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace AldeVex
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType type6;
+            TdrError.ErrorType ret;
             TdrError.ErrorType type = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
@@ -499,135 +499,135 @@ namespace AldeVex
             // Each string's length prefix is checked, in order, against the bytes left in the
             // buffer, against the field's array size, and against the minimum of 1 for the
             // terminator. Only then are the bytes read.
-            uint num = 0;
-            type = srcBuf.readUInt32(ref num);
+            uint szNameLen = 0;
+            type = srcBuf.readUInt32(ref szNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (num > srcBuf.getLeftSize())
+            if (szNameLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num > this.szName.GetLength(0))
+            if (szNameLen > this.szName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num)
+            if (1 > szNameLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            type = srcBuf.readCString(ref this.szName, (int) num);
+            type = srcBuf.readCString(ref this.szName, (int) szNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
             // The last byte covered by the prefix must be the terminator.
-            if (this.szName[((int) num) - 1] != 0)
+            if (this.szName[((int) szNameLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // The prefix must equal the C-string length plus one, so an embedded zero is rejected.
             // For example, a prefix of 4 with bytes "ab\0\0" gives cstrlen+1 = 3 and fails with a
             // conflict.
-            int num3 = TdrTypeUtil.cstrlen(this.szName) + 1;
-            if (num != num3)
+            int szNameRealLen = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (szNameLen != szNameRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num4 = 0;
-            type = srcBuf.readUInt32(ref num4);
+            uint szChapterNameLen = 0;
+            type = srcBuf.readUInt32(ref szChapterNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (num4 > srcBuf.getLeftSize())
+            if (szChapterNameLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num4 > this.szChapterName.GetLength(0))
+            if (szChapterNameLen > this.szChapterName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num4)
+            if (1 > szChapterNameLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            type = srcBuf.readCString(ref this.szChapterName, (int) num4);
+            type = srcBuf.readCString(ref this.szChapterName, (int) szChapterNameLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (this.szChapterName[((int) num4) - 1] != 0)
+            if (this.szChapterName[((int) szChapterNameLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num6 = TdrTypeUtil.cstrlen(this.szChapterName) + 1;
-            if (num4 != num6)
+            int szChapterNameRealLen = TdrTypeUtil.cstrlen(this.szChapterName) + 1;
+            if (szChapterNameLen != szChapterNameRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num7 = 0;
-            type = srcBuf.readUInt32(ref num7);
+            uint szIconLen = 0;
+            type = srcBuf.readUInt32(ref szIconLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (num7 > srcBuf.getLeftSize())
+            if (szIconLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num7 > this.szIcon.GetLength(0))
+            if (szIconLen > this.szIcon.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num7)
+            if (1 > szIconLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            type = srcBuf.readCString(ref this.szIcon, (int) num7);
+            type = srcBuf.readCString(ref this.szIcon, (int) szIconLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (this.szIcon[((int) num7) - 1] != 0)
+            if (this.szIcon[((int) szIconLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num9 = TdrTypeUtil.cstrlen(this.szIcon) + 1;
-            if (num7 != num9)
+            int szIconRealLen = TdrTypeUtil.cstrlen(this.szIcon) + 1;
+            if (szIconLen != szIconRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num10 = 0;
-            type = srcBuf.readUInt32(ref num10);
+            uint szDescLen = 0;
+            type = srcBuf.readUInt32(ref szDescLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (num10 > srcBuf.getLeftSize())
+            if (szDescLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num10 > this.szDesc.GetLength(0))
+            if (szDescLen > this.szDesc.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num10)
+            if (1 > szDescLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            type = srcBuf.readCString(ref this.szDesc, (int) num10);
+            type = srcBuf.readCString(ref this.szDesc, (int) szDescLen);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            if (this.szDesc[((int) num10) - 1] != 0)
+            if (this.szDesc[((int) szDescLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num12 = TdrTypeUtil.cstrlen(this.szDesc) + 1;
-            if (num10 != num12)
+            int szDescRealLen = TdrTypeUtil.cstrlen(this.szDesc) + 1;
+            if (szDescLen != szDescRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -672,15 +672,15 @@ namespace AldeVex
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
-            int num13 = 0;
-            while (num13 < this.dwChestNum)
+            int i = 0;
+            while (i < this.dwChestNum)
             {
-                type = srcBuf.readUInt32(ref this.ChestIdList[num13]);
+                type = srcBuf.readUInt32(ref this.ChestIdList[i]);
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;
                 }
-                num13++;
+                i++;
             }
             type = srcBuf.readInt32(ref this.iLevelIDCount);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
@@ -706,12 +706,12 @@ namespace AldeVex
                 }
                 index++;
             }
-            type6 = srcBuf.readUInt32(ref this.dwMonsterLv);
-            if (type6 != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref this.dwMonsterLv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return type6;
+                return ret;
             }
-            return type6;
+            return ret;
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace AldeVex
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
             TdrError.ErrorType type = TdrError.ErrorType.TDR_NO_ERROR;
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwID]", "{0:d}", new object[] { this.dwID });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwID]", "{0:d}", this.dwID);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -754,37 +754,37 @@ namespace AldeVex
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bSwitch]", "0x{0:x2}", new object[] { this.bSwitch });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bSwitch]", "0x{0:x2}", this.bSwitch);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wTaskRandVal]", "{0:d}", new object[] { this.wTaskRandVal });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wTaskRandVal]", "{0:d}", this.wTaskRandVal);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedTitleId]", "{0:d}", new object[] { this.dwNeedTitleId });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedTitleId]", "{0:d}", this.dwNeedTitleId);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwCharactorId]", "{0:d}", new object[] { this.dwCharactorId });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwCharactorId]", "{0:d}", this.dwCharactorId);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedLevel]", "{0:d}", new object[] { this.dwNeedLevel });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwNeedLevel]", "{0:d}", this.dwNeedLevel);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwFinishTime]", "{0:d}", new object[] { this.dwFinishTime });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwFinishTime]", "{0:d}", this.dwFinishTime);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwChestNum]", "{0:d}", new object[] { this.dwChestNum });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwChestNum]", "{0:d}", this.dwChestNum);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -802,22 +802,22 @@ namespace AldeVex
             {
                 return type;
             }
-            int num = 0;
-            while (num < this.dwChestNum)
+            int i = 0;
+            while (i < this.dwChestNum)
             {
-                type = destBuf.sprintf(" {0:d}", new object[] { this.ChestIdList[num] });
+                type = destBuf.sprintf(" {0:d}", this.ChestIdList[i]);
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;
                 }
-                num++;
+                i++;
             }
-            type = destBuf.sprintf("{0}", new object[] { separator });
+            type = destBuf.sprintf("{0}", separator);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelIDCount]", "{0:d}", new object[] { this.iLevelIDCount });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelIDCount]", "{0:d}", this.iLevelIDCount);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
@@ -839,19 +839,19 @@ namespace AldeVex
             int index = 0;
             while (index < this.iLevelIDCount)
             {
-                type = destBuf.sprintf(" {0:d}", new object[] { this.LevelID[index] });
+                type = destBuf.sprintf(" {0:d}", this.LevelID[index]);
                 if (type != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return type;
                 }
                 index++;
             }
-            type = destBuf.sprintf("{0}", new object[] { separator });
+            type = destBuf.sprintf("{0}", separator);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
             }
-            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwMonsterLv]", "{0:d}", new object[] { this.dwMonsterLv });
+            type = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwMonsterLv]", "{0:d}", this.dwMonsterLv);
             if (type != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return type;
