@@ -140,14 +140,14 @@ namespace AldeVex
             // 0x80 matches the 128-byte array from the constructor. Each string occupies a
             // fixed-size slot here, independent of its text length. Total fixed layout: 9 + 128 +
             // 128 + 4 + 16 + 12 = 297 bytes.
-            int num = 0x80;
-            tdr_no_error = srcBuf.readCString(ref this.szIcon, num);
+            int szIconSize = 0x80;
+            tdr_no_error = srcBuf.readCString(ref this.szIcon, szIconSize);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            int num2 = 0x80;
-            tdr_no_error = srcBuf.readCString(ref this.szModule, num2);
+            int szModuleSize = 0x80;
+            tdr_no_error = srcBuf.readCString(ref this.szModule, szModuleSize);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
@@ -272,27 +272,27 @@ namespace AldeVex
             }
             // Remember where the 4-byte length slot for szIcon starts. The length is only known
             // after the string is written, so the slot is reserved now and filled in afterwards.
-            int usedSize = destBuf.getUsedSize();
+            int szIconPos = destBuf.getUsedSize();
             tdr_no_error = destBuf.reserve(4);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            int num2 = destBuf.getUsedSize();
-            int num3 = TdrTypeUtil.cstrlen(this.szIcon);
+            int szIconStart = destBuf.getUsedSize();
+            int szIconLen = TdrTypeUtil.cstrlen(this.szIcon);
             // The limit is >= rather than >, because the terminating NUL written below needs the
             // 128th byte. For example, 127 characters plus NUL gives 128 bytes.
-            if (num3 >= 0x80)
+            if (szIconLen >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_no_error = destBuf.writeCString(this.szIcon, num3);
+            tdr_no_error = destBuf.writeCString(this.szIcon, szIconLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            // writeCString writes only num3 bytes. The terminator is written separately so that
-            // the stored length counts it.
+            // writeCString writes only szIconLen bytes. The terminator is written separately so
+            // that the stored length counts it.
             tdr_no_error = destBuf.writeUInt8(0);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -300,10 +300,10 @@ namespace AldeVex
             }
             // The prefix counts the characters plus the NUL. For example, "abc" is written as
             // prefix 4 followed by 'a','b','c',0. unpack checks exactly this relationship.
-            int num4 = destBuf.getUsedSize() - num2;
+            int szIconPackedLen = destBuf.getUsedSize() - szIconStart;
             // Back-fill the reserved slot at its remembered offset. The write position stays at
             // the end of the string.
-            tdr_no_error = destBuf.writeUInt32((uint) num4, usedSize);
+            tdr_no_error = destBuf.writeUInt32((uint) szIconPackedLen, szIconPos);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
@@ -311,19 +311,19 @@ namespace AldeVex
             // Same reserve / write / back-fill sequence as szIcon, applied to szModule. Packed
             // size is 49 + (icon length + 1) + (module length + 1). Two one-character strings give
             // 53 bytes.
-            int num5 = destBuf.getUsedSize();
+            int szModulePos = destBuf.getUsedSize();
             tdr_no_error = destBuf.reserve(4);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            int num6 = destBuf.getUsedSize();
-            int num7 = TdrTypeUtil.cstrlen(this.szModule);
-            if (num7 >= 0x80)
+            int szModuleStart = destBuf.getUsedSize();
+            int szModuleLen = TdrTypeUtil.cstrlen(this.szModule);
+            if (szModuleLen >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_no_error = destBuf.writeCString(this.szModule, num7);
+            tdr_no_error = destBuf.writeCString(this.szModule, szModuleLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
@@ -333,8 +333,8 @@ namespace AldeVex
             {
                 return tdr_no_error;
             }
-            int num8 = destBuf.getUsedSize() - num6;
-            tdr_no_error = destBuf.writeUInt32((uint) num8, num5);
+            int szModulePackedLen = destBuf.getUsedSize() - szModuleStart;
+            tdr_no_error = destBuf.writeUInt32((uint) szModulePackedLen, szModulePos);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
@@ -452,77 +452,77 @@ namespace AldeVex
             {
                 return tdr_no_error;
             }
-            uint num = 0;
-            tdr_no_error = srcBuf.readUInt32(ref num);
+            uint szIconLen = 0;
+            tdr_no_error = srcBuf.readUInt32(ref szIconLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
             // The prefix is checked against the remaining input before anything is copied. A
             // corrupt length then fails as a short buffer instead of reading past the data.
-            if (num > srcBuf.getLeftSize())
+            if (szIconLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Guards the fixed 128-byte destination. A prefix above 128 would not fit in szIcon.
-            if (num > this.szIcon.GetLength(0))
+            if (szIconLen > this.szIcon.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A valid prefix is at least 1, since even an empty string carries its NUL.
-            if ((uint) 1 > num)
+            if ((uint) 1 > szIconLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_no_error = srcBuf.readCString(ref this.szIcon, (int) num);
+            tdr_no_error = srcBuf.readCString(ref this.szIcon, (int) szIconLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
             // The last counted byte must be the terminator. Without it, the text would run into
             // whatever followed in the array.
-            if (this.szIcon[((int) num) - 1] != 0)
+            if (this.szIcon[((int) szIconLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // This rejects an embedded NUL. For a prefix of 4, the string must have exactly 3
             // non-NUL characters before the first NUL, matching what pack() produced.
-            int num3 = TdrTypeUtil.cstrlen(this.szIcon) + 1;
-            if (num != num3)
+            int szIconRealLen = TdrTypeUtil.cstrlen(this.szIcon) + 1;
+            if (szIconLen != szIconRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num4 = 0;
-            tdr_no_error = srcBuf.readUInt32(ref num4);
+            uint szModuleLen = 0;
+            tdr_no_error = srcBuf.readUInt32(ref szModuleLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
             // Same bounds, minimum-length and terminator checks as for szIcon, applied to
             // szModule.
-            if (num4 > srcBuf.getLeftSize())
+            if (szModuleLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num4 > this.szModule.GetLength(0))
+            if (szModuleLen > this.szModule.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if ((uint) 1 > num4)
+            if ((uint) 1 > szModuleLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_no_error = srcBuf.readCString(ref this.szModule, (int) num4);
+            tdr_no_error = srcBuf.readCString(ref this.szModule, (int) szModuleLen);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            if (this.szModule[((int) num4) - 1] != 0)
+            if (this.szModule[((int) szModuleLen) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num6 = TdrTypeUtil.cstrlen(this.szModule) + 1;
-            if (num4 != num6)
+            int szModuleRealLen = TdrTypeUtil.cstrlen(this.szModule) + 1;
+            if (szModuleLen != szModuleRealLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -604,19 +604,19 @@ namespace AldeVex
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
             TdrError.ErrorType tdr_no_error = TdrError.ErrorType.TDR_NO_ERROR;
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iID]", "{0:d}", new object[] { this.iID });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iID]", "{0:d}", this.iID);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHeroID]", "{0:d}", new object[] { this.iHeroID });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHeroID]", "{0:d}", this.iHeroID);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
             // The colour is printed as two hex digits, e.g. 0x05, while the other integers are
             // printed in decimal.
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bCurColor]", "0x{0:x2}", new object[] { this.bCurColor });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bCurColor]", "0x{0:x2}", this.bCurColor);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
@@ -631,62 +631,62 @@ namespace AldeVex
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLvlForColorUp]", "{0:d}", new object[] { this.iLvlForColorUp });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLvlForColorUp]", "{0:d}", this.iLvlForColorUp);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID1]", "{0:d}", new object[] { this.wMaterialID1 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID1]", "{0:d}", this.wMaterialID1);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum1]", "{0:d}", new object[] { this.wMaterialNum1 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum1]", "{0:d}", this.wMaterialNum1);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID2]", "{0:d}", new object[] { this.wMaterialID2 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID2]", "{0:d}", this.wMaterialID2);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum2]", "{0:d}", new object[] { this.wMaterialNum2 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum2]", "{0:d}", this.wMaterialNum2);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID3]", "{0:d}", new object[] { this.wMaterialID3 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID3]", "{0:d}", this.wMaterialID3);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum3]", "{0:d}", new object[] { this.wMaterialNum3 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum3]", "{0:d}", this.wMaterialNum3);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID4]", "{0:d}", new object[] { this.wMaterialID4 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialID4]", "{0:d}", this.wMaterialID4);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum4]", "{0:d}", new object[] { this.wMaterialNum4 });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[wMaterialNum4]", "{0:d}", this.wMaterialNum4);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddHP]", "{0:d}", new object[] { this.dwAddHP });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddHP]", "{0:d}", this.dwAddHP);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddAD]", "{0:d}", new object[] { this.dwAddAD });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddAD]", "{0:d}", this.dwAddAD);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
             }
-            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddDF]", "{0:d}", new object[] { this.dwAddDF });
+            tdr_no_error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwAddDF]", "{0:d}", this.dwAddDF);
             if (tdr_no_error != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_no_error;
