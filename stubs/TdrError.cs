@@ -1,5 +1,5 @@
 // TDR replacement (tsf4g_tdr_csharp): a small working stand-in for the TDR runtime library the
-// generated protocol code (002_PKGMETA/src/PKGMETA, AldeVex) is written against. Written from its
+// generated protocol code (src/PKGMETA, src/AldeVex) is written against. Written from its
 // callers: the error codes they name, plus one for a full write buffer.
 namespace tsf4g_tdr_csharp
 {

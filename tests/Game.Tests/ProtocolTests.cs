@@ -5,7 +5,7 @@ using AldeVex;
 using tsf4g_tdr_csharp;
 using Xunit;
 
-// The protocol library (002_PKGMETA/src/PKGMETA, AldeVex) over the TDR replacement: each test goes
+// The protocol library (src/PKGMETA, src/AldeVex) over the TDR replacement: each test goes
 // through the generated classes as the game would.
 public class ProtocolTests
 {

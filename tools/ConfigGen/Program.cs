@@ -11,7 +11,7 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        string dir = args.Length > 0 ? args[0] : Path.Combine("001_gamedef", "Resources");
+        string dir = args.Length > 0 ? args[0] : "Resources";
         var options = new JsonSerializerOptions
         {
             PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
