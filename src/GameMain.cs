@@ -49,7 +49,6 @@ public class GameMain : BaseSingleton<GameMain>
         if (gm.Length > 1)
         {
             Destroy(gameObject);
-            DontDestroyOnLoad(gameObject);
         }
         else
         {
