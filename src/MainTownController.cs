@@ -406,8 +406,9 @@ public class MainTownController : BaseSingleton<MainTownController>
                 if (UIManager.Instance.CurrentUIName != "MainUI")
                 {
                     HideActorEffect();
+                    return;
                 }
-                return;
+                break;
             case "Shop":
                 return;
             case "Dialog":

@@ -437,6 +437,15 @@ public class TownTests : IDisposable
 
         Host.Click("MainUI/Endless");                                                         // unlocked, hero not owned
         Assert.Equal("RechargePackage", BaseSingleton<UIManager>.Instance.CurrentUIName);
+        BaseSingleton<UIManager>.Instance.Close();
+
+        Save.SavePlayerActor(1004);                                                           // owned: BattleReady hides the hero
+        Host.Click("MainUI/Endless");
+        Assert.False(Host.Find("MainUI/Background/Effect").activeSelf);
+        BaseSingleton<UIManager>.Instance.Close();                                            // back in the town: shown again
+        Assert.True(Host.Find("MainUI/Background/Effect").activeSelf);
+        Assert.Equal(new Vector3(3, -31, -292), Host.Find("MainUI/Actor3D").transform.localPosition);
+        Assert.Empty(Host.Exceptions);
     }
 
     [Fact]
